@@ -22,7 +22,7 @@ namespace EmissorMDFe
         /// setaDLL has already run.
         /// </summary>
         public static string ARQ_DLL = "";
-        private const string PASTA_DLL = @"C:\Beltaro Sistemas\MDFe\";
+        private static readonly string PASTA_DLL = Genericos.MapeiaPasta(@"C:\Beltaro Sistemas\MDFe\");
         private Assembly dll = null;
         
         /// <summary>

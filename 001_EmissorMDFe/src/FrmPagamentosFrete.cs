@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using BancoDados;
-using EmissorMDFe.Entidades.TmdfePagamentosFrete;
-using EmissorMDFe.Entidades.TmdfeParcelaFrete;
-using EmissorMDFe.Entidades.TmdfeCompPag;
+using static EmissorMDFe.Entidades.TmdfePagamentosFrete;
+using static EmissorMDFe.Entidades.TmdfeParcelaFrete;
+using static EmissorMDFe.Entidades.TmdfeCompPag;
 
 namespace EmissorMDFe {
     /// <summary>

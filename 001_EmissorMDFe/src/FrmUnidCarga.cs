@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Runtime;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using EmissorMDFe.Entidades.TcUnidadeCarga;
+using static EmissorMDFe.Entidades.TcUnidadeCarga;
 using EmissorMDFe.Entidades;
 #pragma warning disable 414, 219
 namespace EmissorMDFe

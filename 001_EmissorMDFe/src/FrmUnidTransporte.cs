@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using EmissorMDFe.Entidades.TcUnidadeCarga;
+using static EmissorMDFe.Entidades.TcUnidadeCarga;
 
 #endregion
 

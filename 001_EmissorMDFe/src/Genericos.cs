@@ -27,10 +27,10 @@ namespace EmissorMDFe
         /// or both break.
         /// </summary>
         private static string versao = "v5.5 - 09/08/2022";
-        private const string PASTA_LOG = @"C:\Beltaro Sistemas\MDFe\log\";
-        public const string PASTA_CER = @"C:\Beltaro Sistemas\MDFe\certificados\";
-        public const string PASTA_LOGO = @"C:\Beltaro Sistemas\MDFe\logomarca\";
-        public const string PASTA_PROJETO = @"C:\Beltaro Sistemas\MDFe\";
+        private static readonly string PASTA_LOG = MapeiaPasta(@"C:\Beltaro Sistemas\MDFe\log\");
+        public static readonly string PASTA_CER = MapeiaPasta(@"C:\Beltaro Sistemas\MDFe\certificados\");
+        public static readonly string PASTA_LOGO = MapeiaPasta(@"C:\Beltaro Sistemas\MDFe\logomarca\");
+        public static readonly string PASTA_PROJETO = MapeiaPasta(@"C:\Beltaro Sistemas\MDFe\");
         public static ArrayList arEstados;
         /// <summary>
         /// Backing field for TipoBD; it starts at 0, which matches none of the database type
@@ -50,6 +50,19 @@ namespace EmissorMDFe
         public const string RELATORIO = @"C:\Beltaro Sistemas\MDFe\Relatorio_v300a.srd";
         public const string RELATORIO_CONT = @"C:\Beltaro Sistemas\MDFe\Relatorio_v300a_contingencia.srd";
         public static TcEmitentes dadosEmitente = new TcEmitentes();
+
+        /// <summary>
+        /// The install folder is fixed at C:\Beltaro Sistemas\MDFe. Off Windows a path under it is
+        /// turned into the same folders under the user's home ($HOME/Beltaro Sistemas/MDFe/...);
+        /// on Windows, and for any other path, it is returned unchanged.
+        /// </summary>
+        public static string MapeiaPasta(string caminho)
+        {
+            const string raiz = @"C:\Beltaro Sistemas\MDFe";
+            if (Path.DirectorySeparatorChar == '\\' || caminho == null || !caminho.StartsWith(raiz, StringComparison.OrdinalIgnoreCase))
+                return caminho;
+            return Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Beltaro Sistemas", "MDFe") + caminho.Substring(raiz.Length).Replace('\\', '/');
+        }
 
         #region Trata, verifica e grava Log
         /// <summary>

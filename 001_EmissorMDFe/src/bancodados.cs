@@ -57,6 +57,11 @@ namespace EmissorMDFe
     /// </summary>
     public class ControleBanco
     {
+        /// <summary>
+        /// The TipoBD values of the INI, as Genericos.FIREBIRD to SQL_SERVER.
+        /// </summary>
+        public enum tipoBanco { Firebird = 1, Informix = 2, Oracle = 3, SqlServer = 4 }
+
         static DbConnection dbConnectionDMS; // objeto que realiza a conexão com a base de dados
         static DbCommand dbCommandDMS; // objeto utilizado para executar comandos na base de dados
         static DbDataReader reAux;  // objeto utilizado para ler o resultado das consultas no banco de dados

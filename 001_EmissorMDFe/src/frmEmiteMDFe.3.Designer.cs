@@ -1,4 +1,3 @@
-using EmissorMDFe.Properties;
 
 namespace EmissorMDFe
 {

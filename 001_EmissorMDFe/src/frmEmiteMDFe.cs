@@ -7,26 +7,22 @@ using EmissorMDFe;
 using EmissorMDFe.Entidades;
 using Microsoft.Win32;
 using System.Drawing.Imaging;
-using EmissorMDFe.wsrecepcao;
-using EmissorMDFe.wscancelamento;
-using EmissorMDFe.wsconsultaprotocolo;
 
 using System.Security.Cryptography.X509Certificates;
-using EmissorMDFe.wsenvioenc;
-using EmissorMDFe.AdmMDFe;
 using System.Security.Cryptography;
-using EmissorMDFe.wsstatusservico;
-using EmissorMDFe.wsencerramento;
-using EmissorMDFe.wsconsultaMDFeNaoEnc;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Windows.Forms.VisualStyles;
-using EmissorMDFe.wsEventoMDFe;
 namespace EmissorMDFe
 {
     public partial class frmEmiteMDFe : Form
     {
         private static string numeroMDFeParmetro = "";
+
+        public frmEmiteMDFe(string numeroMDFe)
+        {
+            numeroMDFeParmetro = numeroMDFe;
+        }
 
         private void GroupBox12Enter(object sender, EventArgs e)
         {

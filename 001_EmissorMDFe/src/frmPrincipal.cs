@@ -3,7 +3,6 @@ namespace EmissorMDFe
     using System;
     using System.Drawing;
     using System.Windows.Forms;
-    using EmissorMDFe.Properties;
 
     public class frmPrincipal : Form
     {

@@ -11,7 +11,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 
 using Recepcao;
-using Retorno;
 using AssinaXML;
 
 namespace EmissorMDFe

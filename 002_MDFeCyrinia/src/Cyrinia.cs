@@ -6,6 +6,8 @@ using System.Data.SqlClient;
 using System.Text;
 using System.Xml.Serialization;
 using System.Xml;
+using EmissorMDFe;
+using bancodados;
 
 namespace MDFe.Cyrinia
 {

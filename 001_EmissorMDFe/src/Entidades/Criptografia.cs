@@ -148,3 +148,8 @@ namespace EmissorMDFe.Entidades
 
     }
 }
+
+namespace EmissorMDFe.Entidades
+{
+    public enum CryptProvider { Rijndael, RC2, DES, TripleDES }
+}

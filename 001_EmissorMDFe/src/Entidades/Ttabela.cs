@@ -3,7 +3,6 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 
 using System.Data.Common;
-using ICSharpCode.Reports;
 
 namespace EmissorMDFe.Entidades
 {

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace EmissorMDFe
+{
+    public class FrmConMDFeNaoEncerradas : Form
+    {
+        public FrmConMDFeNaoEncerradas()
+        {
+            this.Text = "FrmConMDFeNaoEncerradas";
+        }
+    }
+}
