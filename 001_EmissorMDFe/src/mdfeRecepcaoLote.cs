@@ -949,7 +949,7 @@ namespace EmissorMDFe
                                   sw.WriteLine("<cInt>" + dadosMDFe.reVeicReboque["cInt"].ToString().Trim() + "</cInt>");
                               }
                               //PLACA DO VEICULO
-                              sw.WriteLine("<placa>" + dadosMDFe.reTracao["placa"].ToString().Trim() + "</placa>");
+                              sw.WriteLine("<placa>" + dadosMDFe.reVeicReboque["placa"].ToString().Trim() + "</placa>");
 
                               if (!dadosMDFe.reVeicReboque["renavam"].ToString().Trim().Equals(""))
                                   sw.WriteLine("<RENAVAM>" + dadosMDFe.reVeicReboque["renavam"].ToString().Trim() + "</RENAVAM>");
@@ -1006,7 +1006,7 @@ namespace EmissorMDFe
                               sw.WriteLine("<cInt>" + dadosMDFe.reVeicReboque["cInt"].ToString().Trim() + "</cInt>");
                           }
                           //PLACA DO VEICULO
-                          sw.WriteLine("<placa>" + dadosMDFe.reTracao["placa"].ToString().Trim() + "</placa>");
+                          sw.WriteLine("<placa>" + dadosMDFe.reVeicReboque["placa"].ToString().Trim() + "</placa>");
 
                           if (!dadosMDFe.reVeicReboque["renavam"].ToString().Trim().Equals(""))
                               sw.WriteLine("<RENAVAM>" + dadosMDFe.reVeicReboque["renavam"].ToString().Trim() + "</RENAVAM>");
