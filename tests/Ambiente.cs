@@ -1,0 +1,69 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using EmissorMDFe;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// The install folder under a temporary HOME, with MDF-e.ini pointing at a fresh stand-in
+    /// database (stubs/erp/cria_banco.sh) and the plug-in beside it, as the README's start lays
+    /// them out. Made once per test run, before any of the program's classes is touched.
+    /// </summary>
+    public static class Ambiente
+    {
+        public const string Banco = "mdfe_testes";
+        public static readonly string Raiz;
+        public static readonly string Home;
+        public static readonly string PastaInstalacao;
+
+        static Ambiente()
+        {
+            Raiz = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(Raiz, "MDFe.sln")))
+                Raiz = Path.GetDirectoryName(Raiz.TrimEnd('/'));
+            Home = Path.Combine(Path.GetTempPath(), "mdfe-testes-" + Process.GetCurrentProcess().Id);
+            Environment.SetEnvironmentVariable("HOME", Home);
+            PastaInstalacao = Path.Combine(Home, "Beltaro Sistemas", "MDFe");
+            Directory.CreateDirectory(PastaInstalacao);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MDFe.Cyrinia.dll"), Path.Combine(PastaInstalacao, "MDFe.Cyrinia.dll"), true);
+            CriaBanco(Banco);
+            GravaIni(Banco, "mdfe");
+        }
+
+        public static void CriaBanco(string banco)
+        {
+            Executa("sh", "\"" + Path.Combine(Raiz, "stubs", "erp", "cria_banco.sh") + "\" " + banco);
+        }
+
+        public static void GravaIni(string banco, string senha)
+        {
+            ControleBanco.GravaDadosConexao(new DadosConexao { TipoBD = 2, DLL = "MDFe.Cyrinia.dll", Host = "mdfe", Database = banco, Usuario = "mdfe", Senha = senha });
+        }
+
+        /// <summary>
+        /// Connects the program as its start does; throws with the reason when it can't.
+        /// </summary>
+        public static void Conecta()
+        {
+            string erro = "";
+            Assert.True(ControleBanco.abreConexao(ref erro), erro);
+        }
+
+        public static string Executa(string programa, string argumentos)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo(programa, argumentos) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            using (Process p = Process.Start(psi))
+            {
+                string saida = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                if (p.ExitCode != 0)
+                    throw new Exception(programa + " " + argumentos + ": " + saida);
+                return saida;
+            }
+        }
+    }
+}
