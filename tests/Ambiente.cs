@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using EmissorMDFe;
 using Xunit;
 
@@ -15,7 +18,7 @@ namespace Tests
     /// </summary>
     public static class Ambiente
     {
-        public const string Banco = "mdfe_testes";
+        public static readonly string Banco = Environment.GetEnvironmentVariable("MDFE_BANCO_TESTES") ?? "mdfe_testes";
         public static readonly string Raiz;
         public static readonly string Home;
         public static readonly string PastaInstalacao;
@@ -51,6 +54,31 @@ namespace Tests
         {
             string erro = "";
             Assert.True(ControleBanco.abreConexao(ref erro), erro);
+        }
+
+        /// <summary>
+        /// Runs the action on this thread and answers every message box it shows (Mono's
+        /// MessageBoxForm) with the given result; returns their texts.
+        /// </summary>
+        public static List<string> Mensagens(Action acao, DialogResult resposta = DialogResult.OK)
+        {
+            List<string> textos = new List<string>();
+            using (Timer relogio = new Timer { Interval = 50 })
+            {
+                relogio.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                        {
+                            textos.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                            f.DialogResult = resposta;
+                            return;
+                        }
+                };
+                relogio.Start();
+                acao();
+            }
+            return textos;
         }
 
         public static string Executa(string programa, string argumentos)
