@@ -430,7 +430,7 @@ namespace EmissorMDFe
                         listaPagamentosFrete, listaParcelaPag, listaCompPag))
                     {
                         Cursor = Cursors.Default;
-                        MessageBox.Show("Condutor incluído com Sucesso!", "Inclusão de Condutor",
+                        MessageBox.Show("Pagamento incluído com Sucesso!", "Inclusão de Pagamento",
                             MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 
                         // Coloquei aqui novamente pois a tela do emissor do MDF-e demora um pouquinho para
