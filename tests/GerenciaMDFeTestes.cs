@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using EmissorMDFe;
+using EmissorMDFe.Entidades;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The SEFAZ stand-in on port 18008 and an issuer with its certificate and general parameters
+    /// pointing at it, for the management screen's tests.
+    /// </summary>
+    public class SefazGerencia : IDisposable
+    {
+        public const string Cnpj = "45612378000184";
+        private readonly Process sefaz;
+
+        public SefazGerencia()
+        {
+            sefaz = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Ambiente.Raiz, "stubs", "sefaz", "bin", "Debug", "net48", "SefazStub.exe") + "\" 18008") { UseShellExecute = false });
+            for (int i = 0; i < 100; i++)
+                try { new TcpClient("127.0.0.1", 18008).Close(); break; }
+                catch (SocketException) { Thread.Sleep(100); }
+            string erro = "";
+            Ambiente.Conecta();
+            TmdfeBD.versaoBD(Genericos.versaoMDFe(), ref erro);
+            if (Genericos.log == null)
+                Genericos.AbreLog();
+            Certificado.Cria(Cnpj, "serrana.pfx");
+            GerenciaMDFeTestes.Sql("delete from mdfeparam where cnpj = '" + Cnpj + "'");
+            GerenciaMDFeTestes.Sql("insert into mdfeparam (cnpj, tpamb, porta, webservice, seriecertificado, senhacert) values ('" + Cnpj +
+                "', 2, 0, 'http://127.0.0.1:18008/', 'serrana.pfx', '" + new Criptografia().Encripta(Certificado.Senha) + "')");
+            Genericos.dadosEmitente = new TcEmitentes { Cnpj = Cnpj, Uf = "RS", RazaoSocial = "TRANSPORTADORA SERRANA LTDA", InscricaoEstadual = "0297654321" };
+        }
+
+        public void Dispose()
+        {
+            sefaz.Kill();
+        }
+    }
+
+    public class GerenciaMDFeTestes : IClassFixture<SefazGerencia>, IDisposable
+    {
+        private readonly frmGerenciaMDFe tela;
+
+        public GerenciaMDFeTestes(SefazGerencia sefaz)
+        {
+            tela = new frmGerenciaMDFe();
+            tela.Show();
+        }
+
+        public void Dispose()
+        {
+            tela.Dispose();
+        }
+
+        internal static void Sql(string sql)
+        {
+            Assert.True(ControleBanco.SQLNonQuery(sql), sql);
+        }
+
+        private static string Valor(string sql)
+        {
+            using (DbDataReader r = ControleBanco.ExecutaSQL(sql))
+                return r.Read() ? r[0].ToString() : "";
+        }
+
+        /// <summary>
+        /// Writes a pending manifest of the issuer, RS to SC by road with one NF-e, its tractor and
+        /// driver (series 8, number = id); returns its id.
+        /// </summary>
+        private static int GravaManifesto()
+        {
+            int id = Convert.ToInt32("0" + Valor("select max(idmdfe) from mdfe")) + 1;
+            string chave = ChaveAcessoMDFe.GerachaveAcesso("43", DateTime.Now.ToString("yyMM"), SefazGerencia.Cnpj, "58", "8", id.ToString(), "1", id.ToString());
+            Sql("insert into mdfe values (" + id + ", '" + SefazGerencia.Cnpj + "', '" + chave + "', 8, " + id + ", " + DateTime.Now.ToString("yyyyMMdd") +
+                ", 103000, 1, 2, 1, 'RS', 'SC', 1, 0, 3999.99, 1, 1200.5, null, 1)");
+            Sql("insert into mdfemuncarrega values (" + id + ", 4305108, 'CAXIAS DO SUL')");
+            Sql("insert into mdfemundescarga values (" + id + ", 4209102, 'JOINVILLE')");
+            Sql("insert into mdfenfe (idmdfe, seq_nfe, cmundescarga, chnfe) values (" + id + ", 1, 4209102, '43240345612378000184550010000000211100001474')");
+            Sql("insert into mdferodo values (" + id + ", '12345678')");
+            Sql("insert into mdfetracao (idmdfe, placa, tara, tprod, tpcar, uf) values (" + id + ", 'IJK4F21', 6000, 3, 2, 'RS')");
+            Sql("delete from mdfecondutorcad where cpf = '52998224725'");
+            Sql("insert into mdfecondutorcad values ('52998224725', 'PEDRO ALVES')");
+            Sql("insert into mdfecondutor values (" + id + ", '52998224725')");
+            return id;
+        }
+
+        private static T Campo<T>(object form, string nome)
+        {
+            return (T)form.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private DataGridViewRow Linha(int id)
+        {
+            return Campo<DataGridView>(tela, "dgvMDFe").Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (int)r.Cells["idMDFe"].Value == id);
+        }
+
+        private List<string> Clica(string botao, int id)
+        {
+            Campo<Button>(tela, "btPesquisar").PerformClick();
+            Campo<DataGridView>(tela, "dgvMDFe").CurrentCell = Linha(id).Cells["Serie"];
+            return Ambiente.Mensagens(() => Campo<Button>(tela, botao).PerformClick());
+        }
+
+        /// <summary>
+        /// A manifest written, then transmitted from the screen and authorised by the stand-in.
+        /// </summary>
+        private int Autorizado()
+        {
+            int id = GravaManifesto();
+            List<string> msgs = Clica("btTransmitir", id);
+            Assert.Contains("Status MDF-e: 4 - Autorizado", string.Join("\n", msgs));
+            return id;
+        }
+
+        private static string RetornoEvento(int id, int tpEvento)
+        {
+            return Valor("select r.paravalor from mdfeevretorno r inner join mdfeevento e on e.idevento = r.idevento where e.idmdfe = " + id +
+                " and e.tpevento = " + tpEvento + " and r.paramcod = 'cStat' order by e.idevento desc");
+        }
+
+        [Fact]
+        public void ListaFiltradaPorStatusComProtocolo()
+        {
+            int pendente = GravaManifesto();
+            int autorizado = Autorizado();
+            Campo<ComboBox>(tela, "cbStatus").SelectedValue = 4;
+            Campo<Button>(tela, "btPesquisar").PerformClick();
+
+            Assert.Null(Linha(pendente));
+            DataGridViewRow linha = Linha(autorizado);
+            Assert.Equal("Autorizado", linha.Cells["Status"].Value);
+            Assert.Equal(TmdfeHistRetorno.UltParam(autorizado, "nProt").Trim(), linha.Cells["Protocolo"].Value);
+            Assert.Matches("^9[0-9]{14}$", (string)linha.Cells["Protocolo"].Value);
+            Assert.Equal(DateTime.Now.ToString("dd/MM/yyyy"), linha.Cells["DataEmissao"].Value);
+            Assert.All(Campo<DataGridView>(tela, "dgvMDFe").Rows.Cast<DataGridViewRow>(), r => Assert.Equal(4, r.Cells["idStatus"].Value));
+        }
+
+        [Fact]
+        public void CancelaAutorizadoComJustificativa()
+        {
+            int id = Autorizado();
+            Assert.Equal(new[] { "Informe a justificativa do cancelamento!" }, Clica("btCancelar", id));
+            Assert.Equal("", RetornoEvento(id, Genericos.CANCELAMENTO));
+
+            Campo<TextBox>(tela, "txtJustificativa").Text = "Carga devolvida antes do embarque";
+            Assert.Equal(new[] { "Evento de Cancelamento registrado com sucesso!" }, Clica("btCancelar", id));
+            Assert.Equal("Cancelado", Linha(id).Cells["Status"].Value);
+            Assert.Equal("135", RetornoEvento(id, Genericos.CANCELAMENTO));
+        }
+
+        [Fact]
+        public void EncerraAutorizadoESegundoEncerramentoRecusado()
+        {
+            int id = Autorizado();
+            Campo<ComboBox>(tela, "cbMunicipioEncerramento").SelectedValue = 4305108;
+            Assert.Equal(new[] { "Evento de Encerramento registrado com sucesso!" }, Clica("btEncerrar", id));
+            Assert.Equal("Encerrado", Linha(id).Cells["Status"].Value);
+            Assert.Equal("4305108", Valor("select c.cmun from mdfeevencerramento c inner join mdfeevento e on e.idevento = c.idevento where e.idmdfe = " + id));
+
+            // Closed here but shown as authorised, as when another installation closed it.
+            Tmdfe.GravaStatus(id, 4);
+            List<string> msgs = Clica("btEncerrar", id);
+            Assert.StartsWith("Evento de Encerramento não registrado", msgs.Single());
+            Assert.Contains("609 - Rejeição: MDF-e já está encerrado", msgs.Single());
+            Assert.Equal("Autorizado", Linha(id).Cells["Status"].Value);
+        }
+
+        [Fact]
+        public void IncluiCondutorSomenteComCPFValido()
+        {
+            int id = Autorizado();
+            Campo<TextBox>(tela, "txtNomeCondutor").Text = "MARIA SOUZA";
+            Campo<TextBox>(tela, "txtCPFCondutor").Text = "123.456.789-00";
+            Assert.Equal(new[] { "Informe o nome e um CPF válido do condutor!" }, Clica("btIncluirCondutor", id));
+            Assert.Equal("", RetornoEvento(id, Genericos.INCLUSAO_CONDUTOR));
+
+            Campo<TextBox>(tela, "txtCPFCondutor").Text = "111.444.777-35";
+            Assert.Equal(new[] { "Evento de Inclusão de Condutor registrado com sucesso!" }, Clica("btIncluirCondutor", id));
+            Assert.Equal("135", RetornoEvento(id, Genericos.INCLUSAO_CONDUTOR));
+            Assert.Equal("11144477735", Valor("select c.cpf from mdfeevinccondutor c inner join mdfeevento e on e.idevento = c.idevento where e.idmdfe = " + id));
+        }
+
+        [Fact]
+        public void EventoDePagamentoRegistradoEGravado()
+        {
+            int id = Autorizado();
+            // Left from an earlier payment window: the screen starts the payment window clean.
+            FrmEventoPag.listaPagamentosFrete.Add(new TmdfePagamentosFrete.PagamentosFrete());
+            List<string> msgs;
+            using (System.Windows.Forms.Timer relogio = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                relogio.Tick += delegate
+                {
+                    FrmEventoPag pag = Application.OpenForms.OfType<FrmEventoPag>().FirstOrDefault(f => f.Visible);
+                    if (pag == null)
+                        return;
+                    relogio.Stop();
+                    Campo<TextBox>(pag, "txtqdtviagens").Text = "1";
+                    Campo<TextBox>(pag, "txtnroViagem").Text = "1";
+                    FrmEventoPag.listaPagamentosFrete.Add(new TmdfePagamentosFrete.PagamentosFrete {
+                        idMDFe = id, seq_pagamentos = 1, cpf_cnpj = "45612378000184", nome_resp = "TRANSPORTADORA SERRANA LTDA", id_estran = "",
+                        valor_contrato = "3999,99", ind_forma_pag = 0, ind_forma_pag_desc = "Pagamento à vista", numero_banco = "001", ag_banco = "1234", cnpj_inst = "" });
+                    Campo<DataGridView>(pag, "dgvEvenPagamentosFrete").Rows.Add("45612378000184", "TRANSPORTADORA SERRANA LTDA", "", "3999,99", "Pagamento à vista", "001", "1234", "", 1);
+                    Campo<Button>(pag, "btConfirma").PerformClick();
+                };
+                relogio.Start();
+                msgs = Clica("btPagamento", id);
+            }
+            Assert.Equal(new[] { "Pagamento incluído com Sucesso!" }, msgs);
+            Assert.Equal("135", RetornoEvento(id, Genericos.INCLUSAO_PAGAMENTO));
+            Assert.Equal("3999.99", Valor("select vcontrato from mdfepagfrete where idmdfe = " + id));
+        }
+
+        [Fact]
+        public void EditarPendenteFechaATelaParaReabrirNaEmissao()
+        {
+            int id = GravaManifesto();
+            try
+            {
+                Assert.Empty(Clica("btEditar", id));
+                Assert.True(frmPrincipal.abreEmiteMDFe);
+                Assert.Equal(id.ToString(), frmPrincipal.numeroMDFeParm);
+            }
+            finally
+            {
+                frmPrincipal.abreEmiteMDFe = false;
+                frmPrincipal.numeroMDFeParm = "";
+            }
+        }
+    }
+}
