@@ -116,7 +116,7 @@ namespace EmissorMDFe
 									string dirCertificados;
 									string sourceFIleName;
 									string destFIleName;
-									dirCertificados = "C:\\Beltaro Sistemas\\MDFe\\certificados\\";
+									dirCertificados = Genericos.PASTA_CER;
 									sourceFIleName = System.IO.Path.Combine(dirCertificados, this.parGer.seriecertificado.Trim());
 									destFIleName   = System.IO.Path.Combine(dirCertificados, pg.seriecertificado.Trim());
                                     

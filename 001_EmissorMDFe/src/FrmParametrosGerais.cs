@@ -96,7 +96,7 @@ namespace EmissorMDFe
 	            
 		            	// The logo name is shown only when a bitmap named after the CNPJ exists in
 		            	// the logo folder. The logo is never stored in the parameter record.
-		            	if(File.Exists("C:\\Beltaro Sistemas\\MDFe\\logomarca\\" + Genericos.dadosEmitente.Cnpj + ".bmp"))
+		            	if(File.Exists(Genericos.PASTA_LOGO + Genericos.dadosEmitente.Cnpj + ".bmp"))
 	            		{
 	            			txtLogoMarca.Text = Genericos.dadosEmitente.Cnpj + ".bmp";	            			
 	            		}
@@ -120,7 +120,7 @@ namespace EmissorMDFe
 				MessageBox.Show("É obrigatório realizar a Seleção de Emitente para preechimento dos parâmetros!","Erro",
 				                System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error,
 				                System.Windows.Forms.MessageBoxDefaultButton.Button1);   
-				Dispose();
+				Close();
 			}
 			else
 			if(cbAmbiente.Text.Trim().Equals(""))
@@ -209,7 +209,7 @@ namespace EmissorMDFe
 					btDuplicaParametros.BackColor = cor(btDuplicaParametros.Enabled);
 					// Closes the form after a successful save, so the button state set just above
 					// is only seen if the form is reused.
-					Dispose();
+					Close();
 				}
 				else  
 				{
@@ -223,7 +223,9 @@ namespace EmissorMDFe
 
         void BtCancelaClick(object sender, EventArgs e)
         {            
-            Dispose();
+            // Close, not Dispose: the screen is shown with ShowDialog, and Mono's modal loop never
+            // ends for a form disposed inside it, leaving the main window disabled.
+            Close();
         }
 
         void SoNumeroKeyPress(object sender, KeyPressEventArgs e)
@@ -287,7 +289,7 @@ namespace EmissorMDFe
 	        	
 	        	try
 	        	{	
-	        		System.Security.Cryptography.X509Certificates.X509Certificate2 x509 = AssinaXML.AssinadorXml.CarregaCertificado("C:\\Beltaro Sistemas\\MDFe\\certificados\\" + txtCertificado.Text.Trim(), txtSenhaCertificado.Text.Trim());
+	        		System.Security.Cryptography.X509Certificates.X509Certificate2 x509 = AssinaXML.AssinadorXml.CarregaCertificado(Genericos.PASTA_CER + txtCertificado.Text.Trim(), txtSenhaCertificado.Text.Trim());
 	        		
 	        		string dataVencimento = x509.GetExpirationDateString();
 	        	
@@ -334,7 +336,7 @@ namespace EmissorMDFe
             // Changes the process working directory so that the relative target name in the
             // File.Copy below lands in the certificates folder. It must run before that copy. It
             // also stays in effect for the rest of the application.
-            System.IO.Directory.SetCurrentDirectory("C:\\Beltaro Sistemas\\MDFe\\certificados\\");
+            System.IO.Directory.SetCurrentDirectory(Genericos.PASTA_CER);
 	           
             // If the dialog is cancelled, FileName keeps its previous value. Any name without
             // ".pfx" leaves the certificate field untouched.
@@ -349,8 +351,7 @@ namespace EmissorMDFe
 	                // matters.
 	                string[] separa;
 	                string nomeArq;
-	                separa = openFileDialog1.FileName.Split('\\');
-	                nomeArq = separa[separa.Length - 1];
+	                nomeArq = Path.GetFileName(openFileDialog1.FileName);
 	                separa = nomeArq.Split('.');
 
 	                // The copy is renamed to the company's CNPJ plus ".pfx", whatever the source
@@ -419,7 +420,7 @@ namespace EmissorMDFe
 
             // As with certificates, this sets the working directory so the relative ".bmp" target
             // is written into the logo folder.
-            System.IO.Directory.SetCurrentDirectory("C:\\Beltaro Sistemas\\MDFe\\logomarca\\");
+            System.IO.Directory.SetCurrentDirectory(Genericos.PASTA_LOGO);
 	           
             if(!openFileDialog1.FileName.Contains(".bmp"))
             {
@@ -430,8 +431,7 @@ namespace EmissorMDFe
 	           	{
 	                string[] separa;
 	                string nomeArq;
-	                separa = openFileDialog1.FileName.Split('\\');
-	                nomeArq = separa[separa.Length - 1];
+	                nomeArq = Path.GetFileName(openFileDialog1.FileName);
 	                separa = nomeArq.Split('.');
 
 	                // Skips the copy when the chosen bitmap already carries the CNPJ name. Copying
