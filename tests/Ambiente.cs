@@ -8,6 +8,7 @@ using EmissorMDFe;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestFramework("Tests.Arranque", "Tests")]
 
 namespace Tests
 {
@@ -16,6 +17,19 @@ namespace Tests
     /// database (stubs/erp/cria_banco.sh) and the plug-in beside it, as the README's start lays
     /// them out. Made once per test run, before any of the program's classes is touched.
     /// </summary>
+    /// <summary>
+    /// xunit's own framework, made before any test class: Mono initialises a class such as
+    /// Genericos (its folders from HOME) as soon as it compiles a method that reads its static
+    /// fields, e.g. a test class's constructor, before that constructor could call Ambiente.
+    /// </summary>
+    public class Arranque : Xunit.Sdk.XunitTestFramework
+    {
+        public Arranque(Xunit.Abstractions.IMessageSink mensagens) : base(mensagens)
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Ambiente).TypeHandle);
+        }
+    }
+
     public static class Ambiente
     {
         public static readonly string Banco = Environment.GetEnvironmentVariable("MDFE_BANCO_TESTES") ?? "mdfe_testes";
