@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using EmissorMDFe;
 using EmissorMDFe.Entidades;
@@ -22,14 +21,6 @@ namespace Tests
         public ParametrosGeraisTestes()
         {
             Ambiente.Conecta();
-            Prepara();
-        }
-
-        // Apart from the constructor: Mono initialises Genericos (its folders from HOME) when it
-        // compiles a method that uses it, which must come after Ambiente has set HOME.
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void Prepara()
-        {
             if (Genericos.log == null)
                 Genericos.AbreLog();
             TmdfeParam.excluiRegistro(Cnpj);
