@@ -13,11 +13,6 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The install folder under a temporary HOME, with MDF-e.ini pointing at a fresh stand-in
-    /// database (stubs/erp/cria_banco.sh) and the plug-in beside it, as the README's start lays
-    /// them out. Made once per test run, before any of the program's classes is touched.
-    /// </summary>
-    /// <summary>
     /// xunit's own framework, made before any test class: Mono initialises a class such as
     /// Genericos (its folders from HOME) as soon as it compiles a method that reads its static
     /// fields, e.g. a test class's constructor, before that constructor could call Ambiente.
@@ -30,6 +25,11 @@ namespace Tests
         }
     }
 
+    /// <summary>
+    /// The install folder under a temporary HOME, with MDF-e.ini pointing at a fresh stand-in
+    /// database (stubs/erp/cria_banco.sh) and the plug-in beside it, as the README's start lays
+    /// them out. Made once per test run, before any of the program's classes is touched.
+    /// </summary>
     public static class Ambiente
     {
         public static readonly string Banco = Environment.GetEnvironmentVariable("MDFE_BANCO_TESTES") ?? "mdfe_testes";
