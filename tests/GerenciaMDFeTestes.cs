@@ -38,7 +38,9 @@ namespace Tests
             GerenciaMDFeTestes.Sql("delete from mdfeparam where cnpj = '" + Cnpj + "'");
             GerenciaMDFeTestes.Sql("insert into mdfeparam (cnpj, tpamb, porta, webservice, seriecertificado, senhacert) values ('" + Cnpj +
                 "', 2, 0, 'http://127.0.0.1:18008/', 'serrana.pfx', '" + new Criptografia().Encripta(Certificado.Senha) + "')");
-            Genericos.dadosEmitente = new TcEmitentes { Cnpj = Cnpj, Uf = "RS", RazaoSocial = "TRANSPORTADORA SERRANA LTDA", InscricaoEstadual = "0297654321" };
+            ControleDLL controledll = new ControleDLL();
+            Assert.True(controledll.setaDLL(ref erro), erro);
+            Genericos.dadosEmitente = controledll.ObtemDadosEmitente(Cnpj);
         }
 
         public void Dispose()
@@ -218,7 +220,7 @@ namespace Tests
             }
             Assert.Equal(new[] { "Pagamento incluído com Sucesso!" }, msgs);
             Assert.Equal("135", RetornoEvento(id, Genericos.INCLUSAO_PAGAMENTO));
-            Assert.Equal("3999.99", Valor("select vcontrato from mdfepagfrete where idmdfe = " + id));
+            Assert.Equal(3999.99m, Convert.ToDecimal(Valor("select vcontrato from mdfepagfrete where idmdfe = " + id)));
         }
 
         [Fact]
