@@ -77,13 +77,13 @@ namespace Tests
 
         /// <summary>
         /// Writes a pending manifest of the issuer, RS to SC by road with one NF-e, its tractor and
-        /// driver (series 8, number = id); returns its id.
+        /// driver (series 8, number = id + 1000); returns its id.
         /// </summary>
         private static int GravaManifesto()
         {
             int id = Convert.ToInt32("0" + Valor("select max(idmdfe) from mdfe")) + 1;
-            string chave = ChaveAcessoMDFe.GerachaveAcesso("43", DateTime.Now.ToString("yyMM"), SefazGerencia.Cnpj, "58", "8", id.ToString(), "1", id.ToString());
-            Sql("insert into mdfe values (" + id + ", '" + SefazGerencia.Cnpj + "', '" + chave + "', 8, " + id + ", " + DateTime.Now.ToString("yyyyMMdd") +
+            string chave = ChaveAcessoMDFe.GerachaveAcesso("43", DateTime.Now.ToString("yyMM"), SefazGerencia.Cnpj, "58", "8", (id + 1000).ToString(), "1", id.ToString());
+            Sql("insert into mdfe values (" + id + ", '" + SefazGerencia.Cnpj + "', '" + chave + "', 8, " + (id + 1000) + ", " + DateTime.Now.ToString("yyyyMMdd") +
                 ", 103000, 1, 2, 1, 'RS', 'SC', 1, 0, 3999.99, 1, 1200.5, null, 1)");
             Sql("insert into mdfemuncarrega values (" + id + ", 4305108, 'CAXIAS DO SUL')");
             Sql("insert into mdfemundescarga values (" + id + ", 4209102, 'JOINVILLE')");
@@ -231,7 +231,7 @@ namespace Tests
             {
                 Assert.Empty(Clica("btEditar", id));
                 Assert.True(frmPrincipal.abreEmiteMDFe);
-                Assert.Equal(id.ToString(), frmPrincipal.numeroMDFeParm);
+                Assert.Equal((id + 1000).ToString(), frmPrincipal.numeroMDFeParm);
             }
             finally
             {

@@ -294,11 +294,12 @@ namespace EmissorMDFe
         }
 
         /// <summary>
-        /// Closes this screen; the main window then opens the issue screen for the manifest.
+        /// Closes this screen; the main window then opens the issue screen for the manifest's
+        /// number, which that screen maps back to its id.
         /// </summary>
         private void BtEditarClick(object sender, EventArgs e)
         {
-            frmPrincipal.FecharFormulariosFilhos(Selecionado("idMDFe"));
+            frmPrincipal.FecharFormulariosFilhos(Selecionado("Numero"));
         }
 
         private void BtExcluirClick(object sender, EventArgs e)
