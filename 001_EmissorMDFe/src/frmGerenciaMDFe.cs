@@ -172,6 +172,8 @@ namespace EmissorMDFe
                 ForeColor = Color.FromArgb(90, 45, 145)
             };
             bt.FlatAppearance.BorderSize = 0;
+            // Mono draws a disabled flat button as an enabled one: grey shows it can't be used.
+            bt.EnabledChanged += delegate { bt.BackColor = bt.Enabled ? Color.FromArgb(255, 185, 0) : Color.FromArgb(235, 235, 235); };
             bt.Click += clique;
             grupo.Controls.Add(bt);
             return bt;
