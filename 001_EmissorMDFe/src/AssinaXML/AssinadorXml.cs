@@ -272,6 +272,8 @@ namespace AssinaXML
         /// </summary>
         public static X509Certificate2 CarregaCertificado(string arquivo, string senha)
         {
+            // The install folder's certificados\ is under the user's home off Windows.
+            arquivo = EmissorMDFe.Genericos.MapeiaPasta(arquivo);
             try
             {
                 if (senha.Trim().Length == 0)
