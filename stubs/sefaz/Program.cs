@@ -11,7 +11,10 @@ namespace SefazStub
     /// <summary>
     /// Listens on http://127.0.0.1:PORT/ (PORT is the first argument, 8090 by default) and hands
     /// the payload of each SOAP 1.2 request to Sefaz. The service is chosen by the first folder of
-    /// the path, whatever its case, e.g. /MDFerecepcao/MDFeRecepcao.asmx.
+    /// the path, whatever its case, e.g. /MDFerecepcao/MDFeRecepcao.asmx. Built with the solution
+    /// (dotnet build MDFe.sln) and started with
+    /// mono stubs/sefaz/bin/Debug/net48/SefazStub.exe 8090; the issuer's mdfeparam.webservice is
+    /// then http://127.0.0.1:8090/.
     /// </summary>
     class Program
     {
