@@ -30,8 +30,9 @@ namespace Tests
                 try { new TcpClient("127.0.0.1", 18008).Close(); break; }
                 catch (SocketException) { Thread.Sleep(100); }
             string erro = "";
+            // No TmdfeBD.versaoBD here: its static command would hold on to this connection,
+            // which the start tests close when they make the database again.
             Ambiente.Conecta();
-            TmdfeBD.versaoBD(Genericos.versaoMDFe(), ref erro);
             if (Genericos.log == null)
                 Genericos.AbreLog();
             Certificado.Cria(Cnpj, "serrana.pfx");
@@ -45,7 +46,8 @@ namespace Tests
 
         public void Dispose()
         {
-            sefaz.Kill();
+            if (!sefaz.HasExited)
+                sefaz.Kill();
         }
     }
 
