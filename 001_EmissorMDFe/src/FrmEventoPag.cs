@@ -465,8 +465,9 @@ namespace EmissorMDFe
                         }
 
                         // The form closes only after a successful send. After a rejection it stays
-                        // open so the user can retry with the same data.
-                        Dispose();
+                        // open so the user can retry with the same data. Close, not Dispose: it is
+                        // shown with ShowDialog, and Mono leaves its owner disabled otherwise.
+                        Close();
                     }
                     else  //Erro na inclusão do Pagamento
                     {
@@ -494,7 +495,7 @@ namespace EmissorMDFe
             // payment and its instalments and components from the shared static lists.
             BtExcluirInfPagClick(null, null);
 
-            Dispose();
+            Close();
         }
 
         #region InitializeComponent
