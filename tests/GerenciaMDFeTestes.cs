@@ -221,6 +221,7 @@ namespace Tests
                 msgs = Clica("btPagamento", id);
             }
             Assert.Equal(new[] { "Pagamento incluído com Sucesso!" }, msgs);
+            Assert.True(tela.Enabled);
             Assert.Equal("135", RetornoEvento(id, Genericos.INCLUSAO_PAGAMENTO));
             Assert.Equal(3999.99m, Convert.ToDecimal(Valor("select vcontrato from mdfepagfrete where idmdfe = " + id)));
         }
