@@ -15,40 +15,49 @@ namespace Tests
             return Convert.ToInt32(r[0].ToString() == "" ? "0" : r[0].ToString());
         }
 
-        [Fact]
-        public void PrimeiraPartidaSemeiaAsTabelasEASegundaPassaNaVersao()
+        /// <summary>
+        /// Each start is a new process, with its own static connection and commands: here a new
+        /// AppDomain, on a database of its own, so the other tests' connection stays as it is.
+        /// Returns the start's error text and the status, SEFAZ status and version row counts.
+        /// </summary>
+        private static string Partida()
         {
-            Ambiente.CriaBanco(Ambiente.Banco);
-            Ambiente.GravaIni(Ambiente.Banco, "mdfe");
-            string erro = "";
-            Ambiente.Conecta();
-            Assert.Equal(0, Conta("select count(*) from mdfestatus"));
-
-            Assert.True(TmdfeBD.versaoBD(Genericos.versaoMDFe(), ref erro), erro);
-            Assert.Equal(6, Conta("select count(*) from mdfestatus"));
-            Assert.Equal(225, Conta("select count(*) from mdfestasef"));
-            Assert.Equal(5, Conta("select max(idbd) from mdfebd"));
-
-            // The second start is a new process: its static connection and commands are new too.
-            AppDomain segunda = AppDomain.CreateDomain("segunda", null, AppDomain.CurrentDomain.SetupInformation);
+            AppDomain dominio = AppDomain.CreateDomain("partida", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
-                segunda.DoCallBack(SegundaPartida);
-                Assert.Equal("", segunda.GetData("erro"));
+                dominio.DoCallBack(ExecutaPartida);
+                return (string)dominio.GetData("resultado");
             }
             finally
             {
-                AppDomain.Unload(segunda);
+                AppDomain.Unload(dominio);
             }
-            Assert.Equal(4, Conta("select count(*) from mdfebd"));
         }
 
-        private static void SegundaPartida()
+        private static void ExecutaPartida()
         {
             string erro = "";
             if (ControleBanco.abreConexao(ref erro))
                 TmdfeBD.versaoBD(Genericos.versaoMDFe(), ref erro);
-            AppDomain.CurrentDomain.SetData("erro", erro);
+            AppDomain.CurrentDomain.SetData("resultado", erro + "|" + Conta("select count(*) from mdfestatus") + "|" +
+                Conta("select count(*) from mdfestasef") + "|" + Conta("select count(*) from mdfebd") + "|" + Conta("select max(idbd) from mdfebd"));
+        }
+
+        [Fact]
+        public void PrimeiraPartidaSemeiaAsTabelasEASegundaPassaNaVersao()
+        {
+            string banco = Ambiente.Banco + "_inicio";
+            try
+            {
+                Ambiente.CriaBanco(banco);
+                Ambiente.GravaIni(banco, "mdfe");
+                Assert.Equal("|6|225|4|5", Partida());
+                Assert.Equal("|6|225|4|5", Partida());
+            }
+            finally
+            {
+                Ambiente.GravaIni(Ambiente.Banco, "mdfe");
+            }
         }
 
         [Fact]
