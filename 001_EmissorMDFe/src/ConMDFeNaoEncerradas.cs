@@ -114,12 +114,12 @@ namespace EmissorMDFe
             {
                 if (Genericos.log != null)
                 {
-                    Genericos.log.WriteLine("ConsultaStatus() ");
+                    Genericos.log.WriteLine("ConsultarMDFeNaoEncerradas() ");
                     Genericos.log.WriteLine(ex.ToString());
                     Genericos.log.Flush();
                     // The error message is only set when the log exists; otherwise psErro keeps
                     // its previous value.
-                    psErro = "Erro ao consultar o Status do serviço na SEFAZ";
+                    psErro = "Erro ao consultar os MDF-e não encerrados na SEFAZ";
                 }
                 return false;
             }
