@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Threading;
 using EmissorMDFe;
 using EmissorMDFe.Entidades;
+using Xunit;
 
 namespace Tests
 {
@@ -47,14 +48,19 @@ namespace Tests
         }
 
         /// <summary>
-        /// Connects, seeds, starts the stand-in on the port and makes the CNPJ the chosen issuer,
-        /// its parameters (homologação) pointing at the stand-in.
+        /// Connects, seeds, opens the log and names the plug-in as the program's start does, starts
+        /// the stand-in on the port and makes the CNPJ the chosen issuer, its parameters
+        /// (homologação) pointing at the stand-in.
         /// </summary>
         public static void PreparaEmitente(string cnpj, int porta)
         {
             string erro = "";
             Ambiente.Conecta();
             TmdfeBD.versaoBD(Genericos.versaoMDFe(), ref erro);
+            if (Genericos.log == null)
+                Genericos.AbreLog();
+            ControleDLL controledll = new ControleDLL();
+            Assert.True(controledll.setaDLL(ref erro), erro);
             Inicia(porta);
             Certificado.Cria(cnpj, cnpj + ".pfx");
             TmdfeParam.excluiRegistro(cnpj);
@@ -64,7 +70,7 @@ namespace Tests
                 webservice = "http://127.0.0.1:" + porta + "/",
                 seriecertificado = cnpj + ".pfx", senhacert = new Criptografia().Encripta(Certificado.Senha)
             });
-            Genericos.dadosEmitente = new ControleDLL().ObtemDadosEmitente(cnpj);
+            Genericos.dadosEmitente = controledll.ObtemDadosEmitente(cnpj);
         }
     }
 }
