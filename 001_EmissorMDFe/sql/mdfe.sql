@@ -20,7 +20,10 @@ create table mdfe (
     cunid smallint,
     qcarga numeric(15,4),
     indcanalverde smallint,
-    idstatus integer
+    idstatus integer,
+    tptransp smallint,
+    diniviagem integer,
+    hiniviagem integer
 );
 
 create table mdfemuncarrega (
@@ -67,7 +70,8 @@ create table mdfeprop (
     rntrc varchar(8),
     xnome varchar(60),
     uf varchar(2),
-    tpprop smallint
+    tpprop smallint,
+    ie varchar(14)
 );
 
 create table mdfecondutor (

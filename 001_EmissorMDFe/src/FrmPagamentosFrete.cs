@@ -72,11 +72,11 @@ namespace EmissorMDFe {
                 if (Genericos.ValidaCNPJ(dadosPagamentosFrete.cpf_cnpj)) {
                     mktCNPJPagamentosFrete.Text = dadosPagamentosFrete.cpf_cnpj;
                     rbCNPJ.Checked = true;
-                    mktCNPJPagamentosFrete.Visible = false;
+                    mktCPFPagamentosFrete.Visible = false;
                 } else if (Genericos.ValidaCPF(dadosPagamentosFrete.cpf_cnpj)) {
                     mktCPFPagamentosFrete.Text = dadosPagamentosFrete.cpf_cnpj;
                     rbCpf.Checked = true;
-                    mktCPFPagamentosFrete.Visible = false;
+                    mktCNPJPagamentosFrete.Visible = false;
                 } else
                     mktCNPJPagamentosFrete.Visible = false;
 

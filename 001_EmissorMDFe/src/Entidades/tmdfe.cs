@@ -243,13 +243,13 @@ namespace EmissorMDFe.Entidades
             // chaveAcesso must not be null; Equals is called on it before the try, so null throws
             // to the caller.
             if (!chaveAcesso.Equals(""))
-                sql = sql +  "and chaveacesso = " + Genericos.retSQLString(chaveAcesso.Trim());
+                sql = sql +  " and chaveacesso = " + Genericos.retSQLString(chaveAcesso.Trim());
             
             if (serie > 0 )
-                sql = sql + "and serie = " + serie;
+                sql = sql + " and serie = " + serie;
 
             if (numero > 0)
-                sql = sql + "and numero = " + numero;
+                sql = sql + " and numero = " + numero;
 
             System.Data.Common.DbCommand dbcmd = ControleBanco.retornaConexao.CreateCommand();
             dbcmd.CommandText = sql;
