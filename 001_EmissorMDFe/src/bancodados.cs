@@ -286,9 +286,9 @@ namespace EmissorMDFe
                 reAux = dbCommandDMS.ExecuteReader(); // execua o comando
                 if (reAux.Read())
                 {
-                    // Requires a column named nfeseq; a missing column or a non-integer value goes
+                    // Requires a column named seq_nfe; a missing column or a non-integer value goes
                     // to the catch and gives false.
-                    nfeseq = Convert.ToInt32(reAux["nfeseq"].ToString().Trim());
+                    nfeseq = Convert.ToInt32(reAux["seq_nfe"].ToString().Trim());
                     return true;
                 }
                 else

@@ -8,7 +8,8 @@ using EmissorMDFe.Entidades;
 namespace EmissorMDFe
 {
     /// <summary>
-    /// Reading a manifest into the screen from every child table that DadosMDFe reads.
+    /// Reading a manifest into the screen and writing it back: the mdfe row and every child table
+    /// that DadosMDFe reads.
     /// </summary>
     public partial class frmEmiteMDFe
     {
@@ -215,8 +216,266 @@ namespace EmissorMDFe
 
         #region Gravação
 
+        /// <summary>
+        /// Checks what the screen must hold before it is written.
+        /// </summary>
+        private bool ValidaMDFe()
+        {
+            string erro = "";
+            decimal qCarga;
+            if (cbSerieMDFe.SelectedValue == null)
+                erro = "Obrigatório o preenchimento do Campo '" + lbSerie.Text + "'!";
+            else if (txtNumero.Text.Trim().Equals(""))
+                erro = "Obrigatório o preenchimento do Campo '" + blNumero.Text + "'!";
+            else if (!Genericos.DataValida(dtEmissaoMDFe.Text) || !Genericos.HoraValida(mkbHoraMDFe.Text))
+                erro = "Data/Hora de Emissão inválida!";
+            else if (!dtViagem.Text.Replace("/", "").Trim().Equals("") && !Genericos.DataValida(dtViagem.Text))
+                erro = "Data Início Viagem inválida!";
+            else if (!mkbHoraViagem.Text.Replace(":", "").Trim().Equals("") && !Genericos.HoraValida(mkbHoraViagem.Text))
+                erro = "Hora Início Viagem inválida!";
+            else if (cbUfCarregamento.Text.Equals(""))
+                erro = "Obrigatório o preenchimento do Campo '" + gbLocalCarregamento.Text + " - " + lbUfCarregamento.Text + "'!";
+            else if (cbUfDescarregamento.Text.Equals(""))
+                erro = "Obrigatório o preenchimento do Campo '" + gbDescarregamento.Text + " - " + lbUfDescarregamento.Text + "'!";
+            else if (ckbProprietario.Checked && !(rbCpfProprietario.Checked ? Genericos.ValidaCPF(txtCnpjCpfProprietario.Text.Trim()) : Genericos.ValidaCNPJ(txtCnpjCpfProprietario.Text.Trim())))
+                erro = "CPF/CNPJ do Proprietário '" + txtCnpjCpfProprietario.Text.Trim() + "', inválido!";
+            else if (!txtPBTMercTrans.Text.Trim().Equals("") && !decimal.TryParse(txtPBTMercTrans.Text.Trim(), out qCarga))
+                erro = "Peso Bruto Total Carga '" + txtPBTMercTrans.Text.Trim() + "', inválido!";
+            else
+                foreach (DataGridViewRow linha in dgvReboque.Rows)
+                    if (Celula(linha, "Placa").Equals(""))
+                        erro = "Placa do Reboque não informada!";
+            if (erro.Equals(""))
+                return true;
+            MessageBox.Show(erro, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return false;
+        }
+
         private void BtSalvarClick(object sender, EventArgs e)
         {
+            if (!ValidaMDFe())
+                return;
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                GravaMDFe();
+            }
+            catch (Exception ex)
+            {
+                Cursor = Cursors.Default;
+                Genericos.GravaLog("BtSalvarClick(): " + ex.ToString());
+                MessageBox.Show("Erro ao gravar o MDF-e!\n\n" + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            Cursor = Cursors.Default;
+            // The screen shows what was written, as it would be opened again.
+            numeroMDFeParmetro = txtNumero.Text.Trim();
+            CarregaMDFe();
+            MessageBox.Show("MDF-e gravado com sucesso!", "MDF-e", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+
+        /// <summary>
+        /// Runs one statement with its values bound in order to its "?" markers, as TmdfeXml does;
+        /// null goes as NULL and text goes trimmed, as Genericos.retSQLString writes it.
+        /// </summary>
+        private static void Executa(string sql, params object[] valores)
+        {
+            DbCommand comando = ControleBanco.retornaConexao.CreateCommand();
+            comando.CommandText = sql;
+            foreach (object valor in valores)
+            {
+                DbParameter param = comando.CreateParameter();
+                param.Value = valor is string ? ((string)valor).Trim() : valor ?? DBNull.Value;
+                comando.Parameters.Add(param);
+            }
+            comando.ExecuteNonQuery();
+        }
+
+        private static string Celula(DataGridViewRow linha, string coluna)
+        {
+            return linha.Cells[coluna].Value == null ? "" : linha.Cells[coluna].Value.ToString().Trim();
+        }
+
+        /// <summary>
+        /// An integer column from text: null when empty.
+        /// </summary>
+        private static object Inteiro(string texto)
+        {
+            return texto.Trim().Equals("") ? null : (object)Convert.ToInt32(texto.Trim());
+        }
+
+        /// <summary>
+        /// yyyymmdd from a dd/mm/yyyy[ hh:mm:ss] text, null when there is no date.
+        /// </summary>
+        private static object Data(string texto)
+        {
+            if (texto == null || texto.Replace("/", "").Trim().Equals(""))
+                return null;
+            return Convert.ToInt32(Genericos.ConvertData(texto.Trim().Substring(0, 10)));
+        }
+
+        private static object Hora(string texto)
+        {
+            if (texto.Replace(":", "").Trim().Equals(""))
+                return null;
+            return Convert.ToInt32(Genericos.ConverteHora(texto.Trim()));
+        }
+
+        /// <summary>
+        /// A code typed or shown in the trailer grid as the code itself or its description.
+        /// </summary>
+        private static object CodigoCarroceria(string texto)
+        {
+            foreach (TcTipoCarroceria tipo in Genericos.TipoCarroceriaLista())
+                if (tipo.descricao == texto || tipo.tpCar.ToString() == texto)
+                    return tipo.tpCar;
+            return null;
+        }
+
+        private static object CodigoProprietario(string texto)
+        {
+            foreach (TcTipoProprietario tipo in Genericos.TipoProprietarioLista())
+                if (tipo.TipoProprietario == texto || tipo.Id.ToString() == texto)
+                    return tipo.Id;
+            return null;
+        }
+
+        /// <summary>
+        /// Writes the manifest: a new id, or the same id with its rows replaced.
+        /// </summary>
+        private void GravaMDFe()
+        {
+            bool bNovo = idMDFe == 0;
+            int id = bNovo ? Convert.ToInt32(Tmdfe.proxId()) : idMDFe;
+            string cnpj = Genericos.dadosEmitente.Cnpj.Trim();
+            string serie = cbSerieMDFe.SelectedValue.ToString();
+            string numero = Convert.ToInt32(txtNumero.Text.Trim()).ToString();
+            string tpEmis = cbFormaEmissao.SelectedValue.ToString();
+            int tpEmit = Convert.ToInt32(cbTipoEmitente.SelectedValue);
+            // The numeric code is the id padded to eight digits, the cMDF the batch writer sends.
+            string chave = ChaveAcessoMDFe.GerachaveAcesso(Genericos.CodigoIbgeUF(Genericos.dadosEmitente.Uf).ToString(),
+                Genericos.CoverteDataAAMM(dtEmissaoMDFe.Text), cnpj, tbModelo.Text, serie, numero, tpEmis, id.ToString());
+
+            object[] mdfe = { cnpj, chave, Convert.ToInt32(serie), Convert.ToInt32(numero), Data(dtEmissaoMDFe.Text), Hora(mkbHoraMDFe.Text),
+                1, tpEmit, Convert.ToInt32(tpEmis), cbUfCarregamento.Text, cbUfDescarregamento.Text,
+                listaNFe.Count, tpEmit == 1 ? listaNFe.Count : 0, listaNFe.Sum(r => r.Valor), cbCodMedida.SelectedValue,
+                txtPBTMercTrans.Text.Trim().Equals("") ? 0m : Convert.ToDecimal(txtPBTMercTrans.Text.Trim()), ckbIndCanalVerde.Checked ? 1 : 0, 1,
+                cbTipoTransportador.SelectedIndex < 0 ? null : (object)(cbTipoTransportador.SelectedIndex + 1), Data(dtViagem.Text), Hora(mkbHoraViagem.Text), id };
+            string colunas = "cnpj, chaveacesso, serie, numero, demi, hemi, modal, tpemit, tpemis, ufini, uffim, qnfe, qcte, vcarga, cunid, qcarga, indcanalverde, idstatus, tptransp, diniviagem, hiniviagem";
+            if (bNovo)
+                Executa("insert into mdfe (" + colunas + ", idmdfe) values (" + string.Join(", ", mdfe.Select(v => "?")) + ")", mdfe);
+            else
+                Executa("update mdfe set " + colunas.Replace(",", " = ?,") + " = ? where idmdfe = ?", mdfe);
+            idMDFe = id;
+
+            if (!bNovo)
+            {
+                string[] tabelas = { "mdfemuncarrega", "mdfemundescarga", "mdfepercurso", "mdferodo", "mdfetracao", "mdfeprop", "mdfecondutor",
+                    "mdfeciot", "mdfevaleped", "mdfecontratante", "mdfeveicreboque", "mdfeinfcpl", "mdfeinfadfisco", "mdfeautxml", "mdfelacre",
+                    "mdfenfe", "mdfeunidtranspnfe", "mdfelacunidtransp", "mdfeunidcarganfe", "mdfelacunidcarganfe", "mdfesegurocarga",
+                    "mdfeaverbseg", "mdfeprodpre" };
+                foreach (string tabela in tabelas)
+                    Executa("delete from " + tabela + " where idmdfe = ?", id);
+                // The payments of later events stay; the manifest's own are written again below.
+                Executa("delete from mdfepagfrete where idmdfe = ? and idevento is null", id);
+            }
+
+            foreach (DataGridViewRow linha in dgvMunicipio.Rows)
+                Executa("insert into mdfemuncarrega (idmdfe, cmuncarrega, xmuncarrega) values (?, ?, ?)", id, Inteiro(Celula(linha, "MunicipioCod")), Celula(linha, "MunicipioDes"));
+            foreach (DataGridViewRow linha in dgvUfs.Rows)
+                Executa("insert into mdfepercurso (idmdfe, ufper) values (?, ?)", id, Celula(linha, "dataGridViewTextBoxColumn2"));
+            foreach (DataGridViewRow linha in dgvMunDeDescarregamento.Rows)
+                Executa("insert into mdfemundescarga (idmdfe, cmundescarga, xmundescarga) values (?, ?, ?)", id, Inteiro(Celula(linha, "MunicipioCodi")), Celula(linha, "MunicipioDesc"));
+
+            // Documents by municipality, and their units and seals in the documents' order, as
+            // the batch writer pairs them.
+            List<Lista_NFe> docs = listaNFe.OrderBy(r => r.cMunDescarga).ThenBy(r => r.seqnfe).ToList();
+            Func<int, int> ordem = seq => docs.FindIndex(r => r.seqnfe == seq);
+            foreach (Lista_NFe doc in docs)
+                Executa("insert into mdfenfe (idmdfe, seq_nfe, cmundescarga, chnfe, indreentrega, demissao, cpf_cnpj_dest, valor) values (?, ?, ?, ?, ?, ?, ?, ?)",
+                    id, doc.seqnfe, doc.cMunDescarga, doc.ChaveAcesso, doc.indReentrega, Data(doc.Emissao), doc.CPFCNPJDestinatario ?? "", doc.Valor);
+            foreach (TcUnidadeTransporte.UnidTransp u in listaUnidTransp.OrderBy(r => ordem(r.seq_nfe)).ThenBy(r => r.seq_unidtransp))
+                Executa("insert into mdfeunidtranspnfe (idmdfe, seq_nfe, seq_unidtranspnfe, tpunidtransp, idunidtransp, qtdrat) values (?, ?, ?, ?, ?, ?)",
+                    id, u.seq_nfe, u.seq_unidtransp, u.tpUnidTransp, u.idUnidTransp, u.qtdRat);
+            foreach (TcUnidadeTransporte.LacresTransp l in listaLacreUnidTransp.OrderBy(r => ordem(r.seq_nfe)).ThenBy(r => r.seq_unidtransp).ThenBy(r => r.seq_lacunidtransp))
+                Executa("insert into mdfelacunidtransp (idmdfe, seq_nfe, seq_unidtranspnfe, seq_lacunidtransp, nlacre) values (?, ?, ?, ?, ?)",
+                    id, l.seq_nfe, l.seq_unidtransp, l.seq_lacunidtransp, l.nlacre);
+            foreach (TcUnidadeCarga.UnidCarga u in listaUnidCarga.OrderBy(r => ordem(r.seq_nfe)).ThenBy(r => r.seq_unidtransp).ThenBy(r => r.seq_unidcarga))
+                Executa("insert into mdfeunidcarganfe (idmdfe, seq_nfe, seq_unidtranspnfe, seq_unidcarganfe, tpunidcarga, idunidcarga, qtdrat) values (?, ?, ?, ?, ?, ?, ?)",
+                    id, u.seq_nfe, u.seq_unidtransp, u.seq_unidcarga, u.tpUnidCarga, u.idUnidCarga, u.qtdRat);
+            foreach (TcUnidadeCarga.LacresCarga l in listaLacreUnidCarga.OrderBy(r => ordem(r.seq_nfe)).ThenBy(r => r.seq_unidtransp).ThenBy(r => r.seq_UnidCarga).ThenBy(r => r.seq_LacUnidCarga))
+                Executa("insert into mdfelacunidcarganfe (idmdfe, seq_nfe, seq_unidtranspnfe, seq_unidcarganfe, seq_lacunidcarganfe, nlacre) values (?, ?, ?, ?, ?, ?)",
+                    id, l.seq_nfe, l.seq_unidtransp, l.seq_UnidCarga, l.seq_LacUnidCarga, l.nlacre);
+
+            Executa("insert into mdfetracao (idmdfe, cint, placa, renavam, tara, capkg, capm3, tprod, tpcar, uf, codagporto) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                id, txtCodigoInternoVeiculo.Text.Trim(), txtPlaca.Text.Trim(), txtRenavam.Text.Trim(), Inteiro(txtTara.Text), Inteiro(txtCapacidade.Text),
+                Inteiro(txtCapacidadeM3.Text), cbTipoRodado.SelectedValue, cbTipoCarreceria.SelectedValue, cbUfVeiculoTracao.Text, txtCodAgPorto.Text.Trim());
+            Executa("insert into mdferodo (idmdfe, rntrc) values (?, ?)", id, txtRntrc.Text.Trim());
+            if (ckbProprietario.Checked)
+                Executa("insert into mdfeprop (idmdfe, cnpj_cpf, rntrc, xnome, uf, tpprop, ie) values (?, ?, ?, ?, ?, ?, ?)",
+                    id, txtCnpjCpfProprietario.Text.Trim(), txtRntrcProprietario.Text.Trim(), txtNomeProprietario.Text.Trim(), cbUfProprietario.Text,
+                    cbTipoProprietário.SelectedValue, txtIEProprietario.Text.Trim());
+            foreach (DataGridViewRow linha in dgvCondutores.Rows)
+                if (!TmdfeCondutor.gravaCondutor(id, Celula(linha, "Cpf"), Celula(linha, "Nome")))
+                    throw new Exception("Condutor " + Celula(linha, "Cpf"));
+            int seq = 0;
+            foreach (DataGridViewRow linha in dgvReboque.Rows)
+                Executa("insert into mdfeveicreboque (idmdfe, seq_veicreboque, cint, placa, renavam, tara, capkg, capm3, cpf_cnpj, xnome, ie, rntrc, uf, tpprop, tpcar, ufveic) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                    id, ++seq, Celula(linha, "CodInterno"), Celula(linha, "Placa").ToUpper(), Celula(linha, "Renavam"), Inteiro(Celula(linha, "Tara")),
+                    Inteiro(Celula(linha, "CapKg")), Inteiro(Celula(linha, "Capm3")), Celula(linha, "CPF_CNPJ_Prop"), Celula(linha, "NomeProp"),
+                    Celula(linha, "InscEstadual"), Celula(linha, "RNTRC"), Celula(linha, "UF_Prop").ToUpper(), CodigoProprietario(Celula(linha, "TipProp")),
+                    CodigoCarroceria(Celula(linha, "TipCar")), Celula(linha, "UFLicenc").ToUpper());
+            seq = 0;
+            foreach (DataGridViewRow linha in dgvCIOT.Rows)
+                Executa("insert into mdfeciot (idmdfe, seq_ciot, ciot, cpf_cnpj) values (?, ?, ?, ?)", id, ++seq, Celula(linha, "CIOT"), Celula(linha, "CPF_CNPJ_CIOT"));
+            seq = 0;
+            foreach (DataGridViewRow linha in dgvContratante.Rows)
+                Executa("insert into mdfecontratante (idmdfe, seq_contratante, xnome, cpf_cnpj, id_estrang) values (?, ?, ?, ?, ?)",
+                    id, ++seq, Celula(linha, "Nome_Con"), Celula(linha, "CPF_CNPJ_Contratante"), Celula(linha, "ID_Estrang"));
+            seq = 0;
+            foreach (DataGridViewRow linha in dgvValePedagio.Rows)
+                Executa("insert into mdfevaleped (idmdfe, seq_nfe, cnpjforn, cpf_cnpjpg, ncompra, vvaleped) values (?, ?, ?, ?, ?, ?)",
+                    id, ++seq, Celula(linha, "CNPJFornec"), Celula(linha, "CPF_CNPJ_Pag"), Celula(linha, "NumComprov"), Convert.ToDecimal(linha.Cells["ValorVale"].Value));
+
+            foreach (TcSeguroCarga.SeguroCarga seguro in listaSeguroCarga)
+                Executa("insert into mdfesegurocarga (idmdfe, seq_segurocarga, respseg, cpf_cnpj, xseg, cnpj_seg, napol) values (?, ?, ?, ?, ?, ?, ?)",
+                    id, seguro.seq_seguro, seguro.respseg, seguro.cpf_cnpj_resp, seguro.xseg, seguro.cnpj_seguradora, seguro.nApol);
+            foreach (TcSeguroCarga.AverbacaoSeguro averb in listaAverbacoes)
+                Executa("insert into mdfeaverbseg (idmdfe, seq_segurocarga, seq_averbseg, naver) values (?, ?, ?, ?)", id, averb.seq_seguro, averb.seq_averb, averb.nAverb);
+
+            if (cbTipoCarga.SelectedValue != null || !txtDescricaoProd.Text.Trim().Equals(""))
+                Executa("insert into mdfeprodpre (idmdfe, tpcarga, xprod, gtin, ncm, cep_carrega, lat_carrega, long_carrega, cep_desc, lat_desc, long_desc) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                    id, cbTipoCarga.SelectedValue == null ? "" : cbTipoCarga.SelectedValue.ToString().PadLeft(2, '0'), txtDescricaoProd.Text.Trim(),
+                    txtGtin.Text.Trim(), txtNCM.Text.Trim(), txtCEPCarrega.Text.Trim(), txtLatitude.Text.Trim(), txtLongitude.Text.Trim(),
+                    txtCEPDescarrega.Text.Trim(), txtLatitudeDes.Text.Trim(), txtLongitudeDes.Text.Trim());
+            foreach (DataGridViewRow linha in dgvNroDocumento.Rows)
+                Executa("insert into mdfeautxml (idmdfe, cpf_cnpj) values (?, ?)", id, Celula(linha, "cpf_cnpj"));
+            seq = 0;
+            foreach (DataGridViewRow linha in dgvLacre.Rows)
+                Executa("insert into mdfelacre (idmdfe, seq_lacre, nlacre) values (?, ?, ?)", id, ++seq, Celula(linha, "nLacre"));
+            if (!txtInfoCPL.Text.Trim().Equals(""))
+                Executa("insert into mdfeinfcpl (idmdfe, mdfeinfcpl) values (?, ?)", id, txtInfoCPL.Text.Trim());
+            if (!txtInfoAdicionais.Text.Trim().Equals(""))
+                Executa("insert into mdfeinfadfisco (idmdfe, mdfeinfadfisco) values (?, ?)", id, txtInfoAdicionais.Text.Trim());
+
+            // The payment writer numbers the payments 1, 2... in list order; their instalments and
+            // components follow them to that number.
+            Dictionary<int, int> seqPagamento = new Dictionary<int, int>();
+            for (int i = 0; i < listaPagamentosFrete.Count; i++)
+            {
+                seqPagamento[listaPagamentosFrete[i].seq_pagamentos] = i + 1;
+                listaPagamentosFrete[i].seq_pagamentos = i + 1;
+            }
+            foreach (TmdfeParcelaFrete.ParcelaFrete parcela in listaParcelaPag)
+                if (seqPagamento.ContainsKey(parcela.seq_pagamentofrete))
+                    parcela.seq_pagamentofrete = seqPagamento[parcela.seq_pagamentofrete];
+            foreach (TmdfeCompPag.CompPagamento comp in listaCompPag)
+                if (seqPagamento.ContainsKey(comp.seq_pagfrete))
+                    comp.seq_pagfrete = seqPagamento[comp.seq_pagfrete];
+            if (!TmdfePagamentosFrete.gravaMdfePagamentosFrete(id, listaPagamentosFrete)
+                || !TmdfeParcelaFrete.gravaMdfeParcelaPagFrete(id.ToString(), listaParcelaPag)
+                || !TmdfeCompPag.gravaMdfeCompPag(id.ToString(), listaCompPag))
+                throw new Exception("Pagamentos do frete");
         }
 
         #endregion

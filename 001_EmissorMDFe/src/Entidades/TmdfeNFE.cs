@@ -90,7 +90,7 @@ namespace EmissorMDFe.Entidades
         {
             // Single quotes are doubled so the key stays inside the SQL literal. A null key
             // searches for the empty string.
-            string sql = "select idMDFe, nfeSeq, chnfe from mdfenfe where chnfe = '" + (chnfe ?? "").Replace("'", "''") + "'";
+            string sql = "select idMDFe, seq_nfe, chnfe from mdfenfe where chnfe = '" + (chnfe ?? "").Replace("'", "''") + "'";
 
             List<MDFe_NFe> listaMDFeNFe = new List<MDFe_NFe>();
 
@@ -104,7 +104,7 @@ namespace EmissorMDFe.Entidades
                 {
                     MDFe_NFe m = new MDFe_NFe();
                     m.idMDFe = Convert.ToInt32(reader["idMDFe"].ToString().Trim());
-                    m.nfeSeq = Convert.ToInt32(reader["nfeSeq"].ToString().Trim());
+                    m.nfeSeq = Convert.ToInt32(reader["seq_nfe"].ToString().Trim());
                     m.chnfe = reader["chnfe"].ToString().Trim();
 
                     listaMDFeNFe.Add(m);

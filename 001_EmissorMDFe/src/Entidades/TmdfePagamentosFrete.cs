@@ -118,7 +118,7 @@ namespace EmissorMDFe.Entidades
                     for (int i = 0; i < listaPagamentosFrete.Count; i++)
                     {
                         //busca sequencial e incrementa
-                        int iSeq = ControleBanco.BuscaSeq(listaPagamentosFrete[i].idMDFe.ToString(), "MDFEPAGFRETE");
+                        int iSeq = ControleBanco.BuscaSeq(iMDFe.ToString(), "MDFEPAGFRETE");
                         iSeq = iSeq + 1;
 
                         //parceiro
