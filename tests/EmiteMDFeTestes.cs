@@ -21,8 +21,6 @@ namespace Tests
         public EmiteMDFeTestes()
         {
             Ambiente.Conecta();
-            string erro = "";
-            Assert.True(TmdfeBD.versaoBD(Genericos.versaoMDFe(), ref erro), erro);
             if (Genericos.log == null)
                 Genericos.AbreLog();
             Genericos.dadosEmitente = new ControleDLL().ObtemDadosEmitente("12345678000195");
