@@ -314,6 +314,14 @@ namespace EmissorMDFe
             return Convert.ToInt32(Genericos.ConvertData(texto.Trim().Substring(0, 10)));
         }
 
+        /// <summary>
+        /// The units' windows leave an apportioned quantity left empty at 0; it is written empty.
+        /// </summary>
+        private static object Rateio(decimal qtdRat)
+        {
+            return qtdRat == 0 ? null : (object)qtdRat;
+        }
+
         private static object Hora(string texto)
         {
             if (texto.Replace(":", "").Trim().Equals(""))
@@ -396,13 +404,13 @@ namespace EmissorMDFe
                     id, doc.seqnfe, doc.cMunDescarga, doc.ChaveAcesso, doc.indReentrega, Data(doc.Emissao), doc.CPFCNPJDestinatario ?? "", doc.Valor);
             foreach (TcUnidadeTransporte.UnidTransp u in listaUnidTransp.OrderBy(r => ordem(r.seq_nfe)).ThenBy(r => r.seq_unidtransp))
                 Executa("insert into mdfeunidtranspnfe (idmdfe, seq_nfe, seq_unidtranspnfe, tpunidtransp, idunidtransp, qtdrat) values (?, ?, ?, ?, ?, ?)",
-                    id, u.seq_nfe, u.seq_unidtransp, u.tpUnidTransp, u.idUnidTransp, u.qtdRat);
+                    id, u.seq_nfe, u.seq_unidtransp, u.tpUnidTransp, u.idUnidTransp, Rateio(u.qtdRat));
             foreach (TcUnidadeTransporte.LacresTransp l in listaLacreUnidTransp.OrderBy(r => ordem(r.seq_nfe)).ThenBy(r => r.seq_unidtransp).ThenBy(r => r.seq_lacunidtransp))
                 Executa("insert into mdfelacunidtransp (idmdfe, seq_nfe, seq_unidtranspnfe, seq_lacunidtransp, nlacre) values (?, ?, ?, ?, ?)",
                     id, l.seq_nfe, l.seq_unidtransp, l.seq_lacunidtransp, l.nlacre);
             foreach (TcUnidadeCarga.UnidCarga u in listaUnidCarga.OrderBy(r => ordem(r.seq_nfe)).ThenBy(r => r.seq_unidtransp).ThenBy(r => r.seq_unidcarga))
                 Executa("insert into mdfeunidcarganfe (idmdfe, seq_nfe, seq_unidtranspnfe, seq_unidcarganfe, tpunidcarga, idunidcarga, qtdrat) values (?, ?, ?, ?, ?, ?, ?)",
-                    id, u.seq_nfe, u.seq_unidtransp, u.seq_unidcarga, u.tpUnidCarga, u.idUnidCarga, u.qtdRat);
+                    id, u.seq_nfe, u.seq_unidtransp, u.seq_unidcarga, u.tpUnidCarga, u.idUnidCarga, Rateio(u.qtdRat));
             foreach (TcUnidadeCarga.LacresCarga l in listaLacreUnidCarga.OrderBy(r => ordem(r.seq_nfe)).ThenBy(r => r.seq_unidtransp).ThenBy(r => r.seq_UnidCarga).ThenBy(r => r.seq_LacUnidCarga))
                 Executa("insert into mdfelacunidcarganfe (idmdfe, seq_nfe, seq_unidtranspnfe, seq_unidcarganfe, seq_lacunidcarganfe, nlacre) values (?, ?, ?, ?, ?, ?)",
                     id, l.seq_nfe, l.seq_unidtransp, l.seq_UnidCarga, l.seq_LacUnidCarga, l.nlacre);
