@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using EmissorMDFe;
 using EmissorMDFe.Entidades;
@@ -15,47 +11,24 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The SEFAZ stand-in on port 18008 and an issuer with its certificate and general parameters
-    /// pointing at it, for the management screen's tests.
+    /// The issuer of the management tests, chosen with its parameters pointing at the SEFAZ
+    /// stand-in on port 18008.
     /// </summary>
-    public class SefazGerencia : IDisposable
+    public class EmitenteGerencia
     {
         public const string Cnpj = "45612378000184";
-        private readonly Process sefaz;
 
-        public SefazGerencia()
+        public EmitenteGerencia()
         {
-            sefaz = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Ambiente.Raiz, "stubs", "sefaz", "bin", "Debug", "net48", "SefazStub.exe") + "\" 18008") { UseShellExecute = false });
-            for (int i = 0; i < 100; i++)
-                try { new TcpClient("127.0.0.1", 18008).Close(); break; }
-                catch (SocketException) { Thread.Sleep(100); }
-            string erro = "";
-            // No TmdfeBD.versaoBD here: its static command would hold on to this connection,
-            // which the start tests close when they make the database again.
-            Ambiente.Conecta();
-            if (Genericos.log == null)
-                Genericos.AbreLog();
-            Certificado.Cria(Cnpj, "serrana.pfx");
-            GerenciaMDFeTestes.Sql("delete from mdfeparam where cnpj = '" + Cnpj + "'");
-            GerenciaMDFeTestes.Sql("insert into mdfeparam (cnpj, tpamb, porta, webservice, seriecertificado, senhacert) values ('" + Cnpj +
-                "', 2, 0, 'http://127.0.0.1:18008/', 'serrana.pfx', '" + new Criptografia().Encripta(Certificado.Senha) + "')");
-            ControleDLL controledll = new ControleDLL();
-            Assert.True(controledll.setaDLL(ref erro), erro);
-            Genericos.dadosEmitente = controledll.ObtemDadosEmitente(Cnpj);
-        }
-
-        public void Dispose()
-        {
-            if (!sefaz.HasExited)
-                sefaz.Kill();
+            SefazTeste.PreparaEmitente(Cnpj, 18008);
         }
     }
 
-    public class GerenciaMDFeTestes : IClassFixture<SefazGerencia>, IDisposable
+    public class GerenciaMDFeTestes : IClassFixture<EmitenteGerencia>, IDisposable
     {
         private readonly frmGerenciaMDFe tela;
 
-        public GerenciaMDFeTestes(SefazGerencia sefaz)
+        public GerenciaMDFeTestes(EmitenteGerencia emitente)
         {
             tela = new frmGerenciaMDFe();
             tela.Show();
@@ -66,36 +39,15 @@ namespace Tests
             tela.Dispose();
         }
 
-        internal static void Sql(string sql)
-        {
-            Assert.True(ControleBanco.SQLNonQuery(sql), sql);
-        }
-
         private static string Valor(string sql)
         {
             using (DbDataReader r = ControleBanco.ExecutaSQL(sql))
                 return r.Read() ? r[0].ToString() : "";
         }
 
-        /// <summary>
-        /// Writes a pending manifest of the issuer, RS to SC by road with one NF-e, its tractor and
-        /// driver (series 8, number = id + 1000); returns its id.
-        /// </summary>
         private static int GravaManifesto()
         {
-            int id = Convert.ToInt32("0" + Valor("select max(idmdfe) from mdfe")) + 1;
-            string chave = ChaveAcessoMDFe.GerachaveAcesso("43", DateTime.Now.ToString("yyMM"), SefazGerencia.Cnpj, "58", "8", (id + 1000).ToString(), "1", id.ToString());
-            Sql("insert into mdfe values (" + id + ", '" + SefazGerencia.Cnpj + "', '" + chave + "', 8, " + (id + 1000) + ", " + DateTime.Now.ToString("yyyyMMdd") +
-                ", 103000, 1, 2, 1, 'RS', 'SC', 1, 0, 3999.99, 1, 1200.5, null, 1)");
-            Sql("insert into mdfemuncarrega values (" + id + ", 4305108, 'CAXIAS DO SUL')");
-            Sql("insert into mdfemundescarga values (" + id + ", 4209102, 'JOINVILLE')");
-            Sql("insert into mdfenfe (idmdfe, seq_nfe, cmundescarga, chnfe) values (" + id + ", 1, 4209102, '43240345612378000184550010000000211100001474')");
-            Sql("insert into mdferodo values (" + id + ", '12345678')");
-            Sql("insert into mdfetracao (idmdfe, placa, tara, tprod, tpcar, uf) values (" + id + ", 'IJK4F21', 6000, 3, 2, 'RS')");
-            Sql("delete from mdfecondutorcad where cpf = '52998224725'");
-            Sql("insert into mdfecondutorcad values ('52998224725', 'PEDRO ALVES')");
-            Sql("insert into mdfecondutor values (" + id + ", '52998224725')");
-            return id;
+            return ManifestoTeste.Insere(EmitenteGerencia.Cnpj, "RS");
         }
 
         private static T Campo<T>(object form, string nome)
@@ -230,6 +182,7 @@ namespace Tests
         public void EditarPendenteFechaATelaParaReabrirNaEmissao()
         {
             int id = GravaManifesto();
+            ManifestoTeste.Executa("update mdfe set numero = ? where idmdfe = ?", id + 1000, id);
             try
             {
                 Assert.Empty(Clica("btEditar", id));
