@@ -234,6 +234,8 @@ namespace EmissorMDFe
                 if ((int)linha[0] == idSelecionado)
                     dgvMDFe.CurrentCell = dgvMDFe.Rows[i].Cells["Serie"];
             }
+            // Mono sizes the columns by their headers alone when rows come back after a Clear.
+            dgvMDFe.AutoResizeColumns();
             HabilitaAcoes();
         }
 
