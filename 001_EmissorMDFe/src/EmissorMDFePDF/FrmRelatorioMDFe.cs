@@ -81,7 +81,7 @@ namespace EmissorMDFePDF
                 objTextSharpPDF.Open();
 
                 Paragraph objParaNomeEmit = new Paragraph();
-                objParaNomeEmit.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 12, iTextSharp.text.Font.BOLD);
+                objParaNomeEmit.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12, iTextSharp.text.Font.BOLD);
                 objParaNomeEmit.Alignment = Element.ALIGN_JUSTIFIED;
                 // The leading tabs push the issuer lines to the right of the logo, which is drawn
                 // at an absolute position in the top-left corner.
@@ -89,19 +89,19 @@ namespace EmissorMDFePDF
                 objTextSharpPDF.Add(objParaNomeEmit);
 
                 Paragraph objParaEnder = new Paragraph();
-                objParaEnder.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9);
+                objParaEnder.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9);
                 objParaEnder.Alignment = Element.ALIGN_JUSTIFIED;
                 objParaEnder.Add("\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t" + Genericos.dadosEmitente.Endereco + " nº " + Genericos.dadosEmitente.Numero + " - " + Genericos.dadosEmitente.Bairro);
                 objTextSharpPDF.Add(objParaEnder);
 
                 Paragraph objParaMuni = new Paragraph();
-                objParaMuni.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9);
+                objParaMuni.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9);
                 objParaMuni.Alignment = Element.ALIGN_JUSTIFIED;
                 objParaMuni.Add("\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t" + Genericos.dadosEmitente.MunicipioDes + " - " + Genericos.dadosEmitente.Uf + " CEP " + Genericos.dadosEmitente.Cep);
                 objTextSharpPDF.Add(objParaMuni);
 
                 Paragraph objParaCNPJ = new Paragraph();
-                objParaCNPJ.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9);
+                objParaCNPJ.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9);
                 objParaCNPJ.Alignment = Element.ALIGN_JUSTIFIED;
                 // RNTRC is left-padded to eight digits, e.g. "1234" becomes "00001234"; values of
                 // eight or more characters are left unchanged.
@@ -114,7 +114,7 @@ namespace EmissorMDFePDF
                 objTextSharpPDF.Add(obPara9);
 
                 Paragraph objPara10 = new Paragraph();
-                objPara10.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.BOLD);
+                objPara10.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.BOLD);
                 objPara10.Alignment = Element.ALIGN_LEFT;
                 objPara10.Add("DAMFE - Documento Auxiliar de Manifesto Eletrônico de Documentos");
                 objTextSharpPDF.Add(objPara10);
@@ -125,13 +125,13 @@ namespace EmissorMDFePDF
                 objTextSharpPDF.Add(objPara11);
 
                 Paragraph objPara12 = new Paragraph();
-                objPara12.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9);
+                objPara12.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9);
                 objPara12.Alignment = Element.ALIGN_LEFT;
                 objPara12.Add("Modelo\t\t\tSérie\t\t\tNúmero\t\t\tFL\t\t\tData e Hora de Emissão\t\t\tUF Carreg.\t\t\tUF Descarreg.");
                 objTextSharpPDF.Add(objPara12);
 
                 Paragraph objPara13 = new Paragraph();
-                objPara13.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9);
+                objPara13.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9);
                 objPara13.Alignment = Element.ALIGN_LEFT;
                 // Tabs and spaces line the values up under the header labels in the previous
                 // paragraph. Changing either string shifts the columns out of step.
@@ -144,19 +144,19 @@ namespace EmissorMDFePDF
                 objTextSharpPDF.Add(obPara14);
 
                 Paragraph objPara15 = new Paragraph();
-                objPara15.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.BOLD);
+                objPara15.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.BOLD);
                 objPara15.Alignment = Element.ALIGN_LEFT;
                 objPara15.Add("Modelo Rodoviário de Carga\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\tCONTROLE DO FISCO");
                 objTextSharpPDF.Add(objPara15);
 
                 Paragraph objPara16 = new Paragraph();
-                objPara16.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9);
+                objPara16.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9);
                 objPara16.Alignment = Element.ALIGN_LEFT;
                 objPara16.Add("Qtd CTe\t\t\tQtd NFe\t\t\tPeso Total kg");
                 objTextSharpPDF.Add(objPara16);
 
                 Paragraph objPara17 = new Paragraph();
-                objPara17.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9);
+                objPara17.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9);
                 objPara17.Alignment = Element.ALIGN_LEFT;
                 objPara17.Add(acertaParam(reMdfe["qCTe"].ToString()) + "\t\t\t\t\t\t\t\t\t\t\t\t\t" + acertaParam(reMdfe["qNFe"].ToString()) + "\t\t\t\t\t\t\t\t\t" + acertaParam(reMdfe["qCarga"].ToString()));
                 objTextSharpPDF.Add(objPara17);
@@ -167,7 +167,7 @@ namespace EmissorMDFePDF
                 objTextSharpPDF.Add(obPara18);
 
                 Paragraph objPara19 = new Paragraph();
-                objPara19.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.BOLD);
+                objPara19.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.BOLD);
                 objPara19.Alignment = Element.ALIGN_LEFT;
                 objPara19.Add("Protocolo de Autorização\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\tChave de Acesso");
                 objTextSharpPDF.Add(objPara19);
@@ -184,7 +184,7 @@ namespace EmissorMDFePDF
                 if (reMdfe["tpEmis"].ToString().Trim() == "2")
                 {
                     Paragraph objPara20 = new Paragraph();
-                    objPara20.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8, iTextSharp.text.Font.BOLD);
+                    objPara20.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, iTextSharp.text.Font.BOLD);
                     objPara20.Alignment = Element.ALIGN_LEFT;
                     objPara20.Add(acertaParam(nProt) + "\n - " + Genericos.ConverteDataHoraAs(acertaParam(dhRecbto)));
                     objTextSharpPDF.Add(objPara20);
@@ -203,7 +203,7 @@ namespace EmissorMDFePDF
                 {
 
                     Paragraph objPara20 = new Paragraph();
-                    objPara20.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8, iTextSharp.text.Font.BOLD);
+                    objPara20.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, iTextSharp.text.Font.BOLD);
                     objPara20.Alignment = Element.ALIGN_LEFT;
                     // Outside contingency, the protocol, the receipt time and the masked access
                     // key share one line, separated by tabs.
@@ -212,31 +212,31 @@ namespace EmissorMDFePDF
                 }
 
                 Paragraph objPara21 = new Paragraph();
-                objPara21.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8, iTextSharp.text.Font.BOLD);
+                objPara21.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, iTextSharp.text.Font.BOLD);
                 objPara21.Alignment = Element.ALIGN_LEFT;
                 objPara21.Add("\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\tConsulte em: https/dfe-portal.svrs.rs.gov.br/MDFE/Consulta");
                 objTextSharpPDF.Add(objPara21);
 
                 Paragraph objPara22 = new Paragraph();
-                objPara22.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.BOLD);
+                objPara22.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.BOLD);
                 objPara22.Alignment = Element.ALIGN_LEFT;
                 objPara22.Add("Veículo\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\tCondutor");
                 objTextSharpPDF.Add(objPara22);
 
                 Paragraph objPara23 = new Paragraph();
-                objPara23.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9);
+                objPara23.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9);
                 objPara23.Alignment = Element.ALIGN_LEFT;
                 objPara23.Add("Placa\t\t\t\t\t\tRNTC\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\tCPF\t\t\t\t\t\t\t\t\t\t\t\t\t\t\tNome");
                 objTextSharpPDF.Add(objPara23);
 
                 Paragraph objPara24 = new Paragraph();
-                objPara24.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.BOLD);
+                objPara24.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.BOLD);
                 objPara24.Alignment = Element.ALIGN_LEFT;
                 objPara24.Add("____________________________________\t\t\t\t\t\t\t\t\t\t\t\t\t___________________________________");
                 objTextSharpPDF.Add(objPara24);
 
                 Paragraph objPara25 = new Paragraph();
-                objPara25.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9);
+                objPara25.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9);
                 objPara25.Alignment = Element.ALIGN_LEFT;
                 // This row is not passed through acertaParam, so an empty plate or RNTRC prints as
                 // nothing rather than a placeholder space.
@@ -400,13 +400,13 @@ namespace EmissorMDFePDF
                 objTextSharpPDF.Add(obPara28);
 
                 Paragraph objPara29 = new Paragraph();
-                objPara29.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.BOLD);
+                objPara29.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.BOLD);
                 objPara29.Alignment = Element.ALIGN_LEFT;
                 objPara29.Add("Vale Pedágio");
                 objTextSharpPDF.Add(objPara29);
 
                 Paragraph objPara30 = new Paragraph();
-                objPara30.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.BOLD);
+                objPara30.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.BOLD);
                 objPara30.Alignment = Element.ALIGN_LEFT;
                 objPara30.Add("Responsável CNPJ\t\t\t\tFornecedor CNPJ\t\t\t\tNº Comprovante");
                 objTextSharpPDF.Add(objPara30);
@@ -427,13 +427,13 @@ namespace EmissorMDFePDF
                 objTextSharpPDF.Add(obPara33);
 
                 Paragraph objPara34 = new Paragraph();
-                objPara34.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.BOLD);
+                objPara34.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.BOLD);
                 objPara34.Alignment = Element.ALIGN_LEFT;
                 objPara34.Add("Observação");
                 objTextSharpPDF.Add(objPara34);
 
                 Paragraph objPara35 = new Paragraph();
-                objPara35.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.BOLD);
+                objPara35.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.BOLD);
                 objPara35.Alignment = Element.ALIGN_LEFT;
                 objPara35.Add("___________________________________________________________________________");
                 objTextSharpPDF.Add(objPara35);
@@ -465,7 +465,7 @@ namespace EmissorMDFePDF
                 obs = acertaParam(sInfAdFisco) +" "+ acertaParam(sInfcpl);
 
                 Paragraph objPara36 = new Paragraph();
-                objPara36.Font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9);
+                objPara36.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9);
                 objPara36.Alignment = Element.ALIGN_LEFT;
                 objPara36.Add(obs);
                 objTextSharpPDF.Add(objPara36);
@@ -512,15 +512,15 @@ namespace EmissorMDFePDF
                     // A bitmap named after the issuer's CNPJ takes priority; otherwise the shared
                     // default logo is used. If that file is missing too, GetInstance throws and
                     // the block only logs the error.
-                    if (File.Exists("C:\\Beltaro Sistemas\\MDFe\\logomarca\\" + Genericos.dadosEmitente.Cnpj + ".bmp"))
+                    if (File.Exists(Genericos.MapeiaPasta("C:\\Beltaro Sistemas\\MDFe\\logomarca\\" + Genericos.dadosEmitente.Cnpj + ".bmp")))
                     {
 
-                            imgLogo = Image.GetInstance("C:\\Beltaro Sistemas\\MDFe\\logomarca\\" + Genericos.dadosEmitente.Cnpj + ".bmp");
+                            imgLogo = Image.GetInstance(Genericos.MapeiaPasta("C:\\Beltaro Sistemas\\MDFe\\logomarca\\" + Genericos.dadosEmitente.Cnpj + ".bmp"));
 
                     }
                     else
                     {
-                        imgLogo = Image.GetInstance("C:\\Beltaro Sistemas\\MDFe\\logomarca\\logo.bmp");
+                        imgLogo = Image.GetInstance(Genericos.MapeiaPasta("C:\\Beltaro Sistemas\\MDFe\\logomarca\\logo.bmp"));
                     }
 
                     // Scaled to 90 by 90 points whatever the file's size, so the header layout

@@ -466,8 +466,8 @@ namespace EmissorMDFePDF
                 // text. Other databases return them ready to convert with ToString.
                 if (ControleBanco.LeDadosConexao().TipoBD == (int) ControleBanco.tipoBanco.Oracle)
                 {
-                    if (!reMdfe.IsDBNull(16)) sInfcpl = Genericos.GetString((byte[]) reMdfe["mdfeinfcpl"]);
-                    if (!reMdfe.IsDBNull(17)) sInfAdFisco = Genericos.GetString((byte[]) reMdfe["mdfeinfAdFisco"]);
+                    if (!reMdfe.IsDBNull(17)) sInfcpl = Genericos.GetString((byte[]) reMdfe["mdfeinfcpl"]);
+                    if (!reMdfe.IsDBNull(18)) sInfAdFisco = Genericos.GetString((byte[]) reMdfe["mdfeinfAdFisco"]);
                 }
                 else
                 {
@@ -528,14 +528,14 @@ namespace EmissorMDFePDF
                     // A logo named after the issuer CNPJ takes priority. Otherwise the shared
                     // logo.bmp is used. If neither file exists, GetInstance throws and the catch
                     // below logs it.
-                    if (File.Exists(@"C:\Beltaro Sistemas\MDFe\logomarca\" + Genericos.dadosEmitente.Cnpj + ".bmp"))
+                    if (File.Exists(Genericos.MapeiaPasta(@"C:\Beltaro Sistemas\MDFe\logomarca\" + Genericos.dadosEmitente.Cnpj + ".bmp")))
                     {
-                        logoEmpresa = iTextSharp.text.Image.GetInstance(@"C:\Beltaro Sistemas\MDFe\logomarca\" +
-                                                                        Genericos.dadosEmitente.Cnpj + ".bmp");
+                        logoEmpresa = iTextSharp.text.Image.GetInstance(Genericos.MapeiaPasta(@"C:\Beltaro Sistemas\MDFe\logomarca\" +
+                                                                        Genericos.dadosEmitente.Cnpj + ".bmp"));
                     }
                     else
                     {
-                        logoEmpresa = iTextSharp.text.Image.GetInstance(@"C:\Beltaro Sistemas\MDFe\logomarca\logo.bmp");
+                        logoEmpresa = iTextSharp.text.Image.GetInstance(Genericos.MapeiaPasta(@"C:\Beltaro Sistemas\MDFe\logomarca\logo.bmp"));
                     }
 
                     // The logo is forced to 90 x 90 points whatever its aspect ratio. It is placed
