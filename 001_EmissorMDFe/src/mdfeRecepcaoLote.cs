@@ -1143,6 +1143,17 @@ namespace EmissorMDFe
               }
            }
         }
+
+        // Whether each unit or seal reader of the non-Informix branch stands on a row: its first
+        // use reads the first row, and each NF-e's loop leaves the row of the next NF-e current.
+        private Dictionary<DbDataReader, bool> linhaAtual = new Dictionary<DbDataReader, bool>();
+
+        private bool TemLinha(DbDataReader dbdata)
+        {
+            if (!linhaAtual.ContainsKey(dbdata))
+                linhaAtual[dbdata] = dbdata.Read();
+            return linhaAtual[dbdata];
+        }
        
         /// <summary>
         /// Loads the manifest data, validates it, builds the whole enviMDFe message, signs it,
@@ -1413,7 +1424,7 @@ namespace EmissorMDFe
                                       {
                                           if (dadosMDFe.reUnidTransp.HasRows)
                                           {
-                                              if (dadosMDFe.reUnidTransp.Read())
+                                              if (TemLinha(dadosMDFe.reUnidTransp))
                                               {
                                                   do
                                                   {
@@ -1433,7 +1444,7 @@ namespace EmissorMDFe
                                                           //LACRES DO BALSA
                                                           if (dadosMDFe.reLacUnidTransp.HasRows)
                                                           {
-                                                              if (dadosMDFe.reLacUnidTransp.Read())
+                                                              if (TemLinha(dadosMDFe.reLacUnidTransp))
                                                               {
                                                                   do
                                                                   {
@@ -1451,7 +1462,7 @@ namespace EmissorMDFe
                                                                           break;
                                                                       }
 
-                                                                  } while (dadosMDFe.reLacUnidTransp.Read());
+                                                                  } while (linhaAtual[dadosMDFe.reLacUnidTransp] = dadosMDFe.reLacUnidTransp.Read());
                                                               }
                                                           }
                                                           //--------------------------------------------------------------------------
@@ -1459,7 +1470,7 @@ namespace EmissorMDFe
                                                           //CONTAINERS
                                                           if (dadosMDFe.reUnidCarga.HasRows)
                                                           {
-                                                              if (dadosMDFe.reUnidCarga.Read())
+                                                              if (TemLinha(dadosMDFe.reUnidCarga))
                                                               {
                                                                   do
                                                                   {
@@ -1495,7 +1506,7 @@ namespace EmissorMDFe
                                                                           break;
                                                                       }
 
-                                                                  } while (dadosMDFe.reUnidCarga.Read());
+                                                                  } while (linhaAtual[dadosMDFe.reUnidCarga] = dadosMDFe.reUnidCarga.Read());
                                                               }
                                                           }
                                                           //--------------------------------------------------------------------------
@@ -1518,7 +1529,7 @@ namespace EmissorMDFe
                                                           break;
                                                       }
 
-                                                  } while (dadosMDFe.reUnidTransp.Read());
+                                                  } while (linhaAtual[dadosMDFe.reUnidTransp] = dadosMDFe.reUnidTransp.Read());
                                               }
                                           }
                                       }
@@ -2039,7 +2050,7 @@ namespace EmissorMDFe
 
                 // The signed message is stored before sending, so it is kept even if the call then
                 // fails.
-                if (!EmissorMDFe.Entidades.TmdfeXml.GravaXmlMdfe(idMDFe, Genericos.retSQLString(doc.InnerXml)))
+                if (!EmissorMDFe.Entidades.TmdfeXml.GravaXmlMdfe(idMDFe, doc.InnerXml))
                 {
                     psErro = "Erro na gravação do XML de envio(MDFe)";
                     return false;
@@ -2070,7 +2081,7 @@ namespace EmissorMDFe
                 }
 
                 // Only the content of the reply, its InnerXml, is stored as the protocol.
-                if (!EmissorMDFe.Entidades.TmdfeXml.GravaXmlProt(idMDFe, Genericos.retSQLString(result.InnerXml)))
+                if (!EmissorMDFe.Entidades.TmdfeXml.GravaXmlProt(idMDFe, result.InnerXml))
                 {
                     psErro = "Erro na gravação do XML de retorno(Prot)";
                     return false;

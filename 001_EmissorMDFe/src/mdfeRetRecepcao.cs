@@ -277,7 +277,7 @@ namespace EmissorMDFe
                 // protocol document.
                 if (pidStatus == 4)
                 {
-                    EmissorMDFe.Entidades.TmdfeXml.GravaXmlProt(idMDFe, Genericos.retSQLString(resposta.OuterXml));
+                    EmissorMDFe.Entidades.TmdfeXml.GravaXmlProt(idMDFe, resposta.OuterXml);
                 }
                 psMensagem = "Status MDF-e: " + pidStatus + " - " + 
                     EmissorMDFe.Entidades.TmdfeStatus.RetornaDescricaoStatus(pidStatus) +
