@@ -110,7 +110,15 @@ namespace EmissorMDFe.Entidades
                 return "";
             }
 
-        }    
-    
+        }
+
+        /// <summary>
+        /// The fields the tax authority returned for one event, in the order stored.
+        /// </summary>
+        public static DbDataReader RetornaEvRetornos(int pidEvento)
+        {
+            return Ttabela.Consulta("select paramcod, paravalor from mdfeevretorno" +
+                " where idevento = ? order by seq", pidEvento);
+        }
     }
 }

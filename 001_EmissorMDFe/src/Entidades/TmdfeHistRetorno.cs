@@ -142,5 +142,13 @@ public class TmdfeHistRetorno
 
         }
 
+        /// <summary>
+        /// The fields the tax authority returned for one history row, in the order stored.
+        /// </summary>
+        public static DbDataReader RetornaHistRetornos(int pidMDFe, int pidhistorico)
+        {
+            return Ttabela.Consulta("select paramcod, paravalor from mdfehistretorno" +
+                " where idmdfe = ? and idhistorico = ? order by seq", pidMDFe, pidhistorico);
+        }
     }
 }

@@ -83,5 +83,14 @@ namespace EmissorMDFe.Entidades
                 return false;
             }
         }
+
+        /// <summary>
+        /// The manifest's history rows, oldest first (the Histórico tab).
+        /// </summary>
+        public static DbDataReader RetornaHistoricos(int pidMDFe)
+        {
+            return Ttabela.Consulta("select idmdfe, idhistorico, idstatus, dhistorico, hhistorico from mdfehistorico" +
+                " where idmdfe = ? order by idhistorico", pidMDFe);
+        }
     }
 }

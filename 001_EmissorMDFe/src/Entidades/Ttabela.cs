@@ -46,7 +46,34 @@ namespace EmissorMDFe.Entidades
 
         }
 
-
-
+        /// <summary>
+        /// Opens a reader on the select, its "?" markers bound in order to the values; null (the
+        /// error logged) when it fails.
+        /// </summary>
+        public static DbDataReader Consulta(String psSelect, params object[] valores)
+        {
+            DbCommand cmd = ControleBanco.retornaConexao.CreateCommand();
+            cmd.CommandText = psSelect;
+            foreach (object valor in valores)
+            {
+                DbParameter param = cmd.CreateParameter();
+                param.Value = valor;
+                cmd.Parameters.Add(param);
+            }
+            try
+            {
+                return cmd.ExecuteReader();
+            }
+            catch (Exception e)
+            {
+                if (Genericos.log != null)
+                {
+                    Genericos.log.WriteLine("Consulta() SQL:" + psSelect);
+                    Genericos.log.WriteLine(e.ToString());
+                    Genericos.log.Flush();
+                }
+                return null;
+            }
+        }
     }
 }
