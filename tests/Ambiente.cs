@@ -8,9 +8,23 @@ using EmissorMDFe;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestFramework("Tests.Arranque", "Tests")]
 
 namespace Tests
 {
+    /// <summary>
+    /// xunit's own framework, made before any test class: Mono initialises a class such as
+    /// Genericos (its folders from HOME) as soon as it compiles a method that reads its static
+    /// fields, e.g. a test class's constructor, before that constructor could call Ambiente.
+    /// </summary>
+    public class Arranque : Xunit.Sdk.XunitTestFramework
+    {
+        public Arranque(Xunit.Abstractions.IMessageSink mensagens) : base(mensagens)
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Ambiente).TypeHandle);
+        }
+    }
+
     /// <summary>
     /// The install folder under a temporary HOME, with MDF-e.ini pointing at a fresh stand-in
     /// database (stubs/erp/cria_banco.sh) and the plug-in beside it, as the README's start lays
