@@ -28,8 +28,9 @@ namespace Tests
         public Transmissao()
         {
             string erro = "";
+            // TmdfeBD is left to InicioTestes: its static command keeps the connection of its
+            // first use, which InicioTestes' fresh database ends.
             Ambiente.Conecta();
-            Assert.True(TmdfeBD.versaoBD(Genericos.versaoMDFe(), ref erro), erro);
             if (Genericos.log == null)
                 Genericos.AbreLog();
             ControleDLL controledll = new ControleDLL();
