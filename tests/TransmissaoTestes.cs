@@ -43,8 +43,6 @@ namespace Tests
                 "', 2, 0, 'http://127.0.0.1:18007/', 'transmissao.pfx', '" + new Criptografia().Encripta(Certificado.Senha) + "')");
 
             string exe = Path.Combine(Ambiente.Raiz, "stubs", "sefaz", "bin", "Debug", "net48", "SefazStub.exe");
-            if (!File.Exists(exe))
-                Ambiente.Executa("dotnet", "build \"" + Path.Combine(Ambiente.Raiz, "stubs", "sefaz", "SefazStub.csproj") + "\" -nologo -v q");
             sefaz = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" 18007") { UseShellExecute = false, RedirectStandardOutput = true });
             sefaz.StandardOutput.ReadLine();
 
