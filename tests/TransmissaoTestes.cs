@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Common;
-using System.Diagnostics;
 using System.IO;
 using System.Security.Cryptography.Xml;
-using System.Threading;
 using System.Xml;
 using EmissorMDFe;
 using EmissorMDFe.Entidades;
@@ -15,37 +13,20 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The SEFAZ stand-in on port 18007 and the issuer 12345678000195 (RS) with its certificate
-    /// and parameters; one manifest saved and transmitted once for the tests that read it.
+    /// The issuer 12345678000195 (RS) pointed at the SEFAZ stand-in on port 18007; one manifest
+    /// saved and transmitted once for the tests that read it.
     /// </summary>
-    public class Transmissao : IDisposable
+    public class Transmissao
     {
         public const string Cnpj = "12345678000195";
-        private readonly Process sefaz;
         public readonly int IdAutorizado;
         public readonly int Status;
 
         public Transmissao()
         {
-            string erro = "";
-            // TmdfeBD is left to InicioTestes: its static command keeps the connection of its
-            // first use, which InicioTestes' fresh database ends.
-            Ambiente.Conecta();
             if (Genericos.log == null)
                 Genericos.AbreLog();
-            ControleDLL controledll = new ControleDLL();
-            Assert.True(controledll.setaDLL(ref erro), erro);
-            Genericos.dadosEmitente = controledll.ObtemDadosEmitente(Cnpj);
-
-            Certificado.Cria(Cnpj, "transmissao.pfx");
-            Executa("delete from mdfeparam where cnpj = '" + Cnpj + "'");
-            Executa("insert into mdfeparam (cnpj, tpamb, porta, webservice, seriecertificado, senhacert) values ('" + Cnpj +
-                "', 2, 0, 'http://127.0.0.1:18007/', 'transmissao.pfx', '" + new Criptografia().Encripta(Certificado.Senha) + "')");
-
-            string exe = Path.Combine(Ambiente.Raiz, "stubs", "sefaz", "bin", "Debug", "net48", "SefazStub.exe");
-            sefaz = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" 18007") { UseShellExecute = false, RedirectStandardOutput = true });
-            sefaz.StandardOutput.ReadLine();
-
+            SefazTeste.PreparaEmitente(Cnpj, 18007);
             IdAutorizado = Salva(7001);
             Status = Transmite(IdAutorizado);
         }
@@ -106,11 +87,6 @@ namespace Tests
                     linhas.Add(re["paramcod"].ToString().Trim() + "=" + re["paravalor"].ToString().Trim());
             }
             return linhas;
-        }
-
-        public void Dispose()
-        {
-            sefaz.Kill();
         }
     }
 
