@@ -26,7 +26,7 @@ namespace Tests
             Genericos.dadosEmitente = new ControleDLL().ObtemDadosEmitente("12345678000195");
         }
 
-        private static T Campo<T>(object o, string nome)
+        internal static T Campo<T>(object o, string nome)
         {
             return (T)o.GetType().GetField(nome, Membros).GetValue(o);
         }
@@ -34,13 +34,13 @@ namespace Tests
         /// <summary>
         /// Calls a handler as its control would; returns the texts of the message boxes it shows.
         /// </summary>
-        private static List<string> Clica(object o, string handler, object sender = null)
+        internal static List<string> Clica(object o, string handler, object sender = null)
         {
             MethodInfo m = o.GetType().GetMethod(handler, Membros);
             return Ambiente.Mensagens(() => m.Invoke(o, new object[] { sender, EventArgs.Empty }));
         }
 
-        private static frmEmiteMDFe Abre(string numero)
+        internal static frmEmiteMDFe Abre(string numero)
         {
             frmEmiteMDFe f = new frmEmiteMDFe(numero);
             f.Show();

@@ -913,6 +913,7 @@ namespace EmissorMDFe
             this.dgvHistorico.Size = new System.Drawing.Size(1315, 406);
             this.dgvHistorico.TabIndex = 0;
             this.dgvHistorico.TabStop = false;
+            this.dgvHistorico.SelectionChanged += new System.EventHandler(this.DgvHistoricoSelectionChanged);
 
             dataGridViewCellStyle19.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dHistorico.DefaultCellStyle = dataGridViewCellStyle19;

@@ -221,6 +221,10 @@ namespace EmissorMDFe
                 PreencheUfDescarregamento();
             else if (e.TabPage == tbpTotalizadores)
                 AtualizaTotais();
+            else if (e.TabPage == tbHistorico)
+                CarregaHistorico();
+            else if (e.TabPage == tbEventos)
+                CarregaEventos();
         }
 
         private void AtualizaTotais()
@@ -1049,35 +1053,6 @@ namespace EmissorMDFe
             if (dgvNroDocumento.CurrentRow != null)
                 dgvNroDocumento.Rows.Remove(dgvNroDocumento.CurrentRow);
             DesabilitarTransmitir(sender, e);
-        }
-
-        #endregion
-
-        #region Transmissão, consulta e histórico
-
-        private void BtTransmitirClick(object sender, EventArgs e)
-        {
-            int idStatus = 0;
-            new enviaMDFe(idMDFe).enviaSefaz(ref idStatus);
-        }
-
-        private void BtConsultaProtocoloClick(object sender, EventArgs e)
-        {
-            string nRec = "", msg = "";
-            int idStatus = 0;
-            new mdfeRetRecepcao(idMDFe).Envia(ref nRec, ref idStatus, ref msg);
-        }
-
-        private void Button1Click(object sender, EventArgs e)
-        {
-        }
-
-        private void BtExportarClick(object sender, EventArgs e)
-        {
-        }
-
-        private void DgvEventoSelectionChanged(object sender, EventArgs e)
-        {
         }
 
         #endregion

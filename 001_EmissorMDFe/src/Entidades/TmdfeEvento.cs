@@ -151,12 +151,12 @@ namespace EmissorMDFe.Entidades
         }
 
         /// <summary>
-        /// The manifest's events, oldest first (the Eventos tab).
+        /// The manifest's events, newest first (the Eventos tab).
         /// </summary>
         public static DbDataReader RetornaEventos(int pidMDFe)
         {
             return Ttabela.Consulta("select devento, hevento, tpevento, idstatus, nseqevento, idevento, idmdfe from mdfeevento" +
-                " where idmdfe = ? order by idevento", pidMDFe);
+                " where idmdfe = ? order by idevento desc", pidMDFe);
         }
     }
 }

@@ -85,12 +85,12 @@ namespace EmissorMDFe.Entidades
         }
 
         /// <summary>
-        /// The manifest's history rows, oldest first (the Histórico tab).
+        /// The manifest's history rows, newest first (the Histórico tab).
         /// </summary>
         public static DbDataReader RetornaHistoricos(int pidMDFe)
         {
             return Ttabela.Consulta("select idmdfe, idhistorico, idstatus, dhistorico, hhistorico from mdfehistorico" +
-                " where idmdfe = ? order by idhistorico", pidMDFe);
+                " where idmdfe = ? order by idhistorico desc", pidMDFe);
         }
     }
 }
