@@ -83,12 +83,36 @@ namespace Tests
             Assert.Contains(mensagens, m => m.StartsWith("Status MDF-e: 4 - Autorizado"));
             Assert.Equal("Autorizado", EmiteMDFeTestes.Campo<ComboBox>(f, "cbStatus").Text);
             Assert.True(EmiteMDFeTestes.Campo<Button>(f, "btImprimeMdfe").Enabled);
+            EmiteMDFeTestes.Campo<TabControl>(f, "tbcPrincipal").SelectedTab = EmiteMDFeTestes.Campo<TabPage>(f, "tbHistorico");
             DataGridView historico = EmiteMDFeTestes.Campo<DataGridView>(f, "dgvHistorico");
             Assert.Equal(new[] { "Autorizado", "Enviado" }, historico.Rows.Cast<DataGridViewRow>().Select(l => l.Cells["descricao"].Value));
-            historico.CurrentCell = historico.Rows[0].Cells[0];
             DataGridView retorno = EmiteMDFeTestes.Campo<DataGridView>(f, "dgvRetornoSefaz");
             Assert.Contains("nProt=" + NProt(id), retorno.Rows.Cast<DataGridViewRow>().Select(l => l.Cells[0].Value + "=" + l.Cells[1].Value));
             Assert.Matches("^[0-9]{15}$", NProt(id));
+            f.Close();
+        }
+
+        [Fact]
+        public void EventoDoManifestoNaAbaEventosComORetornoDaSefaz()
+        {
+            int id = ManifestoTeste.Insere(Transmissao.Cnpj, "RS");
+            Assert.Equal(4, Transmissao.Transmite(id));
+            string chave, erro = "";
+            ManifestoTeste.Status(id, out chave);
+            EnviaEvento.DadosEvento encerramento = new EnviaEvento.DadosEvento
+            {
+                idMDFe = id, chMDFe = chave, MdfCNPJEmissor = Transmissao.Cnpj, dhEvento = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss"),
+                tpEvento = Genericos.ENCERRAMENTO, EvenSeq = 1, nProt = NProt(id), dtEnc = DateTime.Now.ToString("dd/MM/yyyy"), cUF = 42, cMun = 4205407
+            };
+            frmEmiteMDFe f = EmiteMDFeTestes.Abre(id.ToString());
+            EmiteMDFeTestes.Campo<TabControl>(f, "tbcPrincipal").SelectedTab = EmiteMDFeTestes.Campo<TabPage>(f, "tbEventos");
+            Assert.True(new EnviaEvento().enviaSefaz(encerramento, ref erro, null, null, null), erro);
+            EmiteMDFeTestes.Campo<TabControl>(f, "tbcPrincipal").SelectedTab = EmiteMDFeTestes.Campo<TabPage>(f, "tbHistorico");
+            EmiteMDFeTestes.Campo<TabControl>(f, "tbcPrincipal").SelectedTab = EmiteMDFeTestes.Campo<TabPage>(f, "tbEventos");
+            DataGridViewRow evento = EmiteMDFeTestes.Campo<DataGridView>(f, "dgvEvento").Rows.Cast<DataGridViewRow>().Single();
+            Assert.Equal("Encerramento", evento.Cells["tpevento"].Value);
+            DataGridView retorno = EmiteMDFeTestes.Campo<DataGridView>(f, "dgvRetornoEvento");
+            Assert.Contains("cStat=135", retorno.Rows.Cast<DataGridViewRow>().Select(l => l.Cells[0].Value + "=" + l.Cells[1].Value));
             f.Close();
         }
 

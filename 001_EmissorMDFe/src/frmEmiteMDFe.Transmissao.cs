@@ -116,6 +116,8 @@ namespace EmissorMDFe
                     TmdfeStatus.RetornaDescricaoStatus(Convert.ToInt32(re["idstatus"])), re["idmdfe"], re["idhistorico"]);
             if (re != null)
                 re.Close();
+            // The first row became current while it was being added, before its cells held values.
+            DgvHistoricoSelectionChanged(dgvHistorico, EventArgs.Empty);
         }
 
         private void DgvHistoricoSelectionChanged(object sender, EventArgs e)
@@ -151,6 +153,7 @@ namespace EmissorMDFe
                     re["nseqevento"], re["idevento"], re["idmdfe"]);
             if (re != null)
                 re.Close();
+            DgvEventoSelectionChanged(dgvEvento, EventArgs.Empty);
         }
 
         private void DgvEventoSelectionChanged(object sender, EventArgs e)
