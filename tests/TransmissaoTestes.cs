@@ -130,7 +130,7 @@ namespace Tests
         [Fact]
         public void DamdfeDoAutorizadoTrazChaveEmitenteEProtocolo()
         {
-            string pdf = AppDomain.CurrentDomain.BaseDirectory + "\\pdfRelatorio.pdf";
+            string pdf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pdfRelatorio.pdf");
             File.Delete(pdf);
             frmEmiteMDFe f = EmiteMDFeTestes.Abre(t.IdAutorizado.ToString());
             // Off Windows the PDF opens through xdg-open; without it the screen says so.

@@ -65,7 +65,7 @@ namespace EmissorMDFePDF
 
             // The same file name is used on every run, so each generation overwrites the previous
             // PDF.
-            string filePath = AppDomain.CurrentDomain.BaseDirectory + "\\pdfRelatorio.pdf";
+            string filePath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pdfRelatorio.pdf");
             // FileMode.Create creates or truncates the file before the manifest row is checked. If
             // no row comes back, the document is never opened and the method returns without
             // writing content or launching a viewer.

@@ -59,7 +59,7 @@ namespace EmissorMDFePDF
             // The report is always written to the same file beside the executable. FileMode.Create
             // overwrites the previous report, and the call fails if that file is still open
             // elsewhere.
-            String file = System.AppDomain.CurrentDomain.BaseDirectory + "\\pdfRelatorio.pdf";
+            String file = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "pdfRelatorio.pdf");
             PdfWriter pw = PdfWriter.GetInstance(myDocument, new FileStream(file, FileMode.Create));
 
             // Everything, including opening and closing the document, happens only when the
