@@ -54,6 +54,15 @@ namespace EmissorMDFe
         // btImprimeMdfe: the DAMDFE.
         private void Button1Click(object sender, EventArgs e)
         {
+            ImprimeDAMDFE(idMDFe);
+        }
+
+        /// <summary>
+        /// Writes the manifest's DAMDFE and opens it; the management screen prints through here
+        /// too.
+        /// </summary>
+        public static void ImprimeDAMDFE(int idMDFe)
+        {
             try
             {
                 new EmissorMDFePDF.FrmRelatorioMDFe().GeraRelatorioPDF(idMDFe);

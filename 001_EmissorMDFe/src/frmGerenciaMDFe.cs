@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml;
 using EmissorMDFe.Entidades;
 
 namespace EmissorMDFe
@@ -32,7 +30,7 @@ namespace EmissorMDFe
         private ComboBox cbMunicipioEncerramento;
         private TextBox txtNomeCondutor;
         private TextBox txtCPFCondutor;
-        private Button btPesquisar, btEditar, btExcluir, btTransmitir, btExportar,
+        private Button btPesquisar, btEditar, btExcluir, btTransmitir, btImprimir, btExportar,
             btPagamento, btStatusServico, btSair, btCancelar, btEncerrar, btIncluirCondutor;
         private ControleDLL controledll = new ControleDLL();
 
@@ -131,6 +129,7 @@ namespace EmissorMDFe
             btExcluir = NovoBotao(gbAcoes, "EXCLUIR", new Point(105, 14), 90, this.BtExcluirClick);
             btTransmitir = NovoBotao(gbAcoes, "TRANSMITIR", new Point(200, 14), 100, this.BtTransmitirClick);
             btPagamento = NovoBotao(gbAcoes, "PAGAMENTO", new Point(305, 14), 100, this.BtPagamentoClick);
+            btImprimir = NovoBotao(gbAcoes, "IMPRIMIR DAMDFE", new Point(410, 14), 130, this.BtImprimirClick);
             btExportar = NovoBotao(gbAcoes, "EXPORTAR XML", new Point(545, 14), 120, this.BtExportarClick);
             btStatusServico = NovoBotao(gbAcoes, "STATUS SEFAZ", new Point(670, 14), 120, this.BtStatusServicoClick);
             btSair = NovoBotao(gbAcoes, "FECHAR", new Point(880, 14), 85, this.BtSairClick);
@@ -283,7 +282,7 @@ namespace EmissorMDFe
             bool autorizado = status == 4;
             btEditar.Enabled = btExcluir.Enabled = btTransmitir.Enabled = editavel;
             btCancelar.Enabled = btEncerrar.Enabled = btIncluirCondutor.Enabled = btPagamento.Enabled = autorizado;
-            btExportar.Enabled = status > 0;
+            btImprimir.Enabled = btExportar.Enabled = status >= 3 && status <= 5;
         }
 
         private void BtPesquisarClick(object sender, EventArgs e)
@@ -436,42 +435,23 @@ namespace EmissorMDFe
         }
 
         /// <summary>
-        /// Writes the signed manifest with its authorisation protocol (mdfeProc) to a file the
-        /// user chooses; before authorisation only the manifest.
+        /// The DAMDFE and the XML as the issue screen writes them.
         /// </summary>
-        private void BtExportarClick(object sender, EventArgs e)
+        private void BtImprimirClick(object sender, EventArgs e)
         {
-            string xmlMdfe = "", xmlProt = "";
-            if (!TmdfeXml.RetornaXmlMdfeProc(IdSelecionado(), ref xmlMdfe, ref xmlProt) || xmlMdfe.Equals(""))
-            {
-                MessageBox.Show("MDF-e sem XML gravado: transmita-o antes de exportar!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            SaveFileDialog dialogo = new SaveFileDialog { Filter = "Arquivo XML|*.xml", FileName = Selecionado("ChaveAcesso") + "-mdfeProc.xml" };
-            if (dialogo.ShowDialog() != DialogResult.OK)
-                return;
-            File.WriteAllText(dialogo.FileName, MontaMdfeProc(xmlMdfe, xmlProt));
-            MessageBox.Show("XML exportado para " + dialogo.FileName, "Exportar XML", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            frmEmiteMDFe.ImprimeDAMDFE(IdSelecionado());
         }
 
-        private static string MontaMdfeProc(string xmlMdfe, string xmlProt)
+        private void BtExportarClick(object sender, EventArgs e)
         {
-            const string ns = "http://www.portalfiscal.inf.br/mdfe";
-            XmlDocument doc = new XmlDocument();
-            XmlElement proc = doc.CreateElement("mdfeProc", ns);
-            proc.SetAttribute("versao", "3.00");
-            doc.AppendChild(proc);
-            foreach (string[] parte in new[] { new[] { xmlMdfe, "MDFe" }, new[] { xmlProt, "protMDFe" } })
-            {
-                if (parte[0].Trim().Equals(""))
-                    continue;
-                XmlDocument origem = new XmlDocument();
-                origem.LoadXml(parte[0]);
-                XmlNode no = origem.GetElementsByTagName(parte[1], ns).Item(0);
-                if (no != null)
-                    proc.AppendChild(doc.ImportNode(no, true));
-            }
-            return doc.OuterXml;
+            SaveFileDialog dialogo = new SaveFileDialog { Filter = "Arquivo XML (*.xml)|*.xml", FileName = Selecionado("ChaveAcesso") + "-mdfe.xml" };
+            if (dialogo.ShowDialog() != DialogResult.OK)
+                return;
+            string erro = "";
+            if (frmEmiteMDFe.GravaXmlExportado(IdSelecionado(), dialogo.FileName, ref erro))
+                MessageBox.Show("XML exportado em " + dialogo.FileName, "Exportar XML", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            else
+                MessageBox.Show(erro, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void BtStatusServicoClick(object sender, EventArgs e)
