@@ -182,7 +182,7 @@ namespace Tests
         public void EditarPendenteFechaATelaParaReabrirNaEmissao()
         {
             int id = GravaManifesto();
-            ManifestoTeste.Executa("update mdfe set numero = ? where idmdfe = ?", id + 1000, id);
+            Ttabela.Executa("update mdfe set numero = ? where idmdfe = ?", id + 1000, id);
             try
             {
                 Assert.Empty(Clica("btEditar", id));

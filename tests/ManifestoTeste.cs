@@ -25,21 +25,21 @@ namespace Tests
             int id = Convert.ToInt32(Tmdfe.proxId());
             DateTime agora = DateTime.Now;
             string chave = ChaveAcessoMDFe.GerachaveAcesso(Genericos.CodigoIbgeUF(uf).ToString(), agora.ToString("yyMM"), cnpj, "58", "1", id.ToString(), "1", id.ToString());
-            Executa("insert into mdfe (idmdfe, cnpj, chaveacesso, serie, numero, demi, hemi, modal, tpemit, tpemis, ufini, uffim, qnfe, qcte, vcarga, cunid, qcarga, indcanalverde, idstatus)" +
+            Ttabela.Executa("insert into mdfe (idmdfe, cnpj, chaveacesso, serie, numero, demi, hemi, modal, tpemit, tpemis, ufini, uffim, qnfe, qcte, vcarga, cunid, qcarga, indcanalverde, idstatus)" +
                 " values (?, ?, ?, 1, ?, ?, ?, 1, 2, 1, 'RS', 'SC', 1, 0, 12500.50, 1, 1000.25, 0, 1)",
                 id, cnpj, chave, id, Convert.ToInt32(agora.ToString("yyyyMMdd")), Convert.ToInt32(agora.ToString("HHmmss")));
-            Executa("insert into mdfemuncarrega (idmdfe, cmuncarrega, xmuncarrega) values (?, 4314902, 'PORTO ALEGRE')", id);
-            Executa("insert into mdfemundescarga (idmdfe, cmundescarga, xmundescarga) values (?, 4205407, 'FLORIANOPOLIS')", id);
-            Executa("insert into mdfenfe (idmdfe, seq_nfe, cmundescarga, chnfe, indreentrega, demissao, cpf_cnpj_dest, valor)" +
+            Ttabela.Executa("insert into mdfemuncarrega (idmdfe, cmuncarrega, xmuncarrega) values (?, 4314902, 'PORTO ALEGRE')", id);
+            Ttabela.Executa("insert into mdfemundescarga (idmdfe, cmundescarga, xmundescarga) values (?, 4205407, 'FLORIANOPOLIS')", id);
+            Ttabela.Executa("insert into mdfenfe (idmdfe, seq_nfe, cmundescarga, chnfe, indreentrega, demissao, cpf_cnpj_dest, valor)" +
                 " values (?, 1, 4205407, '43240312345678000195550010000001041100007283', 0, ?, '98765432000198', 12500.50)",
                 id, Convert.ToInt32(agora.ToString("yyyyMMdd")));
-            Executa("insert into mdferodo (idmdfe, rntrc) values (?, '12345678')", id);
-            Executa("insert into mdfetracao (idmdfe, cint, placa, renavam, tara, capkg, capm3, tprod, tpcar, uf, codagporto)" +
+            Ttabela.Executa("insert into mdferodo (idmdfe, rntrc) values (?, '12345678')", id);
+            Ttabela.Executa("insert into mdfetracao (idmdfe, cint, placa, renavam, tara, capkg, capm3, tprod, tpcar, uf, codagporto)" +
                 " values (?, '', 'IAB1234', '', 5000, 20000, null, 3, 2, 'RS', '')", id);
-            Executa("insert into mdfeprop (idmdfe, cnpj_cpf, rntrc, xnome, uf, tpprop) values (?, ?, '12345678', 'TRANSPORTES TESTE', 'RS', 0)", id, cnpj);
-            Executa("delete from mdfecondutorcad where cpf = ?", CpfCondutor);
-            Executa("insert into mdfecondutorcad (cpf, xnome) values (?, 'JOAO DA SILVA')", CpfCondutor);
-            Executa("insert into mdfecondutor (idmdfe, cpf) values (?, ?)", id, CpfCondutor);
+            Ttabela.Executa("insert into mdfeprop (idmdfe, cnpj_cpf, rntrc, xnome, uf, tpprop) values (?, ?, '12345678', 'TRANSPORTES TESTE', 'RS', 0)", id, cnpj);
+            Ttabela.Executa("delete from mdfecondutorcad where cpf = ?", CpfCondutor);
+            Ttabela.Executa("insert into mdfecondutorcad (cpf, xnome) values (?, 'JOAO DA SILVA')", CpfCondutor);
+            Ttabela.Executa("insert into mdfecondutor (idmdfe, cpf) values (?, ?)", id, CpfCondutor);
             return id;
         }
 
@@ -54,20 +54,5 @@ namespace Tests
             return Convert.ToInt32(r["idstatus"]);
         }
 
-        /// <summary>
-        /// Runs one statement whose values are bound to its ? markers in order.
-        /// </summary>
-        public static void Executa(string sql, params object[] valores)
-        {
-            DbCommand cmd = ControleBanco.retornaConexao.CreateCommand();
-            cmd.CommandText = sql;
-            foreach (object valor in valores)
-            {
-                DbParameter p = cmd.CreateParameter();
-                p.Value = valor;
-                cmd.Parameters.Add(p);
-            }
-            cmd.ExecuteNonQuery();
-        }
     }
 }

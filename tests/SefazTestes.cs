@@ -71,7 +71,7 @@ namespace Tests
         public void ManifestoSemMunicipioDeCarregamentoRecusadoPeloSchema()
         {
             int id = ManifestoTeste.Insere(Cnpj, "RS");
-            ManifestoTeste.Executa("delete from mdfemuncarrega where idmdfe = ?", id);
+            Ttabela.Executa("delete from mdfemuncarrega where idmdfe = ?", id);
             string nRec = "", erro = "";
             Assert.False(new mdfeRecepcaoLote(id).envia(ref nRec, ref erro));
             Assert.Contains("enviMDFe_v3.00.xsd", erro);

@@ -275,20 +275,12 @@ namespace EmissorMDFe
         }
 
         /// <summary>
-        /// Runs one statement with its values bound in order to its "?" markers, as TmdfeXml does;
-        /// null goes as NULL and text goes trimmed, as Genericos.retSQLString writes it.
+        /// Runs one statement with its values bound in order to its "?" markers; text goes
+        /// trimmed, as Genericos.retSQLString writes it.
         /// </summary>
         private static void Executa(string sql, params object[] valores)
         {
-            DbCommand comando = ControleBanco.retornaConexao.CreateCommand();
-            comando.CommandText = sql;
-            foreach (object valor in valores)
-            {
-                DbParameter param = comando.CreateParameter();
-                param.Value = valor is string ? ((string)valor).Trim() : valor ?? DBNull.Value;
-                comando.Parameters.Add(param);
-            }
-            comando.ExecuteNonQuery();
+            Ttabela.Executa(sql, Array.ConvertAll(valores, valor => valor is string ? ((string)valor).Trim() : valor));
         }
 
         private static string Celula(DataGridViewRow linha, string coluna)

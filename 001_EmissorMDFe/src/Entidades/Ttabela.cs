@@ -47,19 +47,37 @@ namespace EmissorMDFe.Entidades
         }
 
         /// <summary>
+        /// A command on the program's connection with the values bound in order to its "?"
+        /// markers; null goes as NULL.
+        /// </summary>
+        private static DbCommand Comando(String psSql, object[] valores)
+        {
+            DbCommand cmd = ControleBanco.retornaConexao.CreateCommand();
+            cmd.CommandText = psSql;
+            foreach (object valor in valores)
+            {
+                DbParameter param = cmd.CreateParameter();
+                param.Value = valor ?? DBNull.Value;
+                cmd.Parameters.Add(param);
+            }
+            return cmd;
+        }
+
+        /// <summary>
+        /// Runs one statement with its values bound to its "?" markers.
+        /// </summary>
+        public static void Executa(String psSql, params object[] valores)
+        {
+            Comando(psSql, valores).ExecuteNonQuery();
+        }
+
+        /// <summary>
         /// Opens a reader on the select, its "?" markers bound in order to the values; null (the
         /// error logged) when it fails.
         /// </summary>
         public static DbDataReader Consulta(String psSelect, params object[] valores)
         {
-            DbCommand cmd = ControleBanco.retornaConexao.CreateCommand();
-            cmd.CommandText = psSelect;
-            foreach (object valor in valores)
-            {
-                DbParameter param = cmd.CreateParameter();
-                param.Value = valor;
-                cmd.Parameters.Add(param);
-            }
+            DbCommand cmd = Comando(psSelect, valores);
             try
             {
                 return cmd.ExecuteReader();
