@@ -62,18 +62,9 @@ namespace EmissorMDFe
             lbMensagem = new Label { Name = "lbMensagem", Location = new Point(16, 322), Size = new Size(608, 34), Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right, ForeColor = Color.FromArgb(90, 45, 145), Font = new Font("Microsoft Sans Serif", 8.25F) };
             this.Controls.Add(lbMensagem);
 
-            btSair = new Button
-            {
-                Text = "FECHAR",
-                Location = new Point(275, 362),
-                Size = new Size(91, 28),
-                Anchor = AnchorStyles.Bottom,
-                TabIndex = 1,
-                FlatStyle = FlatStyle.Flat,
-                BackColor = Color.FromArgb(255, 185, 0),
-                ForeColor = Color.FromArgb(90, 45, 145)
-            };
-            btSair.FlatAppearance.BorderSize = 0;
+            btSair = Genericos.NovoBotao("FECHAR", new Point(275, 362), new Size(91, 28));
+            btSair.Anchor = AnchorStyles.Bottom;
+            btSair.TabIndex = 1;
             btSair.Click += new EventHandler(this.BtSairClick);
             this.Controls.Add(btSair);
             this.CancelButton = btSair;

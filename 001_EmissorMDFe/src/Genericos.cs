@@ -64,6 +64,26 @@ namespace EmissorMDFe
             return Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Beltaro Sistemas", "MDFe") + caminho.Substring(raiz.Length).Replace('\\', '/');
         }
 
+        /// <summary>
+        /// A button in the screens' style: flat, orange with purple text, grey while disabled
+        /// (Mono draws a disabled flat button as an enabled one).
+        /// </summary>
+        public static Button NovoBotao(string texto, System.Drawing.Point posicao, System.Drawing.Size tamanho)
+        {
+            Button bt = new Button
+            {
+                Text = texto,
+                Location = posicao,
+                Size = tamanho,
+                FlatStyle = FlatStyle.Flat,
+                BackColor = System.Drawing.Color.FromArgb(255, 185, 0),
+                ForeColor = System.Drawing.Color.FromArgb(90, 45, 145)
+            };
+            bt.FlatAppearance.BorderSize = 0;
+            bt.EnabledChanged += delegate { bt.BackColor = bt.Enabled ? System.Drawing.Color.FromArgb(255, 185, 0) : System.Drawing.Color.FromArgb(235, 235, 235); };
+            return bt;
+        }
+
         #region Trata, verifica e grava Log
         /// <summary>
         /// Holds one of FIREBIRD, INFORMIX, ORACLE or SQL_SERVER (1 to 4), the same codes

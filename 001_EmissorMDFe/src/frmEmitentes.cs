@@ -93,17 +93,8 @@ namespace EmissorMDFe
 
         private Button NovoBotao(string texto, Point posicao, int tabIndex)
         {
-            Button bt = new Button
-            {
-                Text = texto,
-                Location = posicao,
-                Size = new Size(91, 28),
-                TabIndex = tabIndex,
-                FlatStyle = FlatStyle.Flat,
-                BackColor = Color.FromArgb(255, 185, 0),
-                ForeColor = Color.FromArgb(90, 45, 145)
-            };
-            bt.FlatAppearance.BorderSize = 0;
+            Button bt = Genericos.NovoBotao(texto, posicao, new Size(91, 28));
+            bt.TabIndex = tabIndex;
             return bt;
         }
 

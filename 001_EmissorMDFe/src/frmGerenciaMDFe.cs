@@ -161,18 +161,7 @@ namespace EmissorMDFe
 
         private Button NovoBotao(GroupBox grupo, string texto, Point posicao, int largura, EventHandler clique)
         {
-            Button bt = new Button
-            {
-                Text = texto,
-                Location = posicao,
-                Size = new Size(largura, 28),
-                FlatStyle = FlatStyle.Flat,
-                BackColor = Color.FromArgb(255, 185, 0),
-                ForeColor = Color.FromArgb(90, 45, 145)
-            };
-            bt.FlatAppearance.BorderSize = 0;
-            // Mono draws a disabled flat button as an enabled one: grey shows it can't be used.
-            bt.EnabledChanged += delegate { bt.BackColor = bt.Enabled ? Color.FromArgb(255, 185, 0) : Color.FromArgb(235, 235, 235); };
+            Button bt = Genericos.NovoBotao(texto, posicao, new Size(largura, 28));
             bt.Click += clique;
             grupo.Controls.Add(bt);
             return bt;

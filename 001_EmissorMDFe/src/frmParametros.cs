@@ -67,16 +67,8 @@ namespace EmissorMDFe
 
         private Button NovoBotao(string texto, Point posicao, int tabIndex)
         {
-            Button bt = new Button
-            {
-                Text = texto,
-                Location = posicao,
-                Size = new Size(90, 30),
-                TabIndex = tabIndex,
-                FlatStyle = FlatStyle.Flat,
-                BackColor = Color.FromArgb(255, 185, 0),
-                ForeColor = Color.FromArgb(90, 45, 145)
-            };
+            Button bt = Genericos.NovoBotao(texto, posicao, new Size(90, 30));
+            bt.TabIndex = tabIndex;
             this.Controls.Add(bt);
             return bt;
         }
