@@ -129,8 +129,13 @@ namespace EmissorMDFe
             DgvHistoricoSelectionChanged(dgvHistorico, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Closing the screen clears the grids' selection (Mono), after their columns are gone.
+        /// </summary>
         private void DgvHistoricoSelectionChanged(object sender, EventArgs e)
         {
+            if (Disposing)
+                return;
             dgvRetornoSefaz.Rows.Clear();
             if (dgvHistorico.CurrentRow == null)
                 return;
@@ -167,6 +172,8 @@ namespace EmissorMDFe
 
         private void DgvEventoSelectionChanged(object sender, EventArgs e)
         {
+            if (Disposing)
+                return;
             dgvRetornoEvento.Rows.Clear();
             if (dgvEvento.CurrentRow == null)
                 return;

@@ -413,13 +413,15 @@ namespace EmissorMDFe
 
         /// <summary>
         /// FrmEventoPag keeps its payments in static lists: they start empty for each manifest.
+        /// The dialog is disposed here: Mono would otherwise finalize it later against its owner.
         /// </summary>
         private void BtPagamentoClick(object sender, EventArgs e)
         {
             FrmEventoPag.listaPagamentosFrete.Clear();
             FrmEventoPag.listaCompPag.Clear();
             FrmEventoPag.listaParcelaPag.Clear();
-            new FrmEventoPag(IdSelecionado(), Selecionado("Numero"), Selecionado("ChaveAcesso"), Selecionado("Serie")).ShowDialog();
+            using (FrmEventoPag pagamento = new FrmEventoPag(IdSelecionado(), Selecionado("Numero"), Selecionado("ChaveAcesso"), Selecionado("Serie")))
+                pagamento.ShowDialog(this);
             CarregaLista();
         }
 
