@@ -37,24 +37,9 @@ namespace EmissorMDFe
             Label emitente = new Label { Text = Genericos.dadosEmitente.RazaoSocial + " - CNPJ " + Genericos.dadosEmitente.Cnpj, Location = new Point(16, 44), Size = new Size(608, 17), ForeColor = Color.FromArgb(90, 45, 145), Font = new Font("Microsoft Sans Serif", 8.25F) };
             this.Controls.Add(emitente);
 
-            dgvMDFe = new DataGridView
-            {
-                Name = "dgvMDFe",
-                Location = new Point(16, 66),
-                Size = new Size(608, 250),
-                Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right,
-                AllowUserToAddRows = false,
-                AllowUserToDeleteRows = false,
-                ReadOnly = true,
-                AutoGenerateColumns = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-                BackgroundColor = Color.White,
-                BorderStyle = BorderStyle.None,
-                RowHeadersWidth = 31,
-                TabIndex = 0
-            };
-            dgvMDFe.DefaultCellStyle.SelectionBackColor = Color.FromArgb(235, 235, 235);
-            dgvMDFe.DefaultCellStyle.SelectionForeColor = Color.Black;
+            dgvMDFe = Genericos.NovaGrade(new Point(16, 66), new Size(608, 250));
+            dgvMDFe.Name = "dgvMDFe";
+            dgvMDFe.TabIndex = 0;
             dgvMDFe.Columns.Add(new DataGridViewTextBoxColumn { Name = "chMDFe", DataPropertyName = "chMDFe", HeaderText = "Chave de Acesso", Width = 400, ReadOnly = true });
             dgvMDFe.Columns.Add(new DataGridViewTextBoxColumn { Name = "nProt", DataPropertyName = "nProt", HeaderText = "Protocolo", Width = 150, ReadOnly = true });
             this.Controls.Add(dgvMDFe);

@@ -84,6 +84,31 @@ namespace EmissorMDFe
             return bt;
         }
 
+        /// <summary>
+        /// A read-only list in the code-built screens' style: whole rows selected in light grey,
+        /// no border, anchored on all sides; columns are added by the caller.
+        /// </summary>
+        public static DataGridView NovaGrade(System.Drawing.Point posicao, System.Drawing.Size tamanho)
+        {
+            DataGridView dgv = new DataGridView
+            {
+                Location = posicao,
+                Size = tamanho,
+                Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                ReadOnly = true,
+                AutoGenerateColumns = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                BackgroundColor = System.Drawing.Color.White,
+                BorderStyle = BorderStyle.None,
+                RowHeadersWidth = 31
+            };
+            dgv.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(235, 235, 235);
+            dgv.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
+            return dgv;
+        }
+
         #region Trata, verifica e grava Log
         /// <summary>
         /// Holds one of FIREBIRD, INFORMIX, ORACLE or SQL_SERVER (1 to 4), the same codes

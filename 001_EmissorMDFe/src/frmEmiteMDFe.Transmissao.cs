@@ -81,9 +81,18 @@ namespace EmissorMDFe
 
         private void BtExportarClick(object sender, EventArgs e)
         {
+            ExportaXml(idMDFe, txtChaveAcesso.Text.Trim());
+        }
+
+        /// <summary>
+        /// Asks where to save the manifest's XML and writes it there; the management screen
+        /// exports through here too.
+        /// </summary>
+        public static void ExportaXml(int idMDFe, string chaveAcesso)
+        {
             SaveFileDialog sfdXml = new SaveFileDialog();
             sfdXml.Filter = "Arquivo XML (*.xml)|*.xml";
-            sfdXml.FileName = txtChaveAcesso.Text.Trim() + "-mdfe.xml";
+            sfdXml.FileName = chaveAcesso + "-mdfe.xml";
             if (sfdXml.ShowDialog() != DialogResult.OK)
                 return;
             string erro = "";

@@ -258,11 +258,19 @@ namespace EmissorMDFe
             DesabilitarTransmitir(sender, e);
         }
 
+        /// <summary>
+        /// Removes the grid's current row; the manifest must be saved again.
+        /// </summary>
+        private void ExcluiLinhaAtual(DataGridView dgv)
+        {
+            if (dgv.CurrentRow != null)
+                dgv.Rows.Remove(dgv.CurrentRow);
+            DesabilitarTransmitir(dgv, EventArgs.Empty);
+        }
+
         private void BtExcluirUfClick(object sender, EventArgs e)
         {
-            if (dgvUfs.CurrentRow != null)
-                dgvUfs.Rows.Remove(dgvUfs.CurrentRow);
-            DesabilitarTransmitir(sender, e);
+            ExcluiLinhaAtual(dgvUfs);
         }
 
         private void CbUfCarregamentoSelectedIndexChanged(object sender, EventArgs e)
@@ -272,31 +280,41 @@ namespace EmissorMDFe
 
         private void BtIncluirMunicipioClick(object sender, EventArgs e)
         {
-            MunicipioIBGE municipio = cbMunicipio.SelectedItem as MunicipioIBGE;
+            MunicipioIBGE municipio = MunicipioNovo(cbMunicipio, lbMunicipio, dgvMunicipio, "MunicipioCod", 50, "Permitido no máximo 50 municípios de carregamento!");
             if (municipio == null)
-            {
-                MessageBox.Show("Obrigatório o preenchimento do Campo '" + lbMunicipio.Text + "'!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
-            }
-            if (dgvMunicipio.RowCount >= 50)
-            {
-                MessageBox.Show("Permitido no máximo 50 municípios de carregamento!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            if (TemCodigo(dgvMunicipio, "MunicipioCod", municipio.MunicipioCod))
-            {
-                MessageBox.Show("Já existe o município '" + municipio.MunicipioDes + "'!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
             dgvMunicipio.Rows.Add(municipio.MunicipioDes, cbUfCarregamento.Text, municipio.MunicipioCod);
             DesabilitarTransmitir(sender, e);
         }
 
+        /// <summary>
+        /// The municipality chosen in cb for the grid; null (after a message) when none is chosen,
+        /// the grid is full or already holds it.
+        /// </summary>
+        private static MunicipioIBGE MunicipioNovo(ComboBox cb, Label rotulo, DataGridView dgv, string coluna, int maximo, string mensagemMaximo)
+        {
+            MunicipioIBGE municipio = cb.SelectedItem as MunicipioIBGE;
+            if (municipio == null)
+            {
+                MessageBox.Show("Obrigatório o preenchimento do Campo '" + rotulo.Text + "'!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
+            if (dgv.RowCount >= maximo)
+            {
+                MessageBox.Show(mensagemMaximo, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
+            if (TemCodigo(dgv, coluna, municipio.MunicipioCod))
+            {
+                MessageBox.Show("Já existe o município '" + municipio.MunicipioDes + "'!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
+            return municipio;
+        }
+
         private void BtExcluirMunicipioClick(object sender, EventArgs e)
         {
-            if (dgvMunicipio.CurrentRow != null)
-                dgvMunicipio.Rows.Remove(dgvMunicipio.CurrentRow);
-            DesabilitarTransmitir(sender, e);
+            ExcluiLinhaAtual(dgvMunicipio);
         }
 
         private static bool TemCodigo(DataGridView dgv, string coluna, object valor)
@@ -363,9 +381,7 @@ namespace EmissorMDFe
 
         private void BtExcluirCondutorClick(object sender, EventArgs e)
         {
-            if (dgvCondutores.CurrentRow != null)
-                dgvCondutores.Rows.Remove(dgvCondutores.CurrentRow);
-            DesabilitarTransmitir(sender, e);
+            ExcluiLinhaAtual(dgvCondutores);
         }
 
         /// <summary>
@@ -395,13 +411,11 @@ namespace EmissorMDFe
 
         private void BtExcluirReboqueClick(object sender, EventArgs e)
         {
-            if (dgvReboque.CurrentRow != null)
-                dgvReboque.Rows.Remove(dgvReboque.CurrentRow);
-            DesabilitarTransmitir(sender, e);
+            ExcluiLinhaAtual(dgvReboque);
         }
 
         /// <summary>
-        /// The last row's sequence plus one, or 1 for an empty grid.
+        /// The highest sequence in the grid plus one, or 1 for an empty grid.
         /// </summary>
         private static int ProximaSeq(DataGridView dgv, string coluna)
         {
@@ -485,9 +499,7 @@ namespace EmissorMDFe
 
         private void BtExcluirCIOTClick(object sender, EventArgs e)
         {
-            if (dgvCIOT.CurrentRow != null)
-                dgvCIOT.Rows.Remove(dgvCIOT.CurrentRow);
-            DesabilitarTransmitir(sender, e);
+            ExcluiLinhaAtual(dgvCIOT);
         }
 
         private void BtIncluirContrClick(object sender, EventArgs e)
@@ -510,9 +522,7 @@ namespace EmissorMDFe
 
         private void BtExcluirContrClick(object sender, EventArgs e)
         {
-            if (dgvContratante.CurrentRow != null)
-                dgvContratante.Rows.Remove(dgvContratante.CurrentRow);
-            DesabilitarTransmitir(sender, e);
+            ExcluiLinhaAtual(dgvContratante);
         }
 
         private void BtIncluirValeClick(object sender, EventArgs e)
@@ -539,9 +549,7 @@ namespace EmissorMDFe
 
         private void BtExcluirValeClick(object sender, EventArgs e)
         {
-            if (dgvValePedagio.CurrentRow != null)
-                dgvValePedagio.Rows.Remove(dgvValePedagio.CurrentRow);
-            DesabilitarTransmitir(sender, e);
+            ExcluiLinhaAtual(dgvValePedagio);
         }
 
         /// <summary>
@@ -661,22 +669,10 @@ namespace EmissorMDFe
 
         private void BtIncluirMunDeDescarregamentoClick(object sender, EventArgs e)
         {
-            MunicipioIBGE municipio = cbMunDeDescarregamento.SelectedItem as MunicipioIBGE;
+            MunicipioIBGE municipio = MunicipioNovo(cbMunDeDescarregamento, lbMunDescarregamento, dgvMunDeDescarregamento, "MunicipioCodi", 100,
+                "Permitido no máximo 100 municípios de descarregamento!");
             if (municipio == null)
-            {
-                MessageBox.Show("Obrigatório o preenchimento do Campo '" + lbMunDescarregamento.Text + "'!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
-            }
-            if (dgvMunDeDescarregamento.RowCount >= 100)
-            {
-                MessageBox.Show("Permitido no máximo 100 municípios de descarregamento!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            if (TemCodigo(dgvMunDeDescarregamento, "MunicipioCodi", municipio.MunicipioCod))
-            {
-                MessageBox.Show("Já existe o município '" + municipio.MunicipioDes + "'!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
             dgvMunDeDescarregamento.Rows.Add(cbUfMunDescarregamento.Text, municipio.MunicipioDes, municipio.MunicipioCod);
             DesabilitarTransmitir(sender, e);
         }
@@ -1027,9 +1023,7 @@ namespace EmissorMDFe
 
         private void BtExcluirLacreClick(object sender, EventArgs e)
         {
-            if (dgvLacre.CurrentRow != null)
-                dgvLacre.Rows.Remove(dgvLacre.CurrentRow);
-            DesabilitarTransmitir(sender, e);
+            ExcluiLinhaAtual(dgvLacre);
         }
 
         private void BtIncluirAutDownXMLClick(object sender, EventArgs e)
@@ -1050,9 +1044,7 @@ namespace EmissorMDFe
 
         private void BtExcluirAutDownXMLClick(object sender, EventArgs e)
         {
-            if (dgvNroDocumento.CurrentRow != null)
-                dgvNroDocumento.Rows.Remove(dgvNroDocumento.CurrentRow);
-            DesabilitarTransmitir(sender, e);
+            ExcluiLinhaAtual(dgvNroDocumento);
         }
 
         #endregion

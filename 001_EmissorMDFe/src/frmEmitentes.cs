@@ -49,24 +49,9 @@ namespace EmissorMDFe
             gbPesquisa.Controls.Add(btPesquisa);
             this.Controls.Add(gbPesquisa);
 
-            dgvEmitentes = new DataGridView
-            {
-                Location = new Point(16, 106),
-                Size = new Size(806, 290),
-                Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right,
-                AllowUserToAddRows = false,
-                AllowUserToDeleteRows = false,
-                ReadOnly = true,
-                MultiSelect = false,
-                AutoGenerateColumns = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-                BackgroundColor = Color.White,
-                BorderStyle = BorderStyle.None,
-                RowHeadersWidth = 31,
-                TabIndex = 3
-            };
-            dgvEmitentes.DefaultCellStyle.SelectionBackColor = Color.FromArgb(235, 235, 235);
-            dgvEmitentes.DefaultCellStyle.SelectionForeColor = Color.Black;
+            dgvEmitentes = Genericos.NovaGrade(new Point(16, 106), new Size(806, 290));
+            dgvEmitentes.MultiSelect = false;
+            dgvEmitentes.TabIndex = 3;
             dgvEmitentes.Columns.Add(NovaColuna("CNPJ", "Cnpj", "CNPJ", 130));
             dgvEmitentes.Columns.Add(NovaColuna("razaoSocial", "RazaoSocial", "Razão Social", 330));
             dgvEmitentes.Columns.Add(NovaColuna("fantasia", "Fantasia", "Fantasia", 150));

@@ -79,23 +79,9 @@ namespace EmissorMDFe
             btPesquisar = NovoBotao(gbFiltros, "PESQUISAR", new Point(x + 10, 17), 100, this.BtPesquisarClick);
             this.AcceptButton = btPesquisar;
 
-            dgvMDFe = new DataGridView
-            {
-                Location = new Point(12, 104),
-                Size = new Size(976, 300),
-                Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right,
-                AllowUserToAddRows = false,
-                AllowUserToDeleteRows = false,
-                ReadOnly = true,
-                MultiSelect = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-                BackgroundColor = Color.White,
-                BorderStyle = BorderStyle.None,
-                RowHeadersWidth = 31,
-                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells
-            };
-            dgvMDFe.DefaultCellStyle.SelectionBackColor = Color.FromArgb(235, 235, 235);
-            dgvMDFe.DefaultCellStyle.SelectionForeColor = Color.Black;
+            dgvMDFe = Genericos.NovaGrade(new Point(12, 104), new Size(976, 300));
+            dgvMDFe.MultiSelect = false;
+            dgvMDFe.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             string[,] colunas = {
                 { "idMDFe", "Id" }, { "Serie", "Série" }, { "Numero", "Número" }, { "ChaveAcesso", "Chave de Acesso" },
                 { "DataEmissao", "Data Emissão" }, { "HoraEmissao", "Hora Emissão" }, { "Status", "Status" },
@@ -179,28 +165,27 @@ namespace EmissorMDFe
         private void CarregaLista()
         {
             int idSelecionado = IdSelecionado();
-            DbCommand cmd = ControleBanco.retornaConexao.CreateCommand();
             string sql = "select idmdfe, serie, numero, chaveacesso, demi, hemi, idstatus from mdfe where cnpj = ?";
-            Parametro(cmd, Genericos.dadosEmitente.Cnpj.Trim());
+            List<object> valores = new List<object> { Genericos.dadosEmitente.Cnpj.Trim() };
             int valor;
             if ((valor = Convert.ToInt32(cbStatus.SelectedValue)) > 0)
-                sql += Parametro(cmd, valor, " and idstatus = ?");
+                sql += Condicao(valores, valor, " and idstatus = ?");
             if ((valor = Convert.ToInt32(cbFormaEmissao.SelectedValue)) > 0)
-                sql += Parametro(cmd, valor, " and tpemis = ?");
+                sql += Condicao(valores, valor, " and tpemis = ?");
             if (Genericos.DataValida(txtDataInicial.Text.Trim()))
-                sql += Parametro(cmd, Convert.ToInt32(Genericos.retSQLData(txtDataInicial.Text.Trim())), " and demi >= ?");
+                sql += Condicao(valores, Convert.ToInt32(Genericos.retSQLData(txtDataInicial.Text.Trim())), " and demi >= ?");
             if (Genericos.DataValida(txtDataFinal.Text.Trim()))
-                sql += Parametro(cmd, Convert.ToInt32(Genericos.retSQLData(txtDataFinal.Text.Trim())), " and demi <= ?");
+                sql += Condicao(valores, Convert.ToInt32(Genericos.retSQLData(txtDataFinal.Text.Trim())), " and demi <= ?");
             if (int.TryParse(txtSerie.Text.Trim(), out valor))
-                sql += Parametro(cmd, valor, " and serie = ?");
+                sql += Condicao(valores, valor, " and serie = ?");
             if (int.TryParse(txtNumero.Text.Trim(), out valor))
-                sql += Parametro(cmd, valor, " and numero = ?");
-            cmd.CommandText = sql + " order by serie, numero";
+                sql += Condicao(valores, valor, " and numero = ?");
+            sql += " order by serie, numero";
 
             List<object[]> linhas = new List<object[]>();
             try
             {
-                using (DbDataReader re = cmd.ExecuteReader())
+                using (DbDataReader re = Ttabela.Comando(sql, valores.ToArray()).ExecuteReader())
                     while (re.Read())
                         linhas.Add(new object[] { Convert.ToInt32(re["idmdfe"]), re["serie"].ToString(), re["numero"].ToString(),
                             re["chaveacesso"].ToString().Trim(), Genericos.ConvertData(re["demi"].ToString()),
@@ -227,16 +212,12 @@ namespace EmissorMDFe
             HabilitaAcoes();
         }
 
-        private static void Parametro(DbCommand cmd, object valor)
+        /// <summary>
+        /// Keeps the filter's value for its "?" and returns its condition.
+        /// </summary>
+        private static string Condicao(List<object> valores, object valor, string condicao)
         {
-            DbParameter param = cmd.CreateParameter();
-            param.Value = valor;
-            cmd.Parameters.Add(param);
-        }
-
-        private static string Parametro(DbCommand cmd, object valor, string condicao)
-        {
-            Parametro(cmd, valor);
+            valores.Add(valor);
             return condicao;
         }
 
@@ -435,14 +416,7 @@ namespace EmissorMDFe
 
         private void BtExportarClick(object sender, EventArgs e)
         {
-            SaveFileDialog dialogo = new SaveFileDialog { Filter = "Arquivo XML (*.xml)|*.xml", FileName = Selecionado("ChaveAcesso") + "-mdfe.xml" };
-            if (dialogo.ShowDialog() != DialogResult.OK)
-                return;
-            string erro = "";
-            if (frmEmiteMDFe.GravaXmlExportado(IdSelecionado(), dialogo.FileName, ref erro))
-                MessageBox.Show("XML exportado em " + dialogo.FileName, "Exportar XML", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            else
-                MessageBox.Show(erro, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            frmEmiteMDFe.ExportaXml(IdSelecionado(), Selecionado("ChaveAcesso"));
         }
 
         private void BtStatusServicoClick(object sender, EventArgs e)

@@ -50,7 +50,7 @@ namespace EmissorMDFe.Entidades
         /// A command on the program's connection with the values bound in order to its "?"
         /// markers; null goes as NULL.
         /// </summary>
-        private static DbCommand Comando(String psSql, object[] valores)
+        public static DbCommand Comando(String psSql, object[] valores)
         {
             DbCommand cmd = ControleBanco.retornaConexao.CreateCommand();
             cmd.CommandText = psSql;
