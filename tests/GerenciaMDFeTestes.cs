@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using EmissorMDFe;
 using EmissorMDFe.Entidades;
@@ -50,21 +49,16 @@ namespace Tests
             return ManifestoTeste.Insere(EmitenteGerencia.Cnpj, "RS");
         }
 
-        private static T Campo<T>(object form, string nome)
-        {
-            return (T)form.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         private DataGridViewRow Linha(int id)
         {
-            return Campo<DataGridView>(tela, "dgvMDFe").Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (int)r.Cells["idMDFe"].Value == id);
+            return EmiteMDFeTestes.Campo<DataGridView>(tela, "dgvMDFe").Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (int)r.Cells["idMDFe"].Value == id);
         }
 
         private List<string> Clica(string botao, int id)
         {
-            Campo<Button>(tela, "btPesquisar").PerformClick();
-            Campo<DataGridView>(tela, "dgvMDFe").CurrentCell = Linha(id).Cells["Serie"];
-            return Ambiente.Mensagens(() => Campo<Button>(tela, botao).PerformClick());
+            EmiteMDFeTestes.Campo<Button>(tela, "btPesquisar").PerformClick();
+            EmiteMDFeTestes.Campo<DataGridView>(tela, "dgvMDFe").CurrentCell = Linha(id).Cells["Serie"];
+            return Ambiente.Mensagens(() => EmiteMDFeTestes.Campo<Button>(tela, botao).PerformClick());
         }
 
         /// <summary>
@@ -89,8 +83,8 @@ namespace Tests
         {
             int pendente = GravaManifesto();
             int autorizado = Autorizado();
-            Campo<ComboBox>(tela, "cbStatus").SelectedValue = 4;
-            Campo<Button>(tela, "btPesquisar").PerformClick();
+            EmiteMDFeTestes.Campo<ComboBox>(tela, "cbStatus").SelectedValue = 4;
+            EmiteMDFeTestes.Campo<Button>(tela, "btPesquisar").PerformClick();
 
             Assert.Null(Linha(pendente));
             DataGridViewRow linha = Linha(autorizado);
@@ -98,7 +92,7 @@ namespace Tests
             Assert.Equal(TmdfeHistRetorno.UltParam(autorizado, "nProt").Trim(), linha.Cells["Protocolo"].Value);
             Assert.Matches("^9[0-9]{14}$", (string)linha.Cells["Protocolo"].Value);
             Assert.Equal(DateTime.Now.ToString("dd/MM/yyyy"), linha.Cells["DataEmissao"].Value);
-            Assert.All(Campo<DataGridView>(tela, "dgvMDFe").Rows.Cast<DataGridViewRow>(), r => Assert.Equal(4, r.Cells["idStatus"].Value));
+            Assert.All(EmiteMDFeTestes.Campo<DataGridView>(tela, "dgvMDFe").Rows.Cast<DataGridViewRow>(), r => Assert.Equal(4, r.Cells["idStatus"].Value));
         }
 
         [Fact]
@@ -108,7 +102,7 @@ namespace Tests
             Assert.Equal(new[] { "Informe a justificativa do cancelamento!" }, Clica("btCancelar", id));
             Assert.Equal("", RetornoEvento(id, Genericos.CANCELAMENTO));
 
-            Campo<TextBox>(tela, "txtJustificativa").Text = "Carga devolvida antes do embarque";
+            EmiteMDFeTestes.Campo<TextBox>(tela, "txtJustificativa").Text = "Carga devolvida antes do embarque";
             Assert.Equal(new[] { "Evento de Cancelamento registrado com sucesso!" }, Clica("btCancelar", id));
             Assert.Equal("Cancelado", Linha(id).Cells["Status"].Value);
             Assert.Equal("135", RetornoEvento(id, Genericos.CANCELAMENTO));
@@ -118,7 +112,7 @@ namespace Tests
         public void EncerraAutorizadoESegundoEncerramentoRecusado()
         {
             int id = Autorizado();
-            Campo<ComboBox>(tela, "cbMunicipioEncerramento").SelectedValue = 4305108;
+            EmiteMDFeTestes.Campo<ComboBox>(tela, "cbMunicipioEncerramento").SelectedValue = 4305108;
             Assert.Equal(new[] { "Evento de Encerramento registrado com sucesso!" }, Clica("btEncerrar", id));
             Assert.Equal("Encerrado", Linha(id).Cells["Status"].Value);
             Assert.Equal("4305108", Valor("select c.cmun from mdfeevencerramento c inner join mdfeevento e on e.idevento = c.idevento where e.idmdfe = " + id));
@@ -135,12 +129,12 @@ namespace Tests
         public void IncluiCondutorSomenteComCPFValido()
         {
             int id = Autorizado();
-            Campo<TextBox>(tela, "txtNomeCondutor").Text = "MARIA SOUZA";
-            Campo<TextBox>(tela, "txtCPFCondutor").Text = "123.456.789-00";
+            EmiteMDFeTestes.Campo<TextBox>(tela, "txtNomeCondutor").Text = "MARIA SOUZA";
+            EmiteMDFeTestes.Campo<TextBox>(tela, "txtCPFCondutor").Text = "123.456.789-00";
             Assert.Equal(new[] { "Informe o nome e um CPF válido do condutor!" }, Clica("btIncluirCondutor", id));
             Assert.Equal("", RetornoEvento(id, Genericos.INCLUSAO_CONDUTOR));
 
-            Campo<TextBox>(tela, "txtCPFCondutor").Text = "111.444.777-35";
+            EmiteMDFeTestes.Campo<TextBox>(tela, "txtCPFCondutor").Text = "111.444.777-35";
             Assert.Equal(new[] { "Evento de Inclusão de Condutor registrado com sucesso!" }, Clica("btIncluirCondutor", id));
             Assert.Equal("135", RetornoEvento(id, Genericos.INCLUSAO_CONDUTOR));
             Assert.Equal("11144477735", Valor("select c.cpf from mdfeevinccondutor c inner join mdfeevento e on e.idevento = c.idevento where e.idmdfe = " + id));
@@ -161,13 +155,13 @@ namespace Tests
                     if (pag == null)
                         return;
                     relogio.Stop();
-                    Campo<TextBox>(pag, "txtqdtviagens").Text = "1";
-                    Campo<TextBox>(pag, "txtnroViagem").Text = "1";
+                    EmiteMDFeTestes.Campo<TextBox>(pag, "txtqdtviagens").Text = "1";
+                    EmiteMDFeTestes.Campo<TextBox>(pag, "txtnroViagem").Text = "1";
                     FrmEventoPag.listaPagamentosFrete.Add(new TmdfePagamentosFrete.PagamentosFrete {
                         idMDFe = id, seq_pagamentos = 1, cpf_cnpj = "45612378000184", nome_resp = "TRANSPORTADORA SERRANA LTDA", id_estran = "",
                         valor_contrato = "3999,99", ind_forma_pag = 0, ind_forma_pag_desc = "Pagamento à vista", numero_banco = "001", ag_banco = "1234", cnpj_inst = "" });
-                    Campo<DataGridView>(pag, "dgvEvenPagamentosFrete").Rows.Add("45612378000184", "TRANSPORTADORA SERRANA LTDA", "", "3999,99", "Pagamento à vista", "001", "1234", "", 1);
-                    Campo<Button>(pag, "btConfirma").PerformClick();
+                    EmiteMDFeTestes.Campo<DataGridView>(pag, "dgvEvenPagamentosFrete").Rows.Add("45612378000184", "TRANSPORTADORA SERRANA LTDA", "", "3999,99", "Pagamento à vista", "001", "1234", "", 1);
+                    EmiteMDFeTestes.Campo<Button>(pag, "btConfirma").PerformClick();
                 };
                 relogio.Start();
                 msgs = Clica("btPagamento", id);

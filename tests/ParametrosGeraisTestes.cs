@@ -28,11 +28,6 @@ namespace Tests
             Genericos.dadosEmitente = new TcEmitentes { Cnpj = Cnpj };
         }
 
-        private static T Campo<T>(Form tela, string nome)
-        {
-            return (T)tela.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tela);
-        }
-
         private static FrmParametrosGerais AbreTela()
         {
             FrmParametrosGerais tela = new FrmParametrosGerais();
@@ -42,12 +37,12 @@ namespace Tests
 
         private static void PreencheArquivo(FrmParametrosGerais tela, string arquivo, string senha)
         {
-            Campo<RadioButton>(tela, "rbArquivo").PerformClick();
-            Campo<ComboBox>(tela, "cbAmbiente").SelectedValue = 2;
-            Campo<TextBox>(tela, "txtWebService").Text = "http://127.0.0.1:18004/";
-            Campo<TextBox>(tela, "txtCertificado").Text = arquivo;
-            Campo<TextBox>(tela, "txtSenhaCertificado").Text = senha;
-            Campo<TextBox>(tela, "txtConfirmaSenhaCertificado").Text = senha;
+            EmiteMDFeTestes.Campo<RadioButton>(tela, "rbArquivo").PerformClick();
+            EmiteMDFeTestes.Campo<ComboBox>(tela, "cbAmbiente").SelectedValue = 2;
+            EmiteMDFeTestes.Campo<TextBox>(tela, "txtWebService").Text = "http://127.0.0.1:18004/";
+            EmiteMDFeTestes.Campo<TextBox>(tela, "txtCertificado").Text = arquivo;
+            EmiteMDFeTestes.Campo<TextBox>(tela, "txtSenhaCertificado").Text = senha;
+            EmiteMDFeTestes.Campo<TextBox>(tela, "txtConfirmaSenhaCertificado").Text = senha;
         }
 
         /// <summary>
@@ -61,7 +56,7 @@ namespace Tests
             using (Timer clique = new Timer { Interval = 100 })
             {
                 principal.Show();
-                clique.Tick += delegate { clique.Stop(); preenche(); Campo<Button>(tela, botao).PerformClick(); };
+                clique.Tick += delegate { clique.Stop(); preenche(); EmiteMDFeTestes.Campo<Button>(tela, botao).PerformClick(); };
                 clique.Start();
                 List<string> textos = Ambiente.Mensagens(() => tela.ShowDialog());
                 Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
@@ -86,11 +81,11 @@ namespace Tests
             Assert.Equal(Certificado.Senha, new Criptografia().Desencripta(lido.senhacert));
 
             tela = AbreTela();
-            Assert.True(Campo<RadioButton>(tela, "rbArquivo").Checked);
-            Assert.Equal(Certificado.Senha, Campo<TextBox>(tela, "txtSenhaCertificado").Text);
-            Assert.StartsWith("Validade: ", Campo<Label>(tela, "lbValidade").Text);
+            Assert.True(EmiteMDFeTestes.Campo<RadioButton>(tela, "rbArquivo").Checked);
+            Assert.Equal(Certificado.Senha, EmiteMDFeTestes.Campo<TextBox>(tela, "txtSenhaCertificado").Text);
+            Assert.StartsWith("Validade: ", EmiteMDFeTestes.Campo<Label>(tela, "lbValidade").Text);
             Assert.Equal(new[] { "Parâmetros excluídos com sucesso!" },
-                Ambiente.Mensagens(() => Campo<Button>(tela, "btExclui").PerformClick()));
+                Ambiente.Mensagens(() => EmiteMDFeTestes.Campo<Button>(tela, "btExclui").PerformClick()));
             tela.Dispose();
             Assert.Null(TmdfeParam.selecionaParamGerais(Cnpj));
         }
@@ -101,7 +96,7 @@ namespace Tests
             FrmParametrosGerais tela = AbreTela();
             PreencheArquivo(tela, "", Certificado.Senha);
             Assert.Equal(new[] { "É obrigatório o preenchimento do campo 'Arquivo'!" },
-                Ambiente.Mensagens(() => Campo<Button>(tela, "btConfirma").PerformClick()));
+                Ambiente.Mensagens(() => EmiteMDFeTestes.Campo<Button>(tela, "btConfirma").PerformClick()));
             tela.Dispose();
             Assert.Null(TmdfeParam.selecionaParamGerais(Cnpj));
         }
@@ -128,12 +123,12 @@ namespace Tests
 
             FrmDuplicaCertificados tela = new FrmDuplicaCertificados(TmdfeParam.selecionaParamGerais(Cnpj));
             tela.Show();
-            DataGridView grade = Campo<DataGridView>(tela, "dgvEmitentes");
+            DataGridView grade = EmiteMDFeTestes.Campo<DataGridView>(tela, "dgvEmitentes");
             grade.ClearSelection();
             foreach (DataGridViewRow linha in grade.Rows)
                 linha.Selected = linha.Cells["CNPJ"].Value.ToString() == Cnpj2;
             Assert.Equal(new[] { "Parâmetros duplicados com sucesso para os CNPJs:\n\n" + Cnpj2 + "\n" },
-                Ambiente.Mensagens(() => Campo<Button>(tela, "btConfirma").PerformClick()));
+                Ambiente.Mensagens(() => EmiteMDFeTestes.Campo<Button>(tela, "btConfirma").PerformClick()));
             tela.Dispose();
 
             TmdfeParam.ParamGerais copia = TmdfeParam.selecionaParamGerais(Cnpj2);
