@@ -512,15 +512,15 @@ namespace EmissorMDFePDF
                     // A bitmap named after the issuer's CNPJ takes priority; otherwise the shared
                     // default logo is used. If that file is missing too, GetInstance throws and
                     // the block only logs the error.
-                    if (File.Exists(Genericos.MapeiaPasta("C:\\Beltaro Sistemas\\MDFe\\logomarca\\" + Genericos.dadosEmitente.Cnpj + ".bmp")))
+                    if (File.Exists(Genericos.PASTA_LOGO + Genericos.dadosEmitente.Cnpj + ".bmp"))
                     {
 
-                            imgLogo = Image.GetInstance(Genericos.MapeiaPasta("C:\\Beltaro Sistemas\\MDFe\\logomarca\\" + Genericos.dadosEmitente.Cnpj + ".bmp"));
+                            imgLogo = Image.GetInstance(Genericos.PASTA_LOGO + Genericos.dadosEmitente.Cnpj + ".bmp");
 
                     }
                     else
                     {
-                        imgLogo = Image.GetInstance(Genericos.MapeiaPasta("C:\\Beltaro Sistemas\\MDFe\\logomarca\\logo.bmp"));
+                        imgLogo = Image.GetInstance(Genericos.PASTA_LOGO + "logo.bmp");
                     }
 
                     // Scaled to 90 by 90 points whatever the file's size, so the header layout

@@ -528,14 +528,14 @@ namespace EmissorMDFePDF
                     // A logo named after the issuer CNPJ takes priority. Otherwise the shared
                     // logo.bmp is used. If neither file exists, GetInstance throws and the catch
                     // below logs it.
-                    if (File.Exists(Genericos.MapeiaPasta(@"C:\Beltaro Sistemas\MDFe\logomarca\" + Genericos.dadosEmitente.Cnpj + ".bmp")))
+                    if (File.Exists(Genericos.PASTA_LOGO + Genericos.dadosEmitente.Cnpj + ".bmp"))
                     {
-                        logoEmpresa = iTextSharp.text.Image.GetInstance(Genericos.MapeiaPasta(@"C:\Beltaro Sistemas\MDFe\logomarca\" +
-                                                                        Genericos.dadosEmitente.Cnpj + ".bmp"));
+                        logoEmpresa = iTextSharp.text.Image.GetInstance(Genericos.PASTA_LOGO +
+                                                                        Genericos.dadosEmitente.Cnpj + ".bmp");
                     }
                     else
                     {
-                        logoEmpresa = iTextSharp.text.Image.GetInstance(Genericos.MapeiaPasta(@"C:\Beltaro Sistemas\MDFe\logomarca\logo.bmp"));
+                        logoEmpresa = iTextSharp.text.Image.GetInstance(Genericos.PASTA_LOGO + "logo.bmp");
                     }
 
                     // The logo is forced to 90 x 90 points whatever its aspect ratio. It is placed
