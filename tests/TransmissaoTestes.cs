@@ -128,13 +128,15 @@ namespace Tests
         }
 
         [Fact]
-        public void DamdfeDoAutorizadoTrazChaveEmitenteEProtocolo()
+        public void DamdfeDoAutorizadoImpressoDuasVezesTrazChaveEmitenteEProtocolo()
         {
             string pdf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pdfRelatorio.pdf");
             File.Delete(pdf);
             frmEmiteMDFe f = EmiteMDFeTestes.Abre(t.IdAutorizado.ToString());
-            // Off Windows the PDF opens through xdg-open; without it the screen says so.
+            // Off Windows the PDF opens through xdg-open; without it the screen says so. The
+            // second print writes the same file again.
             EmiteMDFeTestes.Clica(f, "Button1Click");
+            Assert.DoesNotContain(EmiteMDFeTestes.Clica(f, "Button1Click"), m => m.StartsWith("Erro ao gerar"));
             f.Close();
 
             string texto = Ambiente.Executa("pdftotext", "\"" + pdf + "\" -");

@@ -67,9 +67,10 @@ namespace EmissorMDFePDF
             // PDF.
             string filePath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pdfRelatorio.pdf");
             // FileMode.Create creates or truncates the file before the manifest row is checked. If
-            // no row comes back, the document is never opened and the method returns without
-            // writing content or launching a viewer.
-            PdfWriter objPdfWriter = PdfWriter.GetInstance(objTextSharpPDF, new FileStream(filePath, FileMode.Create));
+            // no row comes back, the document is never opened and the method closes the file
+            // without writing content or launching a viewer.
+            FileStream arquivoPdf = new FileStream(filePath, FileMode.Create);
+            PdfWriter objPdfWriter = PdfWriter.GetInstance(objTextSharpPDF, arquivoPdf);
 
             // Only the first row is used. The left joins can repeat the manifest when a child
             // table has several rows for it, and any later rows are ignored.
@@ -538,12 +539,17 @@ namespace EmissorMDFePDF
 
                 table.AddCell("Linha");
 
-                // Closing the document flushes and closes the file stream, so it must come before
-                // the viewer is started.
+                // Closing the document flushes the file stream but leaves it open; both are closed
+                // before the viewer is started, so the next generation can create the file again.
                 objTextSharpPDF.Close();
+                arquivoPdf.Close();
 
                 // Opens the PDF in the program associated with .pdf files on this machine.
                 Process.Start(filePath);
+            }
+            else
+            {
+                arquivoPdf.Close();
             }
         }
 
