@@ -172,16 +172,31 @@ namespace Tests
             Assert.Equal(3999.99m, Convert.ToDecimal(Valor("select vcontrato from mdfepagfrete where idmdfe = " + id)));
         }
 
+        /// <summary>
+        /// An authorised manifest with a driver event, closed here and opened again in the issue
+        /// screen, as the main window does with the number the management screen hands it.
+        /// </summary>
         [Fact]
-        public void EditarPendenteFechaATelaParaReabrirNaEmissao()
+        public void EditarAutorizadoReabreNaEmissaoComOEventoEOEnvioBloqueado()
         {
-            int id = GravaManifesto();
+            int id = Autorizado();
+            EmiteMDFeTestes.Campo<TextBox>(tela, "txtNomeCondutor").Text = "MARIA SOUZA";
+            EmiteMDFeTestes.Campo<TextBox>(tela, "txtCPFCondutor").Text = "111.444.777-35";
+            Assert.Equal(new[] { "Evento de Inclusão de Condutor registrado com sucesso!" }, Clica("btIncluirCondutor", id));
             Ttabela.Executa("update mdfe set numero = ? where idmdfe = ?", id + 1000, id);
             try
             {
                 Assert.Empty(Clica("btEditar", id));
                 Assert.True(frmPrincipal.abreEmiteMDFe);
                 Assert.Equal((id + 1000).ToString(), frmPrincipal.numeroMDFeParm);
+
+                frmEmiteMDFe f = EmiteMDFeTestes.Abre(frmPrincipal.numeroMDFeParm);
+                EmiteMDFeTestes.Campo<TabControl>(f, "tbcPrincipal").SelectedTab = EmiteMDFeTestes.Campo<TabPage>(f, "tbEventos");
+                DataGridViewRow evento = EmiteMDFeTestes.Campo<DataGridView>(f, "dgvEvento").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal("Inclusão de Condutor", evento.Cells["tpevento"].Value);
+                Assert.False(EmiteMDFeTestes.Campo<Button>(f, "btSalvar").Enabled);
+                Assert.False(EmiteMDFeTestes.Campo<Button>(f, "btTransmitir").Enabled);
+                f.Close();
             }
             finally
             {

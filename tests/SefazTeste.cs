@@ -18,12 +18,16 @@ namespace Tests
     {
         private static readonly Dictionary<int, Process> servidores = new Dictionary<int, Process>();
 
-        public static void Inicia(int porta)
+        /// <summary>
+        /// processamento: the seconds the stand-in takes to process a batch, its own default when
+        /// 0.
+        /// </summary>
+        public static void Inicia(int porta, int processamento = 0)
         {
             if (servidores.ContainsKey(porta))
                 return;
             string exe = Path.Combine(Ambiente.Raiz, "stubs", "sefaz", "bin", "Debug", "net48", "SefazStub.exe");
-            Process p = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + porta) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            Process p = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + porta + (processamento > 0 ? " " + processamento : "")) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             p.OutputDataReceived += delegate { };
             p.ErrorDataReceived += delegate { };
             p.BeginOutputReadLine();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using System.Windows.Forms;
 using EmissorMDFe;
 using EmissorMDFe.Entidades;
@@ -28,7 +29,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// Sends the manifest's batch and consults its receipt; returns the status the receipt gave.
+        /// Sends the manifest's batch and consults its receipt once the stand-in has processed it
+        /// (1 second); returns the status the receipt gave.
         /// </summary>
         private static int Autoriza(int id)
         {
@@ -36,6 +38,7 @@ namespace Tests
             int idStatus = 0;
             Assert.True(new mdfeRecepcaoLote(id).envia(ref nRec, ref erro), erro);
             Assert.NotEqual("", nRec);
+            Thread.Sleep(1000);
             Assert.True(new mdfeRetRecepcao(id).Envia(ref nRec, ref idStatus, ref msg), msg);
             return idStatus;
         }

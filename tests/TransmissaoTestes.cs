@@ -4,6 +4,7 @@ using System.Data.Common;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography.Xml;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using EmissorMDFe;
@@ -73,23 +74,43 @@ namespace Tests
             return TmdfeHistRetorno.UltParam(id, "nProt").Trim();
         }
 
+        /// <summary>
+        /// Sent to a stand-in whose batches take 5 seconds, longer than the program waits before it
+        /// consults the receipt: the lot is still being processed (105) and the manifest stays sent
+        /// until Consultar Protocolo, after that time, finds it authorised.
+        /// </summary>
         [Fact]
-        public void TransmitidoNaTelaFicaAutorizadoEOHistoricoMostraOProtocolo()
+        public void TransmitidoNaTelaFicaEnviadoEConsultarProtocoloAutorizaComOProtocoloNoHistorico()
         {
-            int id = ManifestoTeste.Insere(Transmissao.Cnpj, "RS");
-            frmEmiteMDFe f = EmiteMDFeTestes.Abre(id.ToString());
-            List<string> mensagens = EmiteMDFeTestes.Clica(f, "BtTransmitirClick");
+            SefazTeste.Inicia(18009, 5);
+            Ttabela.Executa("update mdfeparam set webservice = ? where cnpj = ?", "http://127.0.0.1:18009/", Transmissao.Cnpj);
+            try
+            {
+                int id = ManifestoTeste.Insere(Transmissao.Cnpj, "RS");
+                frmEmiteMDFe f = EmiteMDFeTestes.Abre(id.ToString());
+                List<string> mensagens = EmiteMDFeTestes.Clica(f, "BtTransmitirClick");
+                Assert.Contains(mensagens, m => m.StartsWith("Status MDF-e: 2 - Enviado"));
+                Assert.Equal("Enviado", EmiteMDFeTestes.Campo<ComboBox>(f, "cbStatus").Text);
+                Assert.True(EmiteMDFeTestes.Campo<Button>(f, "btConsultaProtocolo").Enabled);
 
-            Assert.Contains(mensagens, m => m.StartsWith("Status MDF-e: 4 - Autorizado"));
-            Assert.Equal("Autorizado", EmiteMDFeTestes.Campo<ComboBox>(f, "cbStatus").Text);
-            Assert.True(EmiteMDFeTestes.Campo<Button>(f, "btImprimeMdfe").Enabled);
-            EmiteMDFeTestes.Campo<TabControl>(f, "tbcPrincipal").SelectedTab = EmiteMDFeTestes.Campo<TabPage>(f, "tbHistorico");
-            DataGridView historico = EmiteMDFeTestes.Campo<DataGridView>(f, "dgvHistorico");
-            Assert.Equal(new[] { "Autorizado", "Enviado" }, historico.Rows.Cast<DataGridViewRow>().Select(l => l.Cells["descricao"].Value));
-            DataGridView retorno = EmiteMDFeTestes.Campo<DataGridView>(f, "dgvRetornoSefaz");
-            Assert.Contains("nProt=" + NProt(id), retorno.Rows.Cast<DataGridViewRow>().Select(l => l.Cells[0].Value + "=" + l.Cells[1].Value));
-            Assert.Matches("^[0-9]{15}$", NProt(id));
-            f.Close();
+                Thread.Sleep(2500);
+                mensagens = EmiteMDFeTestes.Clica(f, "BtConsultaProtocoloClick");
+                Assert.Contains(mensagens, m => m.StartsWith("Status MDF-e: 4 - Autorizado"));
+                Assert.Equal("Autorizado", EmiteMDFeTestes.Campo<ComboBox>(f, "cbStatus").Text);
+                Assert.False(EmiteMDFeTestes.Campo<Button>(f, "btConsultaProtocolo").Enabled);
+                Assert.True(EmiteMDFeTestes.Campo<Button>(f, "btImprimeMdfe").Enabled);
+                EmiteMDFeTestes.Campo<TabControl>(f, "tbcPrincipal").SelectedTab = EmiteMDFeTestes.Campo<TabPage>(f, "tbHistorico");
+                DataGridView historico = EmiteMDFeTestes.Campo<DataGridView>(f, "dgvHistorico");
+                Assert.Equal(new[] { "Autorizado", "Enviado", "Enviado" }, historico.Rows.Cast<DataGridViewRow>().Select(l => l.Cells["descricao"].Value));
+                DataGridView retorno = EmiteMDFeTestes.Campo<DataGridView>(f, "dgvRetornoSefaz");
+                Assert.Contains("nProt=" + NProt(id), retorno.Rows.Cast<DataGridViewRow>().Select(l => l.Cells[0].Value + "=" + l.Cells[1].Value));
+                Assert.Matches("^[0-9]{15}$", NProt(id));
+                f.Close();
+            }
+            finally
+            {
+                Ttabela.Executa("update mdfeparam set webservice = ? where cnpj = ?", "http://127.0.0.1:18007/", Transmissao.Cnpj);
+            }
         }
 
         [Fact]

@@ -65,8 +65,7 @@ namespace EmissorMDFe
         }
 
         /// <summary>
-        /// A button in the screens' style: flat, orange with purple text, grey while disabled
-        /// (Mono draws a disabled flat button as an enabled one).
+        /// A button in the screens' style: flat, orange with purple text, grey while disabled.
         /// </summary>
         public static Button NovoBotao(string texto, System.Drawing.Point posicao, System.Drawing.Size tamanho)
         {
@@ -80,8 +79,18 @@ namespace EmissorMDFe
                 ForeColor = System.Drawing.Color.FromArgb(90, 45, 145)
             };
             bt.FlatAppearance.BorderSize = 0;
-            bt.EnabledChanged += delegate { bt.BackColor = bt.Enabled ? System.Drawing.Color.FromArgb(255, 185, 0) : System.Drawing.Color.FromArgb(235, 235, 235); };
+            CinzaDesabilitado(bt);
             return bt;
+        }
+
+        /// <summary>
+        /// Greys a flat button while it is disabled and gives it back its colour when enabled again
+        /// (Mono draws a disabled flat button as an enabled one).
+        /// </summary>
+        public static void CinzaDesabilitado(Button bt)
+        {
+            System.Drawing.Color cor = bt.BackColor;
+            bt.EnabledChanged += delegate { bt.BackColor = bt.Enabled ? cor : System.Drawing.Color.FromArgb(235, 235, 235); };
         }
 
         /// <summary>

@@ -68,6 +68,8 @@ namespace EmissorMDFe
         public frmEmiteMDFe(string numeroMDFe)
         {
             InitializeComponent();
+            foreach (Button bt in new[] { btSalvar, btTransmitir, btConsultaProtocolo, btImprimeMdfe, btExportar })
+                Genericos.CinzaDesabilitado(bt);
             numeroMDFeParmetro = numeroMDFe;
         }
 

@@ -11,9 +11,9 @@ namespace EmissorMDFe
     /// <summary>
     /// Manifest management (Manifesto Eletrônico > Gerenciar MDF-e): the chosen issuer's manifests,
     /// filtered by status, form of issue, period and series/number, and the work done on the
-    /// selected one: edit, delete and transmit while pending or rejected; cancel, close, include a
-    /// driver and the payment event once authorised; print the DAMDFE, export its XML and show the
-    /// service status. The list is read again after each action.
+    /// selected one: open it in the issue screen; delete and transmit while pending or rejected;
+    /// cancel, close, include a driver and the payment event once authorised; print the DAMDFE,
+    /// export its XML and show the service status. The list is read again after each action.
     /// </summary>
     public class frmGerenciaMDFe : Form
     {
@@ -242,15 +242,17 @@ namespace EmissorMDFe
         }
 
         /// <summary>
-        /// Pending (1) and rejected (7) manifests can be edited, deleted and transmitted; the
-        /// events apply to authorised ones (4).
+        /// Any manifest opens in the issue screen, which limits its own buttons by status; pending
+        /// (1) and rejected (7) ones can be deleted and transmitted; the events apply to authorised
+        /// ones (4).
         /// </summary>
         private void HabilitaAcoes()
         {
             int status = StatusSelecionado();
             bool editavel = status == 1 || status == 7;
             bool autorizado = status == 4;
-            btEditar.Enabled = btExcluir.Enabled = btTransmitir.Enabled = editavel;
+            btEditar.Enabled = status > 0;
+            btExcluir.Enabled = btTransmitir.Enabled = editavel;
             btCancelar.Enabled = btEncerrar.Enabled = btIncluirCondutor.Enabled = btPagamento.Enabled = autorizado;
             btImprimir.Enabled = btExportar.Enabled = status >= 3 && status <= 5;
         }

@@ -13,8 +13,9 @@ namespace SefazStub
     /// the payload of each SOAP 1.2 request to Sefaz. The service is chosen by the first folder of
     /// the path, whatever its case, e.g. /MDFerecepcao/MDFeRecepcao.asmx. Built with the solution
     /// (dotnet build MDFe.sln) and started with
-    /// mono stubs/sefaz/bin/Debug/net48/SefazStub.exe 8090; the issuer's mdfeparam.webservice is
-    /// then http://127.0.0.1:8090/.
+    /// mono stubs/sefaz/bin/Debug/net48/SefazStub.exe 8090 [SECONDS]; the issuer's
+    /// mdfeparam.webservice is then http://127.0.0.1:8090/. SECONDS is the time a batch takes to be
+    /// processed (1 by default); a receipt consulted before that gets 105.
     /// </summary>
     class Program
     {
@@ -33,11 +34,12 @@ namespace SefazStub
         static void Main(string[] args)
         {
             int porta = args.Length > 0 ? int.Parse(args[0]) : 8090;
+            int processamento = args.Length > 1 ? int.Parse(args[1]) : 1;
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + porta + "/");
             listener.Start();
             Console.WriteLine("SEFAZ stand-in listening on http://127.0.0.1:" + porta + "/");
-            Sefaz sefaz = new Sefaz();
+            Sefaz sefaz = new Sefaz(processamento);
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();

@@ -28,12 +28,20 @@ namespace SefazStub
         {
             public string TpAmb, CUF;
             public XElement ProtMDFe;
+            public DateTime Processado;
         }
 
         readonly Dictionary<string, Manifesto> manifestos = new Dictionary<string, Manifesto>();
         readonly Dictionary<string, Recibo> recibos = new Dictionary<string, Recibo>();
         readonly HashSet<string> eventos = new HashSet<string>();
         long seqRecibo, seqProtocolo;
+        readonly int processamento;
+
+        // processamento: the seconds a batch takes before its receipt gives the verdict.
+        public Sefaz(int processamento)
+        {
+            this.processamento = processamento;
+        }
 
         static readonly Dictionary<string, string> TiposEvento = new Dictionary<string, string> {
             { "110111", "Cancelamento" },
@@ -68,7 +76,7 @@ namespace SefazStub
         }
 
         // enviMDFe -> retEnviMDFe (103 and a receipt). The manifest is judged now; the verdict is
-        // handed out by ConsultaRecibo.
+        // handed out by ConsultaRecibo once the processing time has passed.
         public XElement RecebeLote(XmlElement req, string cUF)
         {
             XmlElement inf = (XmlElement)req.GetElementsByTagName("infMDFe", MDFE).Item(0);
@@ -113,7 +121,7 @@ namespace SefazStub
             string nRec = cUF.PadLeft(2, '0') + "1" + (++seqRecibo).ToString().PadLeft(12, '0');
             string dhRecbto = Agora();
             recibos[nRec] = new Recibo {
-                TpAmb = tpAmb, CUF = cUF,
+                TpAmb = tpAmb, CUF = cUF, Processado = DateTime.Now.AddSeconds(processamento),
                 ProtMDFe = new XElement(ns + "protMDFe", new XAttribute("versao", "3.00"),
                     new XElement(ns + "infProt", nProt == null ? null : new XAttribute("Id", "MDFe" + nProt),
                         E("tpAmb", tpAmb), E("verAplic", VER_APLIC), E("chMDFe", chave), E("dhRecbto", dhRecbto),
@@ -123,10 +131,11 @@ namespace SefazStub
             return new XElement(ns + "retEnviMDFe", new XAttribute("versao", "3.00"),
                 E("tpAmb", tpAmb), E("cUF", cUF), E("verAplic", VER_APLIC),
                 E("cStat", "103"), E("xMotivo", "Arquivo recebido com sucesso"),
-                E("infRec", E("nRec", nRec), E("dhRecbto", dhRecbto), E("tMed", "1")));
+                E("infRec", E("nRec", nRec), E("dhRecbto", dhRecbto), E("tMed", processamento)));
         }
 
-        // consReciMDFe -> retConsReciMDFe: 104 with the verdict, or 106 for an unknown receipt.
+        // consReciMDFe -> retConsReciMDFe: 104 with the verdict, 105 while the batch is still being
+        // processed, or 106 for an unknown receipt.
         public XElement ConsultaRecibo(XmlElement req)
         {
             string nRec = Texto(req, "nRec");
@@ -135,9 +144,11 @@ namespace SefazStub
                 return new XElement(ns + "retConsReciMDFe", new XAttribute("versao", "3.00"),
                     E("tpAmb", Texto(req, "tpAmb")), E("verAplic", VER_APLIC), E("nRec", nRec),
                     E("cStat", "106"), E("xMotivo", "Rejeição: Recibo não encontrado"), E("cUF", ""));
+            bool processado = DateTime.Now >= r.Processado;
             return new XElement(ns + "retConsReciMDFe", new XAttribute("versao", "3.00"),
                 E("tpAmb", r.TpAmb), E("verAplic", VER_APLIC), E("nRec", nRec),
-                E("cStat", "104"), E("xMotivo", "Arquivo processado"), E("cUF", r.CUF), r.ProtMDFe);
+                E("cStat", processado ? "104" : "105"), E("xMotivo", processado ? "Arquivo processado" : "Lote em processamento"),
+                E("cUF", r.CUF), processado ? r.ProtMDFe : null);
         }
 
         // eventoMDFe -> retEventoMDFe: 135 and the manifest's new state, or the rejection that
