@@ -60,13 +60,15 @@ namespace EmissorMDFe.Entidades
 
             try
             {
-                DbDataReader rs = cmd.ExecuteReader();
-                if (rs.Read())
+                using (DbDataReader rs = cmd.ExecuteReader())
                 {
-                    pxJust = rs["xJust"].ToString().Trim();
-                    return true;
+                    if (rs.Read())
+                    {
+                        pxJust = rs["xJust"].ToString().Trim();
+                        return true;
+                    }
+                    return false;
                 }
-                return false;
             }
             catch (Exception ex)
             {
