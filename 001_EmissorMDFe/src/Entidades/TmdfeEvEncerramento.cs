@@ -59,14 +59,16 @@ namespace EmissorMDFe.Entidades
 
             try
             {
-                DbDataReader rs = cmd.ExecuteReader();
-                if (rs.Read())
+                using (DbDataReader rs = cmd.ExecuteReader())
                 {
-                    pcUF = rs["cUF"].ToString().Trim();
-                    pcMun = rs["cMun"].ToString().Trim();
-                    return true;
+                    if (rs.Read())
+                    {
+                        pcUF = rs["cUF"].ToString().Trim();
+                        pcMun = rs["cMun"].ToString().Trim();
+                        return true;
+                    }
+                    return false;
                 }
-                return false;
             }
             catch (Exception ex)
             {
