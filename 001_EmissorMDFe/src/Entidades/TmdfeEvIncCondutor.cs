@@ -61,14 +61,16 @@ namespace EmissorMDFe.Entidades
 
             try
             {
-                DbDataReader rs = cmd.ExecuteReader();
-                if (rs.Read())
+                using (DbDataReader rs = cmd.ExecuteReader())
                 {
-                    pxNome = rs["xNome"].ToString().Trim();
-                    pCpf = rs["Cpf"].ToString().Trim();
-                    return true;
+                    if (rs.Read())
+                    {
+                        pxNome = rs["xNome"].ToString().Trim();
+                        pCpf = rs["Cpf"].ToString().Trim();
+                        return true;
+                    }
+                    return false;
                 }
-                return false;
             }
             catch (Exception ex)
             {
