@@ -27,6 +27,7 @@ namespace EmissorMDFe.Entidades
                 {
                     int.TryParse(rs["idMax"].ToString(), out seqEvRetMax);
                 }
+                rs.Close();
                 seqEvRetMax = seqEvRetMax+ 1;
 
                 return seqEvRetMax;
@@ -96,6 +97,7 @@ namespace EmissorMDFe.Entidades
                     par = rs["paravalor"].ToString() ;
                 }
 
+                rs.Close();
                 return par;
             }
 
