@@ -32,6 +32,12 @@ public class TmdfeHistRetorno
             return iSeq;
         }
 
+        public static void Ajusta(int pidHistorico, int pSeq)
+        {
+            idHistorico = pidHistorico;
+            iSeq = pSeq;
+        }
+
 
 
     }
@@ -55,6 +61,7 @@ public class TmdfeHistRetorno
                 {
                     int.TryParse(rs["idMax"].ToString(), out seqhistRetMax);
                 }
+                rs.Close();
                 seqhistRetMax = seqhistRetMax + 1;
 
                 return seqhistRetMax;
@@ -86,6 +93,7 @@ public class TmdfeHistRetorno
                 if (seqhistRet == 1)
                 {
                     seqhistRet = MaxSeqHistRetorno(pidMDFe, pidhistorico);
+                    TmdfeHistRetorno.UltimoSequencial.Ajusta(pidhistorico, seqhistRet);
                 }
                     sql = "insert into mdfeHistRetorno (idmdfe, idhistorico, seq, paramcod, paravalor) values (" +
                         pidMDFe + "," + pidhistorico + "," + seqhistRet + "," + pParamCod + "," + pParam + ")";
@@ -126,6 +134,7 @@ public class TmdfeHistRetorno
                     par = rs["paravalor"].ToString();
                 }
 
+                rs.Close();
                 return par;
             }
 
