@@ -62,7 +62,7 @@ namespace EmissorMDFe.Entidades
 
             try
             {
-                DbDataReader rs = cmd.ExecuteReader();
+                using (DbDataReader rs = cmd.ExecuteReader())
                 if (rs.Read())
                 {
                     xxx = rs["xxx"].ToString().Trim();
