@@ -61,10 +61,11 @@ namespace EmissorMDFe.Entidades
 
             DbCommand comando = ControleBanco.retornaConexao.CreateCommand();
             comando.CommandText = sql;
+            DbDataReader reader = null;
 
             try
             {
-                DbDataReader reader = comando.ExecuteReader();
+                reader = comando.ExecuteReader();
                 // Only the first row is read. Extra rows for the same CNPJ are ignored.
                 if (reader.Read())
                 {
@@ -97,6 +98,11 @@ namespace EmissorMDFe.Entidades
                     Genericos.log.Flush();
                 }
                 return null;
+            }
+            finally
+            {
+                if (reader != null && !reader.IsClosed)
+                    reader.Close();
             }
 
         }
