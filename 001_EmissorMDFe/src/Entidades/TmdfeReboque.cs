@@ -79,9 +79,9 @@ namespace EmissorMDFe.Entidades
 
             Comando.CommandText = sSql;
 
+            DbDataReader DbDataReader = null;
             try
             {
-                DbDataReader DbDataReader;
                 DbDataReader = Comando.ExecuteReader();
                 while (DbDataReader.Read())
                 {
@@ -153,6 +153,8 @@ namespace EmissorMDFe.Entidades
             }
             catch (Exception ex)
             {
+                if (DbDataReader != null && !DbDataReader.IsClosed)
+                    DbDataReader.Close();
                 if (Genericos.log != null)
                 {
                     Genericos.log.WriteLine("Reboque():" + ex.ToString());
