@@ -36,20 +36,22 @@ namespace EmissorMDFe.Entidades
 
             try
             {
-                DbCommand cmd = ControleBanco.retornaConexao.CreateCommand();
-
-                cmd.CommandText = strSql;
-                DbDataReader dr = cmd.ExecuteReader();
-
-                if (dr.Read())
+                using (DbCommand cmd = ControleBanco.retornaConexao.CreateCommand())
                 {
-                    return int.Parse(dr["idStatus"].ToString());
-                }
-                else
-                {
-                    // 0 means the code is unknown or the lookup failed; callers cannot tell those
-                    // apart.
-                    return 0;
+                    cmd.CommandText = strSql;
+                    using (DbDataReader dr = cmd.ExecuteReader())
+                    {
+                        if (dr.Read())
+                        {
+                            return int.Parse(dr["idStatus"].ToString());
+                        }
+                        else
+                        {
+                            // 0 means the code is unknown or the lookup failed; callers cannot tell those
+                            // apart.
+                            return 0;
+                        }
+                    }
                 }
             }
             catch (Exception ex)
