@@ -32,18 +32,20 @@ namespace EmissorMDFe.Entidades
 
             try
             {
-                DbCommand cmd = ControleBanco.retornaConexao.CreateCommand();
-
-                cmd.CommandText = strSql;
-                DbDataReader dr = cmd.ExecuteReader();
-
-                if (dr.Read())
+                using (DbCommand cmd = ControleBanco.retornaConexao.CreateCommand())
                 {
-                    return dr["descricao"].ToString();
-                }
-                else
-                {
-                    return "";
+                    cmd.CommandText = strSql;
+                    using (DbDataReader dr = cmd.ExecuteReader())
+                    {
+                        if (dr.Read())
+                        {
+                            return dr["descricao"].ToString();
+                        }
+                        else
+                        {
+                            return "";
+                        }
+                    }
                 }
             }
             catch (Exception ex)
