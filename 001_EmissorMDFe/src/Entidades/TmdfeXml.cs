@@ -251,8 +251,7 @@ namespace EmissorMDFe.Entidades
 
             try
             {
-                DbDataReader DbDataReader;
-                DbDataReader = Comando.ExecuteReader();
+                using (DbDataReader DbDataReader = Comando.ExecuteReader())
 
                 if (DbDataReader.Read())
                 {
