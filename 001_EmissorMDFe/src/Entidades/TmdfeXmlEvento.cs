@@ -199,8 +199,8 @@ namespace EmissorMDFe.Entidades
 
             try
             {
-                DbDataReader qr = cmd.ExecuteReader();
-
+                using (DbDataReader qr = cmd.ExecuteReader())
+                {
                 if ((qr.Read()))
                 {
                     if (ControleBanco.LeDadosConexao().TipoBD == 3)
@@ -226,6 +226,7 @@ namespace EmissorMDFe.Entidades
                 else
                 {
                     return (false);
+                }
                 }
             }
             catch (Exception e)
