@@ -18,8 +18,8 @@ namespace EmissorMDFe.Entidades
             try
             {
 
-                DbDataReader qr = cmd.ExecuteReader();
-
+                using (DbDataReader qr = cmd.ExecuteReader())
+                {
 
                 if ((qr.Read()))
                 {
@@ -29,6 +29,7 @@ namespace EmissorMDFe.Entidades
                 {
                     return (false);
 
+                }
                 }
 
             }
