@@ -167,6 +167,7 @@ namespace EmissorMDFe.Entidades
                             chave = Convert.ToInt32(resultado["idmdfe"].ToString()) + 1;
                         }
                     }
+                    resultado.Close();
                     // This runs even when mdfe has no rows, storing 1, or 0 if the counter read
                     // had failed. On an existing row the insert fails and is only logged.
                     GravaChaveInsert(chave);
@@ -204,14 +205,16 @@ namespace EmissorMDFe.Entidades
                 DbDataReader resultado = dbcmd.ExecuteReader();
                 if (resultado.Read())
                 {
-                    // Genericos.log is used here without the null check the catch makes. An
-                    // exception thrown by it is caught and gives "".
-                    Genericos.log.WriteLine("max(numero): " + resultado["numero"].ToString());
-                    if (resultado["numero"].ToString().Trim().Equals(""))
+                    string numero = resultado["numero"].ToString().Trim();
+                    resultado.Close();
+                    // Genericos.log is used here only when it is set.
+                    if (Genericos.log != null)
+                        Genericos.log.WriteLine("max(numero): " + numero);
+                    if (numero.Equals(""))
                     {
                         return "1";
                     }
-                    return (Convert.ToInt32(resultado["numero"].ToString().Trim()) + 1).ToString();
+                    return (Convert.ToInt32(numero) + 1).ToString();
                 }
                 resultado.Close();
             }
@@ -256,12 +259,14 @@ namespace EmissorMDFe.Entidades
             try
             {
                 DbDataReader resultado = dbcmd.ExecuteReader();
+                int id = 0;
                 if (resultado.Read())
                 {
                     if (!resultado["idMDFe"].ToString().Trim().Equals(""))
-                        return resultado.GetInt32(0);
+                        id = resultado.GetInt32(0);
                 }
-                return 0;
+                resultado.Close();
+                return id;
             }
             catch (Exception e)
             {
@@ -424,11 +429,14 @@ namespace EmissorMDFe.Entidades
             try
             {
                 DbDataReader resultado = dbcmd.ExecuteReader();
+                string situacao = "";
                 if (resultado.Read())
                 {
                     if (!resultado["idstatus"].ToString().Trim().Equals(""))
-                        return resultado["idstatus"].ToString().Trim();
+                        situacao = resultado["idstatus"].ToString().Trim();
                 }
+                resultado.Close();
+                return situacao;
             }
             catch (Exception e)
             {
