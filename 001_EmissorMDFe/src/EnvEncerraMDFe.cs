@@ -262,6 +262,13 @@ namespace EmissorMDFe
 
             AssinaXML.AssinadorXml.AssinaXML(certificado, "infEvento", "Id", null, ref doc, ref mensagemErro);
 
+            if (!string.IsNullOrEmpty(mensagemErro))
+            {
+                Genericos.log.WriteLine("Erro ao assinar xml Evento_Encerramento: ");
+                Genericos.log.WriteLine(mensagemErro);
+                return (false);
+            }
+
 
             Genericos.log.WriteLine("XML assinado: ");
             Genericos.log.WriteLine(doc.InnerXml);
