@@ -5,6 +5,7 @@ namespace EmissorMDFe
     using System.Collections.Generic;
     using System.IO;
     using System.Net;
+    using System.Security;
     using System.Security.Cryptography.X509Certificates;
     using System.Text;
     using System.Xml;
@@ -25,7 +26,7 @@ namespace EmissorMDFe
         /// <summary>
         /// Builds the event XML for dadosEvento.tpEvento, signs it, stores it and the reply, and
         /// returns true only when the reply's cStat is 135 or 136. Any failure returns false,
-        /// usually with psErro filled in. Failures while loading the XML or calling the service are
+        /// usually with psErro filled in. Failures while calling the service are
         /// only logged, so psErro can come back unchanged.
         /// </summary>
         public bool enviaSefaz(DadosEvento dadosEvento, ref string psErro, 
@@ -61,8 +62,9 @@ namespace EmissorMDFe
                 // tpEvento 110112 with sequence 1 gives "ID110112" + chMDFe + "01". The signature
                 // points at this attribute, so it must match what is written below.
                 string id = "ID" + dadosEvento.tpEvento + dadosEvento.chMDFe + dadosEvento.EvenSeq.ToString().PadLeft(2, '0');
-                // The XML is built by concatenating strings with no escaping. A value containing
-                // '<' or '&' gives a document that LoadXml rejects.
+                // The XML is built by concatenating strings; only the driver name and the
+                // justification are escaped. Another value containing '<' or '&' gives a
+                // document that LoadXml rejects.
                 this.xmlWriter.WriteLine("<eventoMDFe xmlns=\"http://www.portalfiscal.inf.br/mdfe\" versao=\"" + dadosEvento.Versao + "\">");
                 this.xmlWriter.WriteLine("<infEvento Id=\"" + id + "\">");
                 this.xmlWriter.WriteLine("<cOrgao>" + dadosEvento.cOrgao + "</cOrgao>");
@@ -82,7 +84,7 @@ namespace EmissorMDFe
                     this.xmlWriter.WriteLine("<evIncCondutorMDFe>");
                     this.xmlWriter.WriteLine("<descEvento>" + dadosEvento.descEvento + "</descEvento>");
                     this.xmlWriter.WriteLine("<condutor>");
-                    this.xmlWriter.WriteLine("<xNome>" + dadosEvento.xNome + "</xNome>");
+                    this.xmlWriter.WriteLine("<xNome>" + SecurityElement.Escape(dadosEvento.xNome) + "</xNome>");
                     this.xmlWriter.WriteLine("<CPF>" + dadosEvento.CPF + "</CPF>");
                     this.xmlWriter.WriteLine("</condutor>");
                     this.xmlWriter.WriteLine("</evIncCondutorMDFe>");
@@ -104,7 +106,7 @@ namespace EmissorMDFe
                     this.xmlWriter.WriteLine("<evCancMDFe>");
                     this.xmlWriter.WriteLine("<descEvento>" + dadosEvento.descEvento + "</descEvento>");
                     this.xmlWriter.WriteLine("<nProt>" + dadosEvento.nProt + "</nProt>");
-                    this.xmlWriter.WriteLine("<xJust>" + dadosEvento.xJust + "</xJust>");
+                    this.xmlWriter.WriteLine("<xJust>" + SecurityElement.Escape(dadosEvento.xJust) + "</xJust>");
                     this.xmlWriter.WriteLine("</evCancMDFe>");
                 }
                 if (dadosEvento.tpEvento == Genericos.INCLUSAO_PAGAMENTO)
@@ -264,14 +266,16 @@ namespace EmissorMDFe
                 XmlDocument doc = new XmlDocument();
                 try
                 {
-                    // A load failure is only logged. Execution continues with an empty document,
-                    // and the signing and sending below then work on it.
+                    // A load failure is logged and returned in psErro, and nothing is signed,
+                    // stored or sent.
                     doc.LoadXml(xml);
                 }
                 catch (Exception exception2)
                 {
                     Genericos.log.WriteLine("Erro ao carregar xml Evento: ");
                     Genericos.log.WriteLine(exception2.Message);
+                    psErro = "Erro ao carregar xml Evento: " + exception2.Message;
+                    return false;
                 }
                 signer = new AssinaXML.AssinadorXml();
                 EmissorMDFe.Entidades.Criptografia cr = new EmissorMDFe.Entidades.Criptografia();
@@ -294,6 +298,11 @@ namespace EmissorMDFe
                     // Signs the infEvento element by its Id attribute. This must run before the
                     // document is stored or sent, because both use doc as signed.
                     AssinaXML.AssinadorXml.AssinaXML(cert, "infEvento", "Id", null, ref doc, ref mdfNamespace);
+                    if (mdfNamespace != "")
+                    {
+                        psErro = mdfNamespace;
+                        return false;
+                    }
                     Genericos.log.WriteLine("XML assinado: ");
                     Genericos.log.WriteLine(doc.InnerXml);
                     // The event row and the signed XML are stored before sending. A send failure
