@@ -34,8 +34,8 @@ namespace EmissorMDFe
             // ignored.
             dadosEvento.cOrgao = Genericos.CodigoIbgeUF(Genericos.dadosEmitente.Uf);
 
-            // Fields are concatenated without XML escaping, so a justification containing
-            // characters such as '<' or '&' produces malformed XML.
+            // Fields are concatenated as text; the justification is escaped so characters such as
+            // '<' or '&' stay inside the xJust element.
             xmlWriter.WriteLine("<eventoMDFe xmlns=\"http://www.portalfiscal.inf.br/mdfe\" versao=\"" + dadosEvento.Versao + "\">");
             xmlWriter.WriteLine("<infEvento Id=\"" + Id + "\">");
             xmlWriter.WriteLine("<cOrgao>" + dadosEvento.cOrgao + "</cOrgao>");
@@ -49,7 +49,7 @@ namespace EmissorMDFe
             xmlWriter.WriteLine("<evCancMDFe>");
             xmlWriter.WriteLine("<descEvento>Cancelamento</descEvento>");
             xmlWriter.WriteLine("<nProt>" + dadosEvento.nProt + "</nProt>");
-            xmlWriter.WriteLine("<xJust>" + dadosEvento.xJust + "</xJust>");
+            xmlWriter.WriteLine("<xJust>" + System.Security.SecurityElement.Escape(dadosEvento.xJust) + "</xJust>");
             xmlWriter.WriteLine("</evCancMDFe>");
             xmlWriter.WriteLine("</detEvento>");
             xmlWriter.WriteLine("</infEvento>");
@@ -67,8 +67,7 @@ namespace EmissorMDFe
             Genericos.log.WriteLine(System.DateTime.Now + " xml Evento_Cancelamento:");
             Genericos.log.WriteLine(xml_env);
             XmlDocument doc = new XmlDocument();
-            // A load failure is only logged, and signing and sending still go ahead with whatever
-            // the document holds.
+            // A load failure is logged and the event is neither signed nor sent.
             try
             {
                 doc.LoadXml(xml_env);
@@ -77,6 +76,7 @@ namespace EmissorMDFe
             {
                 Genericos.log.WriteLine("Erro ao carregar xml Evento_Cancelamento: ");
                 Genericos.log.WriteLine(e2.Message);
+                return false;
             }
 
             //envia o xml do mdfe que foi gerado para ser assinado
@@ -92,6 +92,8 @@ namespace EmissorMDFe
              // The signature covers the infEvento element, referenced by its Id attribute, so the
              // Id built above must match the element that is signed.
              AssinaXML.AssinadorXml.AssinaXML(certificado, "infEvento", "Id", null, ref doc, ref mensagemRetorno);
+            if (mensagemRetorno != "")
+                return false;
 
             Genericos.log.WriteLine("XML assinado: ");
             Genericos.log.WriteLine(doc.InnerXml);
