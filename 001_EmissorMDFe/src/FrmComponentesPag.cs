@@ -59,18 +59,21 @@ namespace EmissorMDFe
         {
             if (!txtValorComponente.Text.Trim().Equals(""))
             {
-                // Convert.ToDecimal uses the current culture, so with a comma decimal separator
+                // Parsing uses the current culture, so with a comma decimal separator
                 // "1234,5" becomes 1.234,50 after formatting as N2.
-                decimal valor = Convert.ToDecimal(txtValorComponente.Text.Trim());
-                txtValorComponente.Text = valor.ToString("N2");
+                decimal valor;
+                if (decimal.TryParse(txtValorComponente.Text.Trim(), out valor))
+                    txtValorComponente.Text = valor.ToString("N2");
+                else
+                    txtValorComponente.Text = "";
             }
         }
 
         void SoNumeroVirgulaKeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == (int)Keys.Cancel) return;
-            // Char 22 is Ctrl+V, which lets paste through, so pasted text is not filtered and can
-            // make the conversion on validation throw.
+            // Char 22 is Ctrl+V, which lets paste through, so pasted text is not filtered and is
+            // cleared on validation if it is not a number.
             if (e.KeyChar == (char)22) return;
             // Only digits, backspace and the comma are accepted; the period is rejected even
             // though N2 formatting inserts it as the thousands separator.
