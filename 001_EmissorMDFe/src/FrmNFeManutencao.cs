@@ -57,7 +57,7 @@ namespace EmissorMDFe
                 // "90:00:00:00" has four groups. A value longer than 19 characters already carries
                 // the fourth group and fills 11 characters. A 19-character value gives 8 time
                 // characters plus ":00", for example "14:30:15" becomes "14:30:15:00".
-                if (data != null && data.Length > 10)
+                if (data != null && data.Trim().Length > 10)
                 {
                     if(data.Length > 19)
                         mkbHora.Text = data.Substring(11, 11);
@@ -212,7 +212,16 @@ namespace EmissorMDFe
 
 
                             if (!txtValor.Text.Trim().Equals(""))
-                                nf.Valor = Convert.ToDecimal(txtValor.Text.Trim());
+                            {
+                                decimal dValor;
+                                if (!decimal.TryParse(txtValor.Text.Trim(), out dValor))
+                                {
+                                    MessageBox.Show("Campo '" + lbValor.Text.Trim() + "' inválido!", "NF-e", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                                    txtValor.Focus();
+                                    return;
+                                }
+                                nf.Valor = dValor;
+                            }
 
                             if (ckbIndReentrega.Checked)
                                 nf.indReentrega = 1;
