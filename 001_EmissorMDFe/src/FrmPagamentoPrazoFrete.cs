@@ -34,8 +34,11 @@ namespace EmissorMDFe
 		    {
 		        // Parsed and printed with the current culture: where that culture uses comma
 		        // decimals, "1234,5" becomes "1.234,50". Blank text is left untouched.
-		        decimal lValor = Convert.ToDecimal(txtValorParcela.Text.Trim());
-		        txtValorParcela.Text = lValor.ToString("N2");				    	
+		        decimal lValor;
+		        if(decimal.TryParse(txtValorParcela.Text.Trim(), out lValor))
+		            txtValorParcela.Text = lValor.ToString("N2");				    	
+		        else
+		            txtValorParcela.Text = "";
 		    }            			
 		}
 		
