@@ -132,7 +132,7 @@ namespace EmissorMDFe
         
         void BtConfirmaClick(object sender, EventArgs e)
         {
-            if (cbTipoUnidCarga.Text.Trim().Equals(""))
+            if (cbTipoUnidCarga.Text.Trim().Equals("") || cbTipoUnidCarga.SelectedValue == null)
             {
                 MessageBox.Show("Obrigatório o preenchimento do Campo '" + lbTipo.Text + "'!", "Erro", MessageBoxButtons.OK,MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 cbTipoUnidCarga.Focus();
@@ -154,8 +154,17 @@ namespace EmissorMDFe
 
                 // An empty quantity leaves qtdRat at its default. decimal.Parse uses the current
                 // culture, and the key filter only allows digits, backspace and comma.
+                decimal qtdRateada;
                 if (txtQtdRateada.Text.ToString().Trim() != "")
-                    unidCarga.qtdRat = decimal.Parse(txtQtdRateada.Text.ToString().Trim());
+                {
+                    if (!decimal.TryParse(txtQtdRateada.Text.ToString().Trim(), out qtdRateada))
+                    {
+                        MessageBox.Show("Quantidade rateada inválida!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        txtQtdRateada.Focus();
+                        return;
+                    }
+                    unidCarga.qtdRat = qtdRateada;
+                }
                 unidCarga.tpUnidCarga_des = cbTipoUnidCarga.Text.Trim();
 
                 unidCarga.idMDFe = gidMDFe;
