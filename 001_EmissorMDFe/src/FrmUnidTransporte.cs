@@ -248,12 +248,12 @@ namespace EmissorMDFe
             {
                 int i = 0;
 
-                // Same last-row-plus-one rule as for seals: with rows 1 and 2, the new cargo unit
+                // The highest sequence in the grid plus one: with rows 1 and 2, the new cargo unit
                 // gets 3.
                 if (dgvUnidCarga.RowCount > 0)
                 {
                     dgvUnidCarga.CurrentCell = dgvUnidCarga.Rows[dgvUnidCarga.Rows.Count - 1].Cells[1];
-                    i = Convert.ToInt32(dgvUnidCarga.CurrentRow.Cells["seq_unidcarganfe"].Value.ToString().Trim()) + 1;
+                    i = frmEmiteMDFe.ProximaSeq(dgvUnidCarga, "seq_unidcarganfe");
                 }
                 else
                 {
@@ -323,7 +323,17 @@ namespace EmissorMDFe
             // An empty quantity leaves qtdRat at its default; any other text is parsed with the
             // current culture, so "1,5" is read as 1.5 only where the comma is the decimal
             // separator.
-            if (txtQtdRateada.Text.ToString().Trim() != "") UnidTransp.qtdRat = decimal.Parse(txtQtdRateada.Text.ToString().Trim());
+            if (txtQtdRateada.Text.ToString().Trim() != "")
+            {
+                decimal dQtdRat;
+                if (!decimal.TryParse(txtQtdRateada.Text.ToString().Trim(), out dQtdRat))
+                {
+                    MessageBox.Show("Valor inválido no campo '" + lbQtdRateada.Text.Trim() + "'!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    txtQtdRateada.Focus();
+                    return;
+                }
+                UnidTransp.qtdRat = dQtdRat;
+            }
             UnidTransp.seq_unidtransp = giseqUnidTransp;
             UnidTransp.seq_nfe = giSeqnfe;
             UnidTransp.idMDFe = gidMDFe;

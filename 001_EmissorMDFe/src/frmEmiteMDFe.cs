@@ -419,7 +419,7 @@ namespace EmissorMDFe
         /// <summary>
         /// The highest sequence in the grid plus one, or 1 for an empty grid.
         /// </summary>
-        private static int ProximaSeq(DataGridView dgv, string coluna)
+        internal static int ProximaSeq(DataGridView dgv, string coluna)
         {
             int seq = 0;
             foreach (DataGridViewRow linha in dgv.Rows)
