@@ -56,6 +56,7 @@ namespace EmissorMDFe
 		    {
 		        mktCNPJDoc.Text = cpfcnpj;
 		        rbCNPJ.Checked = true;
+		        mktCNPJDoc.Visible = true;
 		        mktCPFDoc.Visible = false;
 		    }
 		    else if (Genericos.ValidaCPF(cpfcnpj))
@@ -126,6 +127,7 @@ namespace EmissorMDFe
             sCNPJ = sCNPJ.Replace("/", "");
             
 		    string sCPFCNPJ = "";
+		    decimal dValor;
 		    // The payer document is read from the box matching the selected option. If neither
 		    // option is checked, it stays empty and the option-specific checks below are skipped.
 		    if (rbCpf.Checked)
@@ -157,6 +159,12 @@ namespace EmissorMDFe
 		    else if (txtValorVale.Text.Trim().Equals(""))
 		    {
 		        MessageBox.Show("É obrigatório o preenchimento do campo '" + lbValor.Text.Trim() + "'!", "Erro",
+		                        MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+		        txtValorVale.Focus();
+		    }
+		    else if (!decimal.TryParse(txtValorVale.Text.Trim(), out dValor))
+		    {
+		        MessageBox.Show("Valor do campo '" + lbValor.Text.Trim() + "' inválido!", "Erro",
 		                        MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 		        txtValorVale.Focus();
 		    }
