@@ -751,8 +751,8 @@ namespace EmissorMDFe
         }
 
         /// <summary>
-        /// Converts "09/08/2022" to "2022-08-09". Any input without "/" is read as yyyy-MM-dd plus
-        /// at least one more character, because position 9 is read; "2022-08-09T..." becomes
+        /// Converts "09/08/2022" to "2022-08-09". Any input without "/" is read as yyyy-MM-dd,
+        /// with anything after position 9 ignored; "2022-08-09T..." becomes
         /// "09/08/2022".
         /// </summary>
         public static string ConverteData(string dado)
@@ -765,7 +765,7 @@ namespace EmissorMDFe
                 }
                 else
                 {
-                    return dado.Substring(9, 2) + "/" + dado.Substring(6, 2) + "/" + dado.Substring(0, 4);
+                    return dado.Substring(8, 2) + "/" + dado.Substring(5, 2) + "/" + dado.Substring(0, 4);
                 }
             }
             else return dado;
@@ -837,8 +837,8 @@ namespace EmissorMDFe
             }
         }
         /// <summary>
-        /// The dd/MM/yyyy branch appends the whole input with colons removed after the rearranged
-        /// date, so the original text is repeated. The other branch expects yyyy-MM-ddThh:mm:ss
+        /// The dd/MM/yyyy branch appends the time part after position 10, colons removed, to the
+        /// rearranged date. The other branch expects yyyy-MM-ddThh:mm:ss
         /// and, after colons are removed, reads the time digits from position 11 onward; shorter
         /// input throws.
         /// </summary>
@@ -848,7 +848,8 @@ namespace EmissorMDFe
             {
                 if (dado.Contains("/"))
                 {
-                    return dado.Substring(6, 4) + dado.Substring(3, 2) + dado.Substring(0, 2) + dado.Replace(":", "");
+                    return dado.Substring(6, 4) + dado.Substring(3, 2) + dado.Substring(0, 2) +
+                    (dado.Length > 10 ? dado.Substring(11).Replace(":", "") : "");
                 }
                 else
                 {
