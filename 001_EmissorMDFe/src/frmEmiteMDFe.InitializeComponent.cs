@@ -223,6 +223,7 @@ namespace EmissorMDFe
 		 			this.cbUF.Name = "cbUF";
 		 			this.cbUF.Size = new System.Drawing.Size(84, 24);
 		 			this.cbUF.TabIndex = 6;
+		 			this.cbUF.SelectedIndexChanged += new System.EventHandler(this.DesabilitarTransmitir);
 		 			// 
 		 			// lbUf
 		 			// 
