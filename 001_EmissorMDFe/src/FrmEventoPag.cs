@@ -131,15 +131,13 @@ namespace EmissorMDFe
                 //Runtime do dgvEvenPagamentosFrete retornar um número de linhas maior que 0, entra no if
                 if (dgvEvenPagamentosFrete.RowCount > 0)
                 {
-                    // This moves the selection to the last row so that CurrentRow gives the
-                    // highest sequence number. It relies on rows being in ascending Seq_Pag order,
-                    // which holds because new rows are always appended.
+                    // This moves the selection to the last row.
                     dgvEvenPagamentosFrete.CurrentCell = dgvEvenPagamentosFrete.Rows[dgvEvenPagamentosFrete.Rows.Count - 1].Cells[0];
 
-                    // The new sequence is the last row's Seq_Pag plus one. For example, if the
-                    // last row has Seq 3, the new payment gets Seq 4. This needs Seq_Pag to hold
+                    // The new sequence is the highest Seq_Pag plus one. For example, if the
+                    // highest is Seq 3, the new payment gets Seq 4. This needs Seq_Pag to hold
                     // text that parses as an integer.
-                    seq_pagamentos = Convert.ToInt32(dgvEvenPagamentosFrete.CurrentRow.Cells["Seq_Pag"].Value.ToString().Trim()) + 1;
+                    seq_pagamentos = frmEmiteMDFe.ProximaSeq(dgvEvenPagamentosFrete, "Seq_Pag");
                 }
                 else
                 {

@@ -322,12 +322,12 @@ namespace EmissorMDFe
             {
                 int linha = 0;
                 
-                // The new unit's sequence is the last row's sequence plus 1, or 1 when the grid is
+                // The new unit's sequence is the highest sequence plus 1, or 1 when the grid is
                 // empty. Selecting the last row moves the grid's current cell.
                 if(this.dgvUnidTransp.RowCount > 0)
                 {
                     this.dgvUnidTransp.CurrentCell = dgvUnidTransp.Rows[dgvUnidTransp.Rows.Count-1].Cells[0];
-                    linha = Convert.ToInt32(dgvUnidTransp.CurrentRow.Cells["seq_unidTransp"].Value.ToString().Trim()) + 1;
+                    linha = frmEmiteMDFe.ProximaSeq(dgvUnidTransp, "seq_unidTransp");
                 }
                 else
                 {

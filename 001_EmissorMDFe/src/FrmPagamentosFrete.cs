@@ -233,14 +233,12 @@ namespace EmissorMDFe {
             // Disposed handler.
             if (frm_FrmPagamentoPrazoFrete == null) {
                 int lbSeq_PEP = 0;
-                // The next sequence is the last row's sequence plus one, for example 3 becomes 4.
+                // The next sequence is the highest sequence plus one, for example 3 becomes 4.
                 // An empty grid starts at 1. Gaps left by deletions are not reused.
                 if (dgvParcela.RowCount > 0) {
-                    // Moving the current cell to the last row is what makes CurrentRow refer to
-                    // that row on the next line. It also leaves the selection there.
+                    // Moving the current cell to the last row leaves the selection there.
                     dgvParcela.CurrentCell = dgvParcela.Rows[dgvParcela.Rows.Count - 1].Cells[0];
-                    lbSeq_PEP = Convert.ToInt32(dgvParcela.CurrentRow.Cells["Seq_Parcela"].Value.ToString().Trim());
-                    lbSeq_PEP++;
+                    lbSeq_PEP = frmEmiteMDFe.ProximaSeq(dgvParcela, "Seq_Parcela");
                 } else {
                     lbSeq_PEP = 1;
                 }
@@ -278,14 +276,13 @@ namespace EmissorMDFe {
         /// Incluir  Componentes Pagamento Frete 
         /// </summary>        
         void BtIncluirCompClick(object sender, EventArgs e) {
-            // Only one component window may be open at a time. The next sequence is the last row's
+            // Only one component window may be open at a time. The next sequence is the highest
             // value plus one, or 1 when the grid is empty.
             if (frm_FrmComponentesPagamento == null) {
                 int lbSeq_tpcomp = 0;
                 if (dgvCompPag.RowCount > 0) {
                     dgvCompPag.CurrentCell = dgvCompPag.Rows[dgvCompPag.Rows.Count - 1].Cells[0];
-                    lbSeq_tpcomp = Convert.ToInt32(dgvCompPag.CurrentRow.Cells["Seq_Comp"].Value.ToString().Trim());
-                    lbSeq_tpcomp++;
+                    lbSeq_tpcomp = frmEmiteMDFe.ProximaSeq(dgvCompPag, "Seq_Comp");
                 } else {
                     lbSeq_tpcomp = 1;
                 }

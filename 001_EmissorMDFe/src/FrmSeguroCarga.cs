@@ -252,13 +252,13 @@ namespace EmissorMDFe
             String sAverb = txtNumAverbacao.Text.Trim();
             int seq = 0;
 
-            // Next sequence is the last row's sequence plus one, e.g. rows 1,2,5 give 6; an empty
+            // Next sequence is the highest sequence plus one, e.g. rows 1,2,5 give 6; an empty
             // grid starts at 1. Setting CurrentCell moves the selection to the last row as a side
             // effect.
             if (dgvAverbacao.RowCount > 0)
             {
                 dgvAverbacao.CurrentCell = dgvAverbacao.Rows[dgvAverbacao.Rows.Count - 1].Cells[0];
-                seq = Convert.ToInt32(dgvAverbacao.CurrentRow.Cells["Seq_Averb"].Value.ToString().Trim()) + 1;
+                seq = frmEmiteMDFe.ProximaSeq(dgvAverbacao, "Seq_Averb");
             }
             else
             {

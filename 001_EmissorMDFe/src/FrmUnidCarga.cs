@@ -211,11 +211,11 @@ namespace EmissorMDFe
             if (dgvLacres.RowCount > 0) 
             {
                 dgvLacres.CurrentCell = dgvLacres.Rows[dgvLacres.Rows.Count-1].Cells[0];
-                // The next seal sequence is the last grid row's Seq plus one, not the row count,
-                // so numbers stay unique after deletions. Example: rows with Seq 1 and 3 give 4
-                // for the next seal. Selecting the last cell moves the grid's current row as a
-                // side effect.
-                cont = Convert.ToInt32(dgvLacres.CurrentRow.Cells["Seq_LacUnid"].Value.ToString().Trim()) + 1;
+                // The next seal sequence is the highest Seq in the grid plus one, not the row
+                // count, so numbers stay unique after deletions. Example: rows with Seq 1 and 3
+                // give 4 for the next seal. Selecting the last cell moves the grid's current row
+                // as a side effect.
+                cont = frmEmiteMDFe.ProximaSeq(dgvLacres, "Seq_LacUnid");
             }
             else
             {

@@ -167,14 +167,13 @@ namespace EmissorMDFe
             string slacre = txtNumLacre.Text.Trim();
             int i = 0;
 
-            // The next seal sequence is the last row's sequence plus 1, not the highest one. For
-            // example, sequences 1,2,3 give 4, and after deleting 3 the next is 3 again.
+            // The next seal sequence is the highest one plus 1. For example, sequences 1,2,3
+            // give 4, and after deleting 3 the next is 3 again.
             if (dgvLacres.RowCount > 0)
             {
-                // Setting CurrentCell moves the selection to the last row, because the sequence is
-                // read from CurrentRow.
+                // Setting CurrentCell moves the selection to the last row.
                 dgvLacres.CurrentCell = dgvLacres.Rows[dgvLacres.Rows.Count - 1].Cells[0];
-                i = Convert.ToInt32(dgvLacres.CurrentRow.Cells["Seq_LacUnid"].Value.ToString().Trim()) + 1;
+                i = frmEmiteMDFe.ProximaSeq(dgvLacres, "Seq_LacUnid");
             }
             else
             {
