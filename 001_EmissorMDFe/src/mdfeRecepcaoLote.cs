@@ -914,7 +914,7 @@ namespace EmissorMDFe
                       do
                       {
                          sw.WriteLine("<condutor>");
-                           sw.WriteLine("<xNome>" + dadosMDFe.reCondutor["xNome"].ToString().Trim() + "</xNome>");
+                           sw.WriteLine("<xNome>" + System.Security.SecurityElement.Escape(dadosMDFe.reCondutor["xNome"].ToString().Trim()) + "</xNome>");
                            // The driver CPF is left-padded to eleven digits.
                            sw.WriteLine("<CPF>" + dadosMDFe.reCondutor["CPF"].ToString().Trim().PadLeft(11, '0') + "</CPF>");
                          sw.WriteLine("</condutor>");
