@@ -551,6 +551,8 @@ namespace EmissorMDFePDF
             {
                 arquivoPdf.Close();
             }
+            reMdfe.Close();
+            reMdfeCondutor.Close();
         }
 
         /// <summary>
