@@ -249,6 +249,87 @@ namespace Tests
             Assert.Equal(primeira, tabelas.Select(t => Conta(t, id)).ToArray());
         }
 
+        /// <summary>
+        /// A new manifest with one NF-e typed with its date and no hour, opened again for editing.
+        /// </summary>
+        private static FrmNFeManutencao EditaNFeSemHora(frmEmiteMDFe f)
+        {
+            Escolhe(Campo<ComboBox>(f, "cbUfDescarregamento"), "SC");
+            Campo<TabControl>(f, "tbcPrincipal").SelectedTab = Campo<TabPage>(f, "tbpInfDocumentos");
+            Escolhe(Campo<ComboBox>(f, "cbMunDeDescarregamento"), "Florianópolis");
+            Clica(f, "BtIncluirMunDeDescarregamentoClick");
+            Clica(f, "TbpNfeEnter");
+            IncluiNFe(f, "Florianópolis", "43240312345678000195550010000001011100007079", "1520,40", "ABC1234", "L-1");
+            DataGridView nfes = Campo<DataGridView>(f, "dgvNFes");
+            nfes.CurrentCell = nfes.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Clica(f, "BtEditarNFeClick", Campo<Button>(f, "btEditarNFe"));
+            return Campo<FrmNFeManutencao>(f, "frm_FrmNFeManutencao");
+        }
+
+        [Fact]
+        public void NFeSemHoraReabreEValoresMalDigitadosSaoRecusados()
+        {
+            frmEmiteMDFe f = Abre("");
+            FrmNFeManutencao nfe = EditaNFeSemHora(f);
+            Assert.NotNull(nfe);
+            Assert.Equal("04/03/2024", Campo<MaskedTextBox>(nfe, "dtDataEmissao").Text);
+
+            Campo<TextBox>(nfe, "txtValor").Text = "1520,,40";
+            Assert.Equal(new[] { "Campo 'Valor' inválido!" }, Clica(nfe, "BtConfirmaClick"));
+            Clica(nfe, "BtIncluirUnidTranspClick");
+            FrmUnidTransporte unid = Campo<FrmUnidTransporte>(nfe, "frm_FrmUnidTransporte");
+            Campo<ComboBox>(unid, "cbTipoUnidTransp").SelectedValue = 1;
+            Campo<TextBox>(unid, "txtIdentificacao").Text = "DEF5678";
+            Campo<TextBox>(unid, "txtQtdRateada").Text = ",";
+            Assert.Equal(new[] { "Valor inválido no campo 'Qtde Rateada'!" }, Clica(unid, "BtConfirmaClick"));
+            f.Close();
+        }
+
+        [Fact]
+        public void UnidadeDeCargaNovaNaGradeOrdenadaTomaASequenciaAposAMaior()
+        {
+            frmEmiteMDFe f = Abre("");
+            FrmNFeManutencao nfe = EditaNFeSemHora(f);
+            Clica(nfe, "BtIncluirUnidTranspClick");
+            FrmUnidTransporte unid = Campo<FrmUnidTransporte>(nfe, "frm_FrmUnidTransporte");
+            foreach (string conteiner in new[] { "CONT-1", "CONT-2" })
+            {
+                Clica(unid, "BtIncluirUnidCargaClick");
+                FrmUnidCarga carga = Campo<FrmUnidCarga>(unid, "frm_FrmUnidCarga");
+                Campo<ComboBox>(carga, "cbTipoUnidCarga").SelectedValue = 1;
+                Campo<TextBox>(carga, "txtIdentificacao").Text = conteiner;
+                Assert.Empty(Clica(carga, "BtConfirmaClick"));
+            }
+            DataGridView grade = Campo<DataGridView>(unid, "dgvUnidCarga");
+            grade.Sort(grade.Columns["Identificacao"], System.ComponentModel.ListSortDirection.Descending);
+
+            Clica(unid, "BtIncluirUnidCargaClick");
+            Assert.Equal(3, Campo<int>(Campo<FrmUnidCarga>(unid, "frm_FrmUnidCarga"), "giSeqUnidCarga"));
+            f.Close();
+        }
+
+        [Fact]
+        public void ValeEditadoMostraOCNPJDoPagadorERecusaValorMalDigitado()
+        {
+            frmEmiteMDFe f = Abre("");
+            DataGridView vales = Campo<DataGridView>(f, "dgvValePedagio");
+            DataGridViewRow linha = vales.Rows[vales.Rows.Add()];
+            linha.Cells["CNPJFornec"].Value = "45612378000184";
+            linha.Cells["NumComprov"].Value = "VP-10";
+            linha.Cells["ValorVale"].Value = "85,00";
+            linha.Cells["CPF_CNPJ_Pag"].Value = "11222333000181";
+            linha.Cells["Seq_Vale"].Value = 1;
+            vales.CurrentCell = linha.Cells["NumComprov"];
+            Clica(f, "BtEditarValeClick");
+            FrmValePedagio vale = Campo<FrmValePedagio>(f, "frm_FrmValePedagio");
+            Assert.True(Campo<RadioButton>(vale, "rbCNPJ").Checked);
+            Assert.True(Campo<MaskedTextBox>(vale, "mktCNPJDoc").Visible);
+
+            Campo<TextBox>(vale, "txtValorVale").Text = "85,,00";
+            Assert.Equal(new[] { "Valor do campo 'Valor do Vale Pedágio' inválido!" }, Clica(vale, "BtConfirmaClick"));
+            f.Close();
+        }
+
         [Fact]
         public void CondutorComCpfInvalidoERecusadoComSuaMensagem()
         {

@@ -106,6 +106,11 @@ namespace Tests
             Assert.Equal(new[] { "Evento de Cancelamento registrado com sucesso!" }, Clica("btCancelar", id));
             Assert.Equal("Cancelado", Linha(id).Cells["Status"].Value);
             Assert.Equal("135", RetornoEvento(id, Genericos.CANCELAMENTO));
+
+            int outro = Autorizado();
+            EmiteMDFeTestes.Campo<TextBox>(tela, "txtJustificativa").Text = "Carga devolvida pelo cliente & refaturada";
+            Assert.Equal(new[] { "Evento de Cancelamento registrado com sucesso!" }, Clica("btCancelar", outro));
+            Assert.Equal("135", RetornoEvento(outro, Genericos.CANCELAMENTO));
         }
 
         [Fact]
