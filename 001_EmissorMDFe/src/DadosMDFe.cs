@@ -25,7 +25,7 @@ namespace EmissorMDFe {
 
 		public DadosMDFe(int pidMDFe) {
 			String sSQLMdfe = "";
-			bBancoInformix = (ControleBanco.LeDadosConexao().TipoBD == 2);
+			bBancoInformix = (ControleBanco.LeDadosConexao().TipoBD == Genericos.INFORMIX);
 			try {
 				// pega os dados
 				reMdfe = ExecutaSQL("select * from mdfe where idmdfe = " + pidMDFe);
@@ -125,7 +125,7 @@ namespace EmissorMDFe {
             dadosConexao = ControleBanco.LeDadosConexao();
             // On database types other than 1 the previous command is disposed before a new one is
             // made; on type 1 it is left as is.
-            if (dadosConexao.TipoBD != 1) {
+            if (dadosConexao.TipoBD != Genericos.FIREBIRD) {
                 if (dbCommandDMS != null) {
                     dbCommandDMS.Dispose();
                 }

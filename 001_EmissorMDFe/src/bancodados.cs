@@ -152,13 +152,13 @@ namespace EmissorMDFe
                 {
                     // Any TipoBD outside 1 to 4 leaves the previous connection, possibly null, and
                     // ValidaConexao then judges that.
-                    if (Dados.TipoBD == 1) // FireBird
+                    if (Dados.TipoBD == Genericos.FIREBIRD) // FireBird
                         dbConnectionDMS = bancodados.BancoDados.Conecta("F", Dados.Host, Dados.Database, Dados.Usuario, Dados.Senha);
-                    else if (Dados.TipoBD == 2) // Informix
+                    else if (Dados.TipoBD == Genericos.INFORMIX) // Informix
                         dbConnectionDMS = bancodados.BancoDados.Conecta("I", Dados.Host, Dados.Database, Dados.Usuario, Dados.Senha);
-                    else if (Dados.TipoBD == 3) // Oracle
+                    else if (Dados.TipoBD == Genericos.ORACLE) // Oracle
                         dbConnectionDMS = bancodados.BancoDados.Conecta("O", Dados.Host, Dados.Database, Dados.Usuario, Dados.Senha);
-                    else if (Dados.TipoBD == 4) // SqlServer
+                    else if (Dados.TipoBD == Genericos.SQL_SERVER) // SqlServer
                         dbConnectionDMS = bancodados.BancoDados.Conecta("S", Dados.Host, Dados.Database, Dados.Usuario, Dados.Senha);
 
                     // A connection counts as open only after ControleDLL tests it, not just when
@@ -191,7 +191,7 @@ namespace EmissorMDFe
 
             // Under Firebird the previous command is not disposed, so the reader it returned can
             // stay usable while a new command is made.
-            if (!(Dados.TipoBD == 1)) //diferente do Firebird
+            if (!(Dados.TipoBD == Genericos.FIREBIRD)) //diferente do Firebird
             {
 
                 if (dbCommandDMS != null)

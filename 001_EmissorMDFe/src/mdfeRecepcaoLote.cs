@@ -1901,7 +1901,7 @@ namespace EmissorMDFe
                    // When TipoBD is 3, both texts are stored as bytes and decoded with GetString.
                    // Column ordinal 1 is checked for null first, so a null value leaves the text
                    // empty.
-                   if (ControleBanco.LeDadosConexao().TipoBD == 3)
+                   if (ControleBanco.LeDadosConexao().TipoBD == Genericos.ORACLE)
                    {
                        if (bTem)
                        {

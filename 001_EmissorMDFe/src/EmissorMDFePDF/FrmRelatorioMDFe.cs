@@ -441,7 +441,7 @@ namespace EmissorMDFePDF
 
                 // When TipoBD is 3, the observation columns arrive as byte arrays and are
                 // converted with Genericos.GetString. Otherwise they are read as text.
-                if (ControleBanco.LeDadosConexao().TipoBD == 3)
+                if (ControleBanco.LeDadosConexao().TipoBD == Genericos.ORACLE)
                 {
                     // A database null becomes an empty string through ToString, so the byte-array
                     // cast runs only when the column holds a value.

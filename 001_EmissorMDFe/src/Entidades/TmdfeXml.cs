@@ -39,7 +39,7 @@ namespace EmissorMDFe.Entidades
             {
                 // With TipoBD 3 the XML is sent as a byte array in a Blob parameter bound by name;
                 // other databases use positional "?" markers and the plain string.
-                if (ControleBanco.LeDadosConexao().TipoBD == 3)
+                if (ControleBanco.LeDadosConexao().TipoBD == Genericos.ORACLE)
                 {
                     sSql = "update mdfeXml set xmlMdfe = :pxmlMdfe where idmdfe = :pidmdfe ";
 
@@ -78,7 +78,7 @@ namespace EmissorMDFe.Entidades
             }
             else
             {
-                if (ControleBanco.LeDadosConexao().TipoBD == 3)
+                if (ControleBanco.LeDadosConexao().TipoBD == Genericos.ORACLE)
                 {
                     sSql = "insert into mdfeXml (idmdfe, xmlmdfe) values (:pidMDFe, :pxmlMdfe)";
 
@@ -143,7 +143,7 @@ namespace EmissorMDFe.Entidades
             DbParameter param;
             if (TemRegistroXmlMdfe(pidMDFe))
             {
-                if (ControleBanco.LeDadosConexao().TipoBD == 3)
+                if (ControleBanco.LeDadosConexao().TipoBD == Genericos.ORACLE)
                 {
                     sSql = "update mdfeXml set xmlProt = :pxmlProt where idmdfe =:pidMDFe";
 
@@ -183,7 +183,7 @@ namespace EmissorMDFe.Entidades
             }
             else
             {
-                if (ControleBanco.LeDadosConexao().TipoBD == 3)
+                if (ControleBanco.LeDadosConexao().TipoBD == Genericos.ORACLE)
                 {
                     // Inserting only xmlProt leaves xmlMdfe empty for that row.
                     sSql = "insert into mdfeXml (idmdfe, xmlProt) values (:pidMDFe, :pxmlProt)";
@@ -256,7 +256,7 @@ namespace EmissorMDFe.Entidades
                 if (DbDataReader.Read())
                 {
                     //Verifica o tipo do banco de dados, o retorno de BLOB dever tratado diferentemente
-                    if (ControleBanco.LeDadosConexao().TipoBD == 3)
+                    if (ControleBanco.LeDadosConexao().TipoBD == Genericos.ORACLE)
                     {
                         // Column ordinals 0 and 1 follow the select order xmlMdfe, xmlProt, so
                         // reordering the SELECT breaks these checks.

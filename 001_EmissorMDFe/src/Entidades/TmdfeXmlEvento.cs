@@ -25,7 +25,7 @@ namespace EmissorMDFe.Entidades
             if (TemRegistroXmlMdfe(pidEvento))
             {
 
-                if (ControleBanco.LeDadosConexao().TipoBD == 3)
+                if (ControleBanco.LeDadosConexao().TipoBD == Genericos.ORACLE)
                 {
                     sql = "update mdfeXmlEvento set xmlMdfe = :pxmlMdfe where idEvento =:pidEvento";
                     cmd.CommandText = sql;
@@ -53,7 +53,7 @@ namespace EmissorMDFe.Entidades
             }
             else
             {
-                if (ControleBanco.LeDadosConexao().TipoBD == 3)
+                if (ControleBanco.LeDadosConexao().TipoBD == Genericos.ORACLE)
                 {
                     sql = "insert into mdfeXmlEvento (idEvento, xmlmdfe) values (:pidEvento, :pxmlMdfe)";
                     cmd.CommandText = sql;
@@ -110,7 +110,7 @@ namespace EmissorMDFe.Entidades
             if (TemRegistroXmlMdfe(pidEvento))
             {
 
-                if (ControleBanco.LeDadosConexao().TipoBD == 3)
+                if (ControleBanco.LeDadosConexao().TipoBD == Genericos.ORACLE)
                 {
                     sql = "update mdfeXmlEvento set xmlret = :pxmlret where idEvento =:pidEvento";
                     cmd.CommandText = sql;
@@ -138,7 +138,7 @@ namespace EmissorMDFe.Entidades
             }
             else
             {
-                if (ControleBanco.LeDadosConexao().TipoBD == 3)
+                if (ControleBanco.LeDadosConexao().TipoBD == Genericos.ORACLE)
                 {
                     sql = "insert into mdfeXmlEvento (idEvento, xmlret) values (:pidEvento, :pxmlRet)";
                     cmd.CommandText = sql;
@@ -203,7 +203,7 @@ namespace EmissorMDFe.Entidades
                 {
                 if ((qr.Read()))
                 {
-                    if (ControleBanco.LeDadosConexao().TipoBD == 3)
+                    if (ControleBanco.LeDadosConexao().TipoBD == Genericos.ORACLE)
                     {
                         if (!(qr.IsDBNull(0)))
                             pxmlMdfe = EmissorMDFe.Genericos.GetString((byte[])qr["xmlMdfe"]);
