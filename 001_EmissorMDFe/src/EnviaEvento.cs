@@ -282,7 +282,7 @@ namespace EmissorMDFe
                 // The password is only used for .pfx files. Any other value of seriecertificado is
                 // treated as a certificate identifier and loaded without a password.
                 string senha = cr.Desencripta(gerais.senhacert.Trim());
-                string mdfNamespace = "";
+                string mensagemErro = "";
                 X509Certificate2 cert = null;
                 if (!gerais.seriecertificado.Trim().ToLower().Contains(".pfx"))
                     cert = AssinaXML.AssinadorXml.CarregaCertificado(gerais.seriecertificado.Trim());
@@ -297,10 +297,10 @@ namespace EmissorMDFe
                 {
                     // Signs the infEvento element by its Id attribute. This must run before the
                     // document is stored or sent, because both use doc as signed.
-                    AssinaXML.AssinadorXml.AssinaXML(cert, "infEvento", "Id", null, ref doc, ref mdfNamespace);
-                    if (mdfNamespace != "")
+                    AssinaXML.AssinadorXml.AssinaXML(cert, "infEvento", "Id", null, ref doc, ref mensagemErro);
+                    if (mensagemErro != "")
                     {
-                        psErro = mdfNamespace;
+                        psErro = mensagemErro;
                         return false;
                     }
                     Genericos.log.WriteLine("XML assinado: ");
