@@ -156,8 +156,8 @@ namespace Tests
             frmEmiteMDFe f = EmiteMDFeTestes.Abre(t.IdAutorizado.ToString());
             // Off Windows the PDF opens through xdg-open; without it the screen says so. The
             // second print writes the same file again.
-            EmiteMDFeTestes.Clica(f, "Button1Click");
-            Assert.DoesNotContain(EmiteMDFeTestes.Clica(f, "Button1Click"), m => m.StartsWith("Erro ao gerar"));
+            EmiteMDFeTestes.Clica(f, "BtImprimeMdfeClick");
+            Assert.DoesNotContain(EmiteMDFeTestes.Clica(f, "BtImprimeMdfeClick"), m => m.StartsWith("Erro ao gerar"));
             f.Close();
 
             string texto = Ambiente.Executa("pdftotext", "\"" + pdf + "\" -");

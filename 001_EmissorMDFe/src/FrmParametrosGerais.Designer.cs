@@ -38,7 +38,7 @@ namespace EmissorMDFe
 			this.fbdAbrir = new System.Windows.Forms.FolderBrowserDialog();
 			this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
-			this.button1 = new System.Windows.Forms.Button();
+			this.btLogo = new System.Windows.Forms.Button();
 			this.label4 = new System.Windows.Forms.Label();
 			this.txtLogoMarca = new System.Windows.Forms.TextBox();
 			this.label2 = new System.Windows.Forms.Label();
@@ -163,7 +163,7 @@ namespace EmissorMDFe
 			// 
 			// groupBox1
 			// 
-			this.groupBox1.Controls.Add(this.button1);
+			this.groupBox1.Controls.Add(this.btLogo);
 			this.groupBox1.Controls.Add(this.label4);
 			this.groupBox1.Controls.Add(this.txtLogoMarca);
 			this.groupBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -174,16 +174,16 @@ namespace EmissorMDFe
 			this.groupBox1.TabStop = false;
 			this.groupBox1.Text = "Seleciona Logo Marca";
 			// 
-			// button1
+			// btLogo
 			// 
-			this.button1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
-			this.button1.Location = new System.Drawing.Point(698, 20);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(25, 23);
-			this.button1.TabIndex = 3;
-			this.button1.Text = "...";
-			this.button1.UseVisualStyleBackColor = true;
-			this.button1.Click += new System.EventHandler(this.Button1Click);
+			this.btLogo.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
+			this.btLogo.Location = new System.Drawing.Point(698, 20);
+			this.btLogo.Name = "btLogo";
+			this.btLogo.Size = new System.Drawing.Size(25, 23);
+			this.btLogo.TabIndex = 3;
+			this.btLogo.Text = "...";
+			this.btLogo.UseVisualStyleBackColor = true;
+			this.btLogo.Click += new System.EventHandler(this.BtLogoClick);
 			// 
 			// label4
 			// 
@@ -581,7 +581,7 @@ namespace EmissorMDFe
 			this.btDuplicaParametros.Text = "DUPLICA";
 			this.btDuplicaParametros.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.btDuplicaParametros.UseVisualStyleBackColor = false;
-			this.btDuplicaParametros.Click += new System.EventHandler(this.Button2Click);
+			this.btDuplicaParametros.Click += new System.EventHandler(this.BtDuplicaParametrosClick);
 			// 
 			// FrmParametrosGerais
 			// 

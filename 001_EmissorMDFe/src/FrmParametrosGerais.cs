@@ -41,7 +41,7 @@ namespace EmissorMDFe
 		private Button btDuplicaParametros;
 		private TextBox txtLogoMarca;
 		private Label label4;
-		private Button button1;
+		private Button btLogo;
 		private GroupBox groupBox1;
 		private Label label2;
 		private EmissorMDFe.Entidades.Criptografia c = new EmissorMDFe.Entidades.Criptografia();
@@ -414,7 +414,7 @@ namespace EmissorMDFe
 				btAbrir.Enabled = false;
 			}
 		}
-		void Button1Click(object sender, EventArgs e)
+		void BtLogoClick(object sender, EventArgs e)
 		{
 			openFileDialog1.ShowDialog();
 
@@ -453,7 +453,7 @@ namespace EmissorMDFe
 		{
 		}
 			
-		void Button2Click(object sender, EventArgs e)
+		void BtDuplicaParametrosClick(object sender, EventArgs e)
 		{			
 			// Passes the record loaded when the form was built, not any unsaved edits made since.
 			FrmDuplicaCertificados frmDuplCert = new FrmDuplicaCertificados(parGer);

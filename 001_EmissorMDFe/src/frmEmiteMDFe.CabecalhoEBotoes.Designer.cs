@@ -345,7 +345,7 @@ namespace EmissorMDFe
 			this.btImprimeMdfe.Text = "IMPRIME MDFE";
 			this.btImprimeMdfe.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.btImprimeMdfe.UseVisualStyleBackColor = false;
-			this.btImprimeMdfe.Click += new System.EventHandler(this.Button1Click);
+			this.btImprimeMdfe.Click += new System.EventHandler(this.BtImprimeMdfeClick);
 			// 
 			// btSair
 			// 

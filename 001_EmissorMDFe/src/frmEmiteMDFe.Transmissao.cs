@@ -52,7 +52,7 @@ namespace EmissorMDFe
         }
 
         // btImprimeMdfe: the DAMDFE.
-        private void Button1Click(object sender, EventArgs e)
+        private void BtImprimeMdfeClick(object sender, EventArgs e)
         {
             ImprimeDAMDFE(idMDFe);
         }
