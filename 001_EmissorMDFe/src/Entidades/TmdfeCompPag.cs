@@ -36,32 +36,32 @@ namespace EmissorMDFe.Entidades
 
             try
             {
-                DbDataReader day = cmd.ExecuteReader();
+                DbDataReader reader = cmd.ExecuteReader();
 
-                while (day.Read())
+                while (reader.Read())
                 {
                     CompPagamento item = new CompPagamento();
 
                     item.idMDFe = pidMDFe;
-                    if(day["seq_PagFrete"].ToString().Trim() != "") item.seq_pagfrete = Convert.ToInt32(day["seq_PagFrete"].ToString().Trim());
-                    if(day["seq_CompPag"].ToString().Trim() != "") item.seq_comppag = Convert.ToInt32(day["seq_CompPag"].ToString().Trim());
-                    if(day["tpComp"].ToString().Trim() != "") item.tpcomp = day["tpComp"].ToString().Trim();
-                    if (day["tpComp"].ToString().Trim() != "") { 
-                        if (day["tpComp"].ToString().Trim() == "1") tpComp_desc = "Vale Pedágio";
-                        if (day["tpComp"].ToString().Trim() == "2") tpComp_desc = "Impostos, taxas e contribuições";
-                        if (day["tpComp"].ToString().Trim() == "3") tpComp_desc = "Despesas (bancárias, meios de pagamento, outras)";
-                        if (day["tpComp"].ToString().Trim() == "99") tpComp_desc = "Outros";
+                    if(reader["seq_PagFrete"].ToString().Trim() != "") item.seq_pagfrete = Convert.ToInt32(reader["seq_PagFrete"].ToString().Trim());
+                    if(reader["seq_CompPag"].ToString().Trim() != "") item.seq_comppag = Convert.ToInt32(reader["seq_CompPag"].ToString().Trim());
+                    if(reader["tpComp"].ToString().Trim() != "") item.tpcomp = reader["tpComp"].ToString().Trim();
+                    if (reader["tpComp"].ToString().Trim() != "") { 
+                        if (reader["tpComp"].ToString().Trim() == "1") tpComp_desc = "Vale Pedágio";
+                        if (reader["tpComp"].ToString().Trim() == "2") tpComp_desc = "Impostos, taxas e contribuições";
+                        if (reader["tpComp"].ToString().Trim() == "3") tpComp_desc = "Despesas (bancárias, meios de pagamento, outras)";
+                        if (reader["tpComp"].ToString().Trim() == "99") tpComp_desc = "Outros";
                         item.tpcomp_desc = tpComp_desc;
                     }
-                    if (day["desc_outros"].ToString().Trim() != "") item.desc_outros = day["desc_outros"].ToString().Trim();
-                    if (day["vComp"].ToString().Trim() != "") item.valor_comp = day["vComp"].ToString().Trim();
-                    if (day["idevento"].ToString().Trim() != "") item.idevento = Convert.ToInt32(day["idevento"].ToString().Trim());
+                    if (reader["desc_outros"].ToString().Trim() != "") item.desc_outros = reader["desc_outros"].ToString().Trim();
+                    if (reader["vComp"].ToString().Trim() != "") item.valor_comp = reader["vComp"].ToString().Trim();
+                    if (reader["idevento"].ToString().Trim() != "") item.idevento = Convert.ToInt32(reader["idevento"].ToString().Trim());
 
                     lista.Add(item);
 
                 }
 
-                day.Close();
+                reader.Close();
 
                 return lista;
             }
