@@ -115,7 +115,7 @@ namespace EmissorMDFe
                     dadosComponente.tpcomp = "01";
                     dadosComponente.tpcomp_desc = "";
                 }
-                if (this.txtDescOutros.Text.ToString().Trim() != "")
+                if (this.txtDescOutros.Text.Trim() != "")
                 {
                     dadosComponente.desc_outros = this.txtDescOutros.Text.Trim();
                 }

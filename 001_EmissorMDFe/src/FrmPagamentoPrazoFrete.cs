@@ -63,7 +63,7 @@ namespace EmissorMDFe
             pFrete.seq_pagamentofrete 			=  giseq_pagamentofrete;
             pFrete.seq_parcelafrete				=  giseq_parcelapag;
             // A blank number leaves numero_parcela unset.
-            if(txtNumeroParcela.Text.ToString().Trim() != "")
+            if(txtNumeroParcela.Text.Trim() != "")
                 pFrete.numero_parcela				=  txtNumeroParcela.Text.Trim();
             pFrete.data_vencimento              = 	dtVencimentoParcela.Text.Trim();
             pFrete.valor_parcela				=	txtValorParcela.Text.Trim();

@@ -155,9 +155,9 @@ namespace EmissorMDFe
                 // An empty quantity leaves qtdRat at its default. decimal.Parse uses the current
                 // culture, and the key filter only allows digits, backspace and comma.
                 decimal qtdRateada;
-                if (txtQtdRateada.Text.ToString().Trim() != "")
+                if (txtQtdRateada.Text.Trim() != "")
                 {
-                    if (!decimal.TryParse(txtQtdRateada.Text.ToString().Trim(), out qtdRateada))
+                    if (!decimal.TryParse(txtQtdRateada.Text.Trim(), out qtdRateada))
                     {
                         MessageBox.Show("Quantidade rateada inválida!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                         txtQtdRateada.Focus();

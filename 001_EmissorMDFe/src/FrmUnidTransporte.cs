@@ -322,10 +322,10 @@ namespace EmissorMDFe
             // An empty quantity leaves qtdRat at its default; any other text is parsed with the
             // current culture, so "1,5" is read as 1.5 only where the comma is the decimal
             // separator.
-            if (txtQtdRateada.Text.ToString().Trim() != "")
+            if (txtQtdRateada.Text.Trim() != "")
             {
                 decimal dQtdRat;
-                if (!decimal.TryParse(txtQtdRateada.Text.ToString().Trim(), out dQtdRat))
+                if (!decimal.TryParse(txtQtdRateada.Text.Trim(), out dQtdRat))
                 {
                     MessageBox.Show("Valor inválido no campo '" + lbQtdRateada.Text.Trim() + "'!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     txtQtdRateada.Focus();

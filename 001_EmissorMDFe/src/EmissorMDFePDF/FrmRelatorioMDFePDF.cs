@@ -595,7 +595,7 @@ namespace EmissorMDFePDF
                 idmdfe + "";
             try
             {
-                reMdfeCondutor = (DbDataReader) cmd.ExecuteReader();
+                reMdfeCondutor = cmd.ExecuteReader();
             }
             catch (Exception ex)
             {
@@ -628,7 +628,7 @@ namespace EmissorMDFePDF
             cmd.CommandText = sql;
             try
             {
-                reMdfe = (DbDataReader) cmd.ExecuteReader();
+                reMdfe = cmd.ExecuteReader();
             }
             catch (Exception ex)
             {

@@ -61,8 +61,7 @@ namespace EmissorMDFe.Entidades
 
             try
             {
-                DbDataReader DbDataReader;
-                DbDataReader = Comando.ExecuteReader();
+                DbDataReader DbDataReader = Comando.ExecuteReader();
                 // Only the first matching row is read; any further rows for the same manifest are
                 // ignored.
                 if (DbDataReader.Read())
