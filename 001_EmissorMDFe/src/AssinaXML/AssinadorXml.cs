@@ -15,8 +15,8 @@ namespace AssinaXML
     public class AssinadorXml
     {
         /// <summary>
-        /// Cache of the first store certificate found while logging is on; once set, every later
-        /// store or file request returns it unchanged.
+        /// Cache of the last store certificate found while logging is on; a later request for the
+        /// same serial returns it unchanged.
         /// </summary>
         static X509Certificate2 CertificadoCarregado = null;
 
@@ -43,11 +43,12 @@ namespace AssinaXML
                 // Define a chave privada usada para assinar o XML.
                 signedXml.SigningKey = certificado.PrivateKey;
                 // This lookup uses the plain tag name, not the "*" namespace form, so it may find
-                // nothing when the elements carry a namespace; then ElementoId stays null.
+                // nothing when the elements carry a namespace; then ElementoId stays null. Else the
+                // fallback is the element this signature covers.
                 XmlNodeList nodeCont = doc.GetElementsByTagName(tagAssinar);
                 if (nodeCont != null && nodeCont.Count > 0)
                 {
-                    signedXml.ElementoId = (XmlElement)nodeCont[0];
+                    signedXml.ElementoId = (XmlElement)nodeAssinar[i];
                 }
 
                 //Cria a referência ao objeto que será assinado.  O parâmetro
@@ -208,7 +209,7 @@ namespace AssinaXML
                 EmissorMDFe.Genericos.log.Flush();
             }
 
-            if (CertificadoCarregado != null)
+            if (CertificadoCarregado != null && CertificadoCarregado.SerialNumber.Trim().ToUpper().Equals(serialNumber.Trim().ToUpper()))
                 return CertificadoCarregado;
 
             X509Certificate2 x509 = null;
