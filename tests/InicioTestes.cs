@@ -43,6 +43,11 @@ namespace Tests
                 Conta("select count(*) from mdfestasef") + "|" + Conta("select count(*) from mdfebd") + "|" + Conta("select max(idbd) from mdfebd"));
         }
 
+        private static void Sql(string banco, string sql)
+        {
+            Ambiente.Executa("sh", "-c \"PGPASSWORD=mdfe psql -q -h 127.0.0.1 -U mdfe -d " + banco + " -c '" + sql + "'\"");
+        }
+
         [Fact]
         public void PrimeiraPartidaSemeiaAsTabelasEASegundaPassaNaVersao()
         {
@@ -53,6 +58,13 @@ namespace Tests
                 Ambiente.GravaIni(banco, "mdfe");
                 Assert.Equal("|6|225|4|5", Partida());
                 Assert.Equal("|6|225|4|5", Partida());
+
+                // At version 0 with the SEFAZ status reload failing, both tables stay as they were.
+                Sql(banco, "delete from mdfebd; alter table mdfestasef rename descricao to d");
+                Assert.Equal("Erro na inclusão dos Status da SEFAZ tabela: mdfestasef!\nVersão da base esta desatualizada e não foi possível realizar a atualização correta da base!|6|225|3|5", Partida());
+                // At version 1 with the version rows refused, the start reports it and goes on.
+                Sql(banco, "alter table mdfestasef rename d to descricao; delete from mdfebd; insert into mdfebd values (1, 0, 0); alter table mdfebd add check (idbd < 3)");
+                Assert.EndsWith("Realizar a atualização de base de dados para entrar no Sistema!|6|225|1|1", Partida());
             }
             finally
             {

@@ -55,10 +55,11 @@ namespace EmissorMDFe.Entidades
 
                     // The one commit covers everything done on dbCommandDMS since
                     // ExecutaAtualizacao1 opened the transaction: the table reloads and the
-                    // version rows. transacao is only assigned in ExecutaAtualizacao1.
+                    // version rows. transacao is only assigned in ExecutaAtualizacao1; once rolled
+                    // back it has no connection and there is nothing to commit.
                     if (transacao != null)
                     {
-                        if (transacao.Connection.State == ConnectionState.Open)
+                        if (transacao.Connection != null && transacao.Connection.State == ConnectionState.Open)
                         {
                             transacao.Commit();
                         }
@@ -122,8 +123,8 @@ namespace EmissorMDFe.Entidades
         private static DbCommand dbCommandDMS = ControleBanco.retornaConexao.CreateCommand();
 
         /// <summary>
-        /// Set only by ExecutaAtualizacao1. Commit in versaoBD and Rollback in
-        /// FinalizaAtualizacaoBD both act on it.
+        /// Set only by ExecutaAtualizacao1. Commit in versaoBD and Rollback in ExecutaAtualizacao1
+        /// and FinalizaAtualizacaoBD act on it.
         /// </summary>
         private static DbTransaction transacao;
 
@@ -171,6 +172,11 @@ namespace EmissorMDFe.Entidades
                 psErro += "Versão da base esta desatualizada e não foi possível realizar a atualização correta da base!";
                 lbRetorno = false;
             }
+
+            // A failed step undoes its deletes and partial inserts, so the status tables stay as
+            // they were.
+            if (!lbRetorno)
+                transacao.Rollback();
 
             return lbRetorno;
         }
@@ -306,8 +312,10 @@ namespace EmissorMDFe.Entidades
                     Genericos.log.Flush();
                 }
                 // Rolling back undoes everything in the transaction, including the status tables
-                // just reloaded, not only this insert.
-                transacao.Rollback();
+                // just reloaded, not only this insert. With no transaction open (the database was
+                // already at version 1, or it was rolled back before) there is nothing to undo.
+                if (transacao != null && transacao.Connection != null)
+                    transacao.Rollback();
                 psErro += "Tabela mdfeBD não encontrada na base de dados!\nRealizar a atualização de base de dados para entrar no Sistema!";
                 return false;
             }
