@@ -84,6 +84,11 @@ namespace EmissorMDFe.Entidades
             DbCommand cmd_insert = ControleBanco.retornaConexao.CreateCommand();
             string strIdMdfe = pidMDFe;
             string cmdtext = "";
+            // The delete and the inserts run in one transaction, so a failed insert leaves the
+            // stored components as they were. ControleBanco.BuscaSeq's own command is refused (and
+            // logged) while it is open, and gives 0, as it would right after the delete.
+            DbTransaction transacao = cmd_insert.Connection.BeginTransaction();
+            cmd_insert.Transaction = transacao;
 
             try
             {
@@ -136,8 +141,8 @@ namespace EmissorMDFe.Entidades
                         if (!idevento.Trim().Equals("")) cmdtext += ", " + Genericos.retSQLNumero(idevento);
                         cmdtext += ")";
 
-                        if (!ControleBanco.SQLNonQuery(cmdtext))
-                            return false;
+                        cmd_insert.CommandText = cmdtext;
+                        cmd_insert.ExecuteNonQuery();
 
 
 
@@ -145,9 +150,11 @@ namespace EmissorMDFe.Entidades
 
                 }
 
+                transacao.Commit();
             }
             catch (Exception e)
             {
+                transacao.Rollback();
                 if (Genericos.log != null)
                 {
                     Genericos.log.WriteLine(e.ToString());
