@@ -330,6 +330,66 @@ namespace Tests
             f.Close();
         }
 
+        /// <summary>
+        /// Two payments, each with its instalment 1 and component 1: those deleted in the second
+        /// payment's window are its own, and the first payment keeps its.
+        /// </summary>
+        [Fact]
+        public void ParcelaEComponenteExcluidosSaoOsDoPagamentoAberto()
+        {
+            frmEmiteMDFe f = Abre("");
+            for (int i = 0; i < 2; i++)
+            {
+                Clica(f, "BtIncluirInfPagClick");
+                FrmPagamentosFrete pag = Campo<FrmPagamentosFrete>(f, "frm_FrmPagamentosFrete");
+                Campo<RadioButton>(pag, "rbCNPJ").Checked = true;
+                Campo<MaskedTextBox>(pag, "mktCNPJPagamentosFrete").Text = "11222333000181";
+                Campo<TextBox>(pag, "txtValorContrato").Text = "100,00";
+                Campo<ComboBox>(pag, "cbFormaPagamento").SelectedValue = 1;
+                Campo<TextBox>(pag, "txtNumeroBanco").Text = "001";
+                Clica(pag, "BtIncluirPagamentoPrazoClick");
+                FrmPagamentoPrazoFrete parcela = Campo<FrmPagamentoPrazoFrete>(pag, "frm_FrmPagamentoPrazoFrete");
+                Campo<TextBox>(parcela, "txtNumeroParcela").Text = "001";
+                Campo<MaskedTextBox>(parcela, "dtVencimentoParcela").Text = "10/04/2024";
+                Campo<TextBox>(parcela, "txtValorParcela").Text = "100,00";
+                Clica(parcela, "BtConfirmaClick");
+                Clica(pag, "BtIncluirCompClick");
+                FrmComponentesPag comp = Campo<FrmComponentesPag>(pag, "frm_FrmComponentesPagamento");
+                Campo<ComboBox>(comp, "cbTipoComponente").SelectedValue = 1;
+                Campo<TextBox>(comp, "txtValorComponente").Text = "100,00";
+                Assert.Empty(Clica(comp, "BtConfirmaClick"));
+                Assert.Empty(Clica(pag, "BtConfirmaClick"));
+            }
+            DataGridView pagamentos = Campo<DataGridView>(f, "dgvPagamentosFrete");
+            pagamentos.CurrentCell = pagamentos.Rows[1].Cells["CPF_CNPJ_Resp"];
+            Clica(f, "BtEditarInfPagClick");
+            FrmPagamentosFrete segundo = Campo<FrmPagamentosFrete>(f, "frm_FrmPagamentosFrete");
+            foreach (string[] grade in new[] { new[] { "dgvParcela", "BtExcluirPagamentoFreteClick" }, new[] { "dgvCompPag", "BtExcluirCompClick" } })
+            {
+                DataGridView g = Campo<DataGridView>(segundo, grade[0]);
+                g.CurrentCell = g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Clica(segundo, grade[1]);
+            }
+            segundo.Dispose();
+            Assert.Equal(new[] { 1 }, Campo<List<TmdfeParcelaFrete.ParcelaFrete>>(f, "listaParcelaPag").Select(p => p.seq_pagamentofrete));
+            Assert.Equal(new[] { 1 }, Campo<List<TmdfeCompPag.CompPagamento>>(f, "listaCompPag").Select(c => c.seq_pagfrete));
+            f.Close();
+        }
+
+        /// <summary>
+        /// Components saved again with one whose description is longer than the column: nothing
+        /// is written and the stored components stay.
+        /// </summary>
+        [Fact]
+        public void ComponentesQueFalhamAoGravarDeixamOsGravados()
+        {
+            string id = ManifestoTeste.Insere("12345678000195", "RS").ToString();
+            Func<string, TmdfeCompPag.CompPagamento> componente = desc => new TmdfeCompPag.CompPagamento { seq_pagfrete = 1, tpcomp = "01", desc_outros = desc, valor_comp = "10,00" };
+            Assert.True(TmdfeCompPag.gravaMdfeCompPag(id, new List<TmdfeCompPag.CompPagamento> { componente("PEDAGIO") }));
+            Assert.False(TmdfeCompPag.gravaMdfeCompPag(id, new List<TmdfeCompPag.CompPagamento> { componente("OUTRO"), componente(new string('X', 70)) }));
+            Assert.Equal(new[] { "PEDAGIO" }, TmdfeCompPag.retornaCompPag(Convert.ToInt32(id)).Select(c => c.desc_outros));
+        }
+
         [Fact]
         public void CondutorComCpfInvalidoERecusadoComSuaMensagem()
         {

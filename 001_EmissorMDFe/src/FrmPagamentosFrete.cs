@@ -259,12 +259,13 @@ namespace EmissorMDFe {
             int count_dgvDada = dgvParcela.RowCount;
             if (count_dgvDada > 0) {
                 // Both the grid row and the matching list entry are removed, keeping the two in
-                // step. SingleOrDefault throws if two list entries share the sequence.
+                // step.
                 if (!dgvParcela.CurrentRow.IsNewRow) {
                     int lbSeq_Parcelafrete = Convert.ToInt32(dgvParcela.CurrentRow.Cells["Seq_Parcela"].Value.ToString().Trim());
 
-                    // Entries are matched by instalment sequence alone, not by payment sequence.
-                    ParcelaFrete dadosPagamentosFrete = listaParcelaPag.SingleOrDefault(r => r.seq_parcelafrete == lbSeq_Parcelafrete);
+                    // The shared list holds every payment's instalments, each numbered from 1, so
+                    // the entry is matched by payment and instalment sequence.
+                    ParcelaFrete dadosPagamentosFrete = listaParcelaPag.SingleOrDefault(r => r.seq_pagamentofrete == giseq_pagamentosfrete && r.seq_parcelafrete == lbSeq_Parcelafrete);
                     if (dadosPagamentosFrete != null) listaParcelaPag.Remove(dadosPagamentosFrete);
 
                     dgvParcela.Rows.Remove(dgvParcela.CurrentRow);
@@ -302,12 +303,12 @@ namespace EmissorMDFe {
         void BtExcluirCompClick(object sender, EventArgs e) {
             int count_dgvDada = dgvCompPag.RowCount;
             if (count_dgvDada > 0) {
-                // Removes the component from the shared list and from the grid together. A
-                // duplicated sequence in the list makes SingleOrDefault throw.
+                // Removes the component from the shared list and from the grid together; the list
+                // entry is matched by payment and component sequence.
                 if (!dgvCompPag.CurrentRow.IsNewRow) {
                     int lbSeq_CompPag = Convert.ToInt32(dgvCompPag.CurrentRow.Cells["Seq_Comp"].Value.ToString().Trim());
 
-                    CompPagamento dadosCompPagamentosFrete = listaCompPag.SingleOrDefault(r => r.seq_comppag == lbSeq_CompPag);
+                    CompPagamento dadosCompPagamentosFrete = listaCompPag.SingleOrDefault(r => r.seq_pagfrete == giseq_pagamentosfrete && r.seq_comppag == lbSeq_CompPag);
                     if (dadosCompPagamentosFrete != null) listaCompPag.Remove(dadosCompPagamentosFrete);
 
                     dgvCompPag.Rows.Remove(dgvCompPag.CurrentRow);
@@ -379,27 +380,28 @@ namespace EmissorMDFe {
 
         /// <summary>
         /// Runs when the instalment child window closes. Each returned instalment whose sequence
-        /// matches a grid row overwrites that row. Otherwise it is appended to both the grid and
-        /// the shared list.
+        /// matches a grid row overwrites that row and this payment's list entry with that sequence.
+        /// Otherwise it is appended to both the grid and the shared list.
         /// </summary>
         public void frm_FrmPagamentoPrazoFrete_Disposed(object sender, EventArgs e) {
             if (frm_FrmPagamentoPrazoFrete.listaParcela != null && frm_FrmPagamentoPrazoFrete.listaParcela.Count > 0) {
                 bool lbAchou = false;
                 for (int i = 0; i < frm_FrmPagamentoPrazoFrete.listaParcela.Count; i++) {
-                    // Grid row j and listaParcelaPag[j] are updated together, so this relies on
-                    // the list holding exactly this payment's instalments in grid order.
                     for (int j = 0; j < dgvParcela.Rows.Count; j++) {
                         if ((int)dgvParcela.Rows[j].Cells["Seq_Parcela"].Value == frm_FrmPagamentoPrazoFrete.listaParcela[i].seq_parcelafrete) {
+                            // The shared list also holds other payments' instalments, so the entry
+                            // is found by payment and instalment sequence, not by grid row.
+                            ParcelaFrete parcela = listaParcelaPag.Find(r => r.seq_pagamentofrete == giseq_pagamentosfrete && r.seq_parcelafrete == frm_FrmPagamentoPrazoFrete.listaParcela[i].seq_parcelafrete);
 
                             dgvParcela.Rows[j].Cells["Seq_Parcela"].Value = frm_FrmPagamentoPrazoFrete.listaParcela[i].seq_parcelafrete;
                             dgvParcela.Rows[j].Cells["Numero_Parcela"].Value = frm_FrmPagamentoPrazoFrete.listaParcela[i].numero_parcela;
                             dgvParcela.Rows[j].Cells["Data_Ven"].Value = frm_FrmPagamentoPrazoFrete.listaParcela[i].data_vencimento;
                             dgvParcela.Rows[j].Cells["Valor_Par"].Value = frm_FrmPagamentoPrazoFrete.listaParcela[i].valor_parcela;
 
-                            listaParcelaPag[j].seq_parcelafrete = frm_FrmPagamentoPrazoFrete.listaParcela[i].seq_parcelafrete;
-                            listaParcelaPag[j].numero_parcela = frm_FrmPagamentoPrazoFrete.listaParcela[i].numero_parcela;
-                            listaParcelaPag[j].data_vencimento = frm_FrmPagamentoPrazoFrete.listaParcela[i].data_vencimento;
-                            listaParcelaPag[j].valor_parcela = frm_FrmPagamentoPrazoFrete.listaParcela[i].valor_parcela;
+                            parcela.seq_parcelafrete = frm_FrmPagamentoPrazoFrete.listaParcela[i].seq_parcelafrete;
+                            parcela.numero_parcela = frm_FrmPagamentoPrazoFrete.listaParcela[i].numero_parcela;
+                            parcela.data_vencimento = frm_FrmPagamentoPrazoFrete.listaParcela[i].data_vencimento;
+                            parcela.valor_parcela = frm_FrmPagamentoPrazoFrete.listaParcela[i].valor_parcela;
 
                             lbAchou = true;
                         }
@@ -429,7 +431,7 @@ namespace EmissorMDFe {
 
         /// <summary>
         /// Same merge as for instalments: sequence matches update in place, unmatched entries are
-        /// appended, and grid row j is paired with listaCompPag[j].
+        /// appended, and a grid row is paired with this payment's list entry of the same sequence.
         /// </summary>
         public void frm_FrmComponentesPagamento_Disposed(object sender, EventArgs e) {
             if (frm_FrmComponentesPagamento.listaCompPag != null && frm_FrmComponentesPagamento.listaCompPag.Count > 0) {
@@ -437,16 +439,17 @@ namespace EmissorMDFe {
                 for (int i = 0; i < frm_FrmComponentesPagamento.listaCompPag.Count; i++) {
                     for (int j = 0; j < dgvCompPag.Rows.Count; j++) {
                         if ((int)dgvCompPag.Rows[j].Cells["Seq_Comp"].Value == frm_FrmComponentesPagamento.listaCompPag[i].seq_comppag) {
+                            CompPagamento comp = listaCompPag.Find(r => r.seq_pagfrete == giseq_pagamentosfrete && r.seq_comppag == frm_FrmComponentesPagamento.listaCompPag[i].seq_comppag);
 
                             dgvCompPag.Rows[j].Cells["Seq_Comp"].Value = frm_FrmComponentesPagamento.listaCompPag[i].seq_comppag;
                             dgvCompPag.Rows[j].Cells["Tp_Comp"].Value = frm_FrmComponentesPagamento.listaCompPag[i].tpcomp_desc;
                             dgvCompPag.Rows[j].Cells["Desc_Outros"].Value = frm_FrmComponentesPagamento.listaCompPag[i].desc_outros;
                             dgvCompPag.Rows[j].Cells["V_Componente"].Value = frm_FrmComponentesPagamento.listaCompPag[i].valor_comp;
 
-                            listaCompPag[j].seq_comppag = frm_FrmComponentesPagamento.listaCompPag[i].seq_comppag;
-                            listaCompPag[j].tpcomp_desc = frm_FrmComponentesPagamento.listaCompPag[i].tpcomp_desc;
-                            listaCompPag[j].desc_outros = frm_FrmComponentesPagamento.listaCompPag[i].desc_outros;
-                            listaCompPag[j].valor_comp = frm_FrmComponentesPagamento.listaCompPag[i].valor_comp;
+                            comp.seq_comppag = frm_FrmComponentesPagamento.listaCompPag[i].seq_comppag;
+                            comp.tpcomp_desc = frm_FrmComponentesPagamento.listaCompPag[i].tpcomp_desc;
+                            comp.desc_outros = frm_FrmComponentesPagamento.listaCompPag[i].desc_outros;
+                            comp.valor_comp = frm_FrmComponentesPagamento.listaCompPag[i].valor_comp;
 
                             lbAchou = true;
                         }
