@@ -145,13 +145,25 @@ namespace Tests
             Assert.Equal("11144477735", Valor("select c.cpf from mdfeevinccondutor c inner join mdfeevento e on e.idevento = c.idevento where e.idmdfe = " + id));
         }
 
-        [Fact]
-        public void EventoDePagamentoRegistradoEGravado()
+        /// <summary>
+        /// One payment in the payment window's list and grid, selected.
+        /// </summary>
+        private static void IncluiPagamento(FrmEventoPag pag, int id)
         {
-            int id = Autorizado();
-            // Left from an earlier payment window: the screen starts the payment window clean.
-            FrmEventoPag.listaPagamentosFrete.Add(new TmdfePagamentosFrete.PagamentosFrete());
-            List<string> msgs;
+            FrmEventoPag.listaPagamentosFrete.Add(new TmdfePagamentosFrete.PagamentosFrete {
+                idMDFe = id, seq_pagamentos = 1, cpf_cnpj = "45612378000184", nome_resp = "TRANSPORTADORA SERRANA LTDA", id_estran = "",
+                valor_contrato = "3999,99", ind_forma_pag = 0, ind_forma_pag_desc = "Pagamento à vista", numero_banco = "001", ag_banco = "1234", cnpj_inst = "" });
+            DataGridView grade = EmiteMDFeTestes.Campo<DataGridView>(pag, "dgvEvenPagamentosFrete");
+            grade.Rows.Add("45612378000184", "TRANSPORTADORA SERRANA LTDA", "", "3999,99", "Pagamento à vista", "001", "1234", "", 1);
+            grade.CurrentCell = grade.Rows[0].Cells["CPF_CNPJ_Resp"];
+        }
+
+        /// <summary>
+        /// Opens the payment window of the manifest, fills its trips and hands it to the action;
+        /// returns the messages shown.
+        /// </summary>
+        private List<string> Pagamento(int id, Action<FrmEventoPag> acao)
+        {
             using (System.Windows.Forms.Timer relogio = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 relogio.Tick += delegate
@@ -162,15 +174,42 @@ namespace Tests
                     relogio.Stop();
                     EmiteMDFeTestes.Campo<TextBox>(pag, "txtqdtviagens").Text = "1";
                     EmiteMDFeTestes.Campo<TextBox>(pag, "txtnroViagem").Text = "1";
-                    FrmEventoPag.listaPagamentosFrete.Add(new TmdfePagamentosFrete.PagamentosFrete {
-                        idMDFe = id, seq_pagamentos = 1, cpf_cnpj = "45612378000184", nome_resp = "TRANSPORTADORA SERRANA LTDA", id_estran = "",
-                        valor_contrato = "3999,99", ind_forma_pag = 0, ind_forma_pag_desc = "Pagamento à vista", numero_banco = "001", ag_banco = "1234", cnpj_inst = "" });
-                    EmiteMDFeTestes.Campo<DataGridView>(pag, "dgvEvenPagamentosFrete").Rows.Add("45612378000184", "TRANSPORTADORA SERRANA LTDA", "", "3999,99", "Pagamento à vista", "001", "1234", "", 1);
-                    EmiteMDFeTestes.Campo<Button>(pag, "btConfirma").PerformClick();
+                    acao(pag);
                 };
                 relogio.Start();
-                msgs = Clica("btPagamento", id);
+                return Clica("btPagamento", id);
             }
+        }
+
+        [Fact]
+        public void EventoDePagamentoRegistradoEGravado()
+        {
+            int id = Autorizado();
+            // Edit on the empty grid opens an empty payment; a window left with Sair, its payment
+            // without instalments or components, lets the next one open.
+            Exception erro = null;
+            Pagamento(id, pag =>
+            {
+                try
+                {
+                    EmiteMDFeTestes.Clica(pag, "BtEditarInfPagClick");
+                    pag.frm_FrmPagamentosFrete.Dispose();
+                }
+                catch (Exception ex)
+                {
+                    erro = ex;
+                }
+                IncluiPagamento(pag, id);
+                EmiteMDFeTestes.Campo<Button>(pag, "btSair").PerformClick();
+            });
+            Assert.Null(erro);
+            // Left from an earlier payment window: the screen starts the payment window clean.
+            FrmEventoPag.listaPagamentosFrete.Add(new TmdfePagamentosFrete.PagamentosFrete());
+            List<string> msgs = Pagamento(id, pag =>
+            {
+                IncluiPagamento(pag, id);
+                EmiteMDFeTestes.Campo<Button>(pag, "btConfirma").PerformClick();
+            });
             Assert.Equal(new[] { "Pagamento incluído com Sucesso!" }, msgs);
             Assert.True(tela.Enabled);
             Assert.Equal("135", RetornoEvento(id, Genericos.INCLUSAO_PAGAMENTO));

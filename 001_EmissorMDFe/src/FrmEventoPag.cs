@@ -187,14 +187,13 @@ namespace EmissorMDFe
                         new List<TmdfePagamentosFrete.PagamentosFrete>();
 
                     // A payment that is not in the in-memory list is loaded from the database. The
-                    // code takes the first record, so at least one must come back for this
-                    // manifest and sequence.
+                    // code takes the first record; with none (or a failed lookup) pagFrete is null.
                     listaPagtos = TmdfePagamentosFrete.retornaPagamentosFrete(ID_MDF,
                         seq_pagamentosFrete);
 
                     // pagFrete is set to null when the payment is already in memory, so the block
                     // below then rebuilds it from the grid row instead.
-                    pagFrete = listaPagtos[0];
+                    pagFrete = listaPagtos != null && listaPagtos.Count > 0 ? listaPagtos[0] : null;
                 }
                 else pagFrete = null;
 
@@ -255,11 +254,14 @@ namespace EmissorMDFe
                         //Remove uma variável tipada da coleção
                         listaPagamentosFrete.Remove(pagFrete);
 
+                        // A list that was already empty comes back as null; a new empty one
+                        // takes its place, as the next payment window and the screen that opens
+                        // this one use them.
                         //Remove a parcela do pagamento se ela existir
-                        listaParcelaPag = FrmPagamentosFrete.ExcluirParcelaPagamento(seq_pagamentosFrete, listaParcelaPag);
+                        listaParcelaPag = FrmPagamentosFrete.ExcluirParcelaPagamento(seq_pagamentosFrete, listaParcelaPag) ?? new List<TmdfeParcelaFrete.ParcelaFrete>();
 
                         //Remove a comprovação do pagamento se ela existir
-                        listaCompPag = FrmPagamentosFrete.ExcluirCompPagamento(seq_pagamentosFrete, listaCompPag);
+                        listaCompPag = FrmPagamentosFrete.ExcluirCompPagamento(seq_pagamentosFrete, listaCompPag) ?? new List<TmdfeCompPag.CompPagamento>();
                     }
 
                     //Remove a linha selecionada
