@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Threading;
 using System.Windows.Forms;
@@ -146,6 +147,45 @@ namespace Tests
             string chave;
             Assert.Equal(7, ManifestoTeste.Status(id, out chave));
             Assert.Contains("cStat=204", Transmissao.Historico(id));
+        }
+
+        [Fact]
+        public void ManifestoQueNaoSeLeParaOEnvioDizOErroEFicaDigitado()
+        {
+            int id = ManifestoTeste.Insere(Transmissao.Cnpj, "RS");
+            Ttabela.Executa("update mdfe set vcarga = null where idmdfe = ?", id);
+            int idStatus = 0;
+            List<string> mensagens = Ambiente.Mensagens(() => new enviaMDFe(id).enviaSefaz(ref idStatus));
+            Assert.Contains(mensagens, m => m.StartsWith("Erro no envio de MDF-e"));
+            string chave;
+            Assert.Equal(1, ManifestoTeste.Status(id, out chave));
+        }
+
+        /// <summary>
+        /// Several elements signed by an id attribute the standard lookup doesn't resolve: each
+        /// signature covers its own element. A store certificate is returned by its own serial,
+        /// whichever was loaded before.
+        /// </summary>
+        [Fact]
+        public void CadaElementoAssinadoComOCertificadoPedido()
+        {
+            X509Certificate2 a = new X509Certificate2(Certificado.Cria("11111111000191", "a.pfx"), Certificado.Senha, X509KeyStorageFlags.Exportable);
+            X509Certificate2 b = new X509Certificate2(Certificado.Cria("22222222000191", "b.pfx"), Certificado.Senha, X509KeyStorageFlags.Exportable);
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<lote><item chave=\"A1\"><v>1</v></item><item chave=\"A2\"><v>2</v></item></lote>");
+            string erro = "";
+            AssinaXML.AssinadorXml.AssinaXML(a, "item", "chave", null, ref doc, ref erro);
+            XmlNodeList resumos = doc.GetElementsByTagName("DigestValue");
+            Assert.Equal(2, resumos.Count);
+            Assert.NotEqual(resumos[0].InnerText, resumos[1].InnerText);
+
+            X509Store loja = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            loja.Open(OpenFlags.ReadWrite);
+            loja.Add(a);
+            loja.Add(b);
+            loja.Close();
+            Assert.Equal(a.SerialNumber, AssinaXML.AssinadorXml.CarregaCertificado(a.SerialNumber).SerialNumber);
+            Assert.Equal(b.SerialNumber, AssinaXML.AssinadorXml.CarregaCertificado(b.SerialNumber).SerialNumber);
         }
 
         [Fact]

@@ -1484,7 +1484,29 @@ namespace EmissorMDFe
                                                                           sw.WriteLine("<idUnidCarga>" + dadosMDFe.reUnidCarga["idunidcarga"].ToString().Trim() + "</idUnidCarga>");
 
                                                                           //LACRES DO CONTAINER
-                                                                          dadosMDFe.reLacUnidCarga.Read();
+                                                                          // Same forward-only rule as the transport unit's seals: written
+                                                                          // while seq_nfe matches, the first foreign row kept for the next
+                                                                          // document.
+                                                                          if (dadosMDFe.reLacUnidCarga.HasRows)
+                                                                          {
+                                                                              if (TemLinha(dadosMDFe.reLacUnidCarga))
+                                                                              {
+                                                                                  do
+                                                                                  {
+                                                                                      if (dadosMDFe.reLacUnidCarga["seq_nfe"].ToString().Trim() == dadosMDFe.reNFe["seq_nfe"].ToString().Trim())
+                                                                                      {
+                                                                                          sw.WriteLine("<lacUnidCarga>");
+                                                                                          sw.WriteLine("<nLacre>" + dadosMDFe.reLacUnidCarga["nlacre"].ToString().Trim() + "</nLacre>");
+                                                                                          sw.WriteLine("</lacUnidCarga>");
+                                                                                      }
+                                                                                      else
+                                                                                      {
+                                                                                          break;
+                                                                                      }
+
+                                                                                  } while (linhaAtual[dadosMDFe.reLacUnidCarga] = dadosMDFe.reLacUnidCarga.Read());
+                                                                              }
+                                                                          }
                                                                           //--------------------------------------------------------------------------
 
                                                                           if (dadosMDFe.reUnidCarga["qtdrat"].ToString().Trim() != "")
@@ -2185,14 +2207,18 @@ namespace EmissorMDFe
             {
                 Genericos.GravaLog("Erro envia(): " + e.ToString());
 
-                // The message built so far is read back and logged to help diagnose the failure.
-                sw.Flush();
+                // The message built so far, if writing had begun, is read back and logged to help
+                // diagnose the failure.
+                if (sw != null)
+                {
+                    sw.Flush();
 
-                StreamReader sr = new StreamReader(st, System.Text.Encoding.UTF8);
-                st.Seek(0, SeekOrigin.Begin);
-                xmlRodo = sr.ReadToEnd();
+                    StreamReader sr = new StreamReader(st, System.Text.Encoding.UTF8);
+                    st.Seek(0, SeekOrigin.Begin);
+                    xmlRodo = sr.ReadToEnd();
 
-                Genericos.GravaLog("xml gerado: \n" + xmlRodo);
+                    Genericos.GravaLog("xml gerado: \n" + xmlRodo);
+                }
 
                 return false;
             }
