@@ -256,12 +256,15 @@ namespace EmissorMDFe
             try
             {
                 reAux = dbCommandDMS.ExecuteReader(); // execua o comando
-                // True only when at least one row comes back. The reader stays open in reAux and
-                // is not closed here.
-                if (reAux.Read())
-                    return true;
-                else
-                    return false;
+                // True only when at least one row comes back. The reader is closed before
+                // returning, so the next command on the connection finds none open.
+                using (reAux)
+                {
+                    if (reAux.Read())
+                        return true;
+                    else
+                        return false;
+                }
             }
             catch (Exception er)
             {
@@ -284,15 +287,19 @@ namespace EmissorMDFe
             try
             {
                 reAux = dbCommandDMS.ExecuteReader(); // execua o comando
-                if (reAux.Read())
+                // The reader is closed on every way out, as in SQLVerSeExiste.
+                using (reAux)
                 {
-                    // Requires a column named seq_nfe; a missing column or a non-integer value goes
-                    // to the catch and gives false.
-                    nfeseq = Convert.ToInt32(reAux["seq_nfe"].ToString().Trim());
-                    return true;
+                    if (reAux.Read())
+                    {
+                        // Requires a column named seq_nfe; a missing column or a non-integer value
+                        // goes to the catch and gives false.
+                        nfeseq = Convert.ToInt32(reAux["seq_nfe"].ToString().Trim());
+                        return true;
+                    }
+                    else
+                        return false;
                 }
-                else
-                    return false;
             }
             catch (Exception er)
             {
@@ -386,14 +393,18 @@ namespace EmissorMDFe
             {
                 reAux = dbCommandDMS.ExecuteReader(); // execua o comando
 
-                // Rows come ordered descending, so the first row holds the maximum.
-                if (reAux.Read())
+                // Rows come ordered descending, so the first row holds the maximum. The reader is
+                // closed before returning, so the insert that follows finds none open.
+                using (reAux)
                 {
-                    seq = Convert.ToInt32(reAux[col].ToString().Trim());
-                    return seq;
+                    if (reAux.Read())
+                    {
+                        seq = Convert.ToInt32(reAux[col].ToString().Trim());
+                        return seq;
+                    }
+                    else
+                        return seq;
                 }
-                else
-                    return seq;
             }
             catch (Exception er)
             {
