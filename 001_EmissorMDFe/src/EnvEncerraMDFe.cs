@@ -255,8 +255,13 @@ namespace EmissorMDFe
             string senha;
             string mensagemErro = "";
 
-            arquivoCertificado2 = "certificado_rs.pfx";
-            senha = "<SENHA_CERTIFICADO>";
+            // The issuer's certificate file and its encrypted password come from its general
+            // parameters, as does the web service address below.
+            TmdfeParam.ParamGerais gerais = TmdfeParam.selecionaParamGerais(dadosEvento.MdfCNPJEmissor);
+            if (gerais == null)
+                return (false);
+            arquivoCertificado2 = Genericos.PASTA_CER + gerais.seriecertificado.Trim();
+            senha = new Criptografia().Desencripta(gerais.senhacert.Trim());
 
             certificado = AssinaXML.AssinadorXml.CarregaCertificado(arquivoCertificado2, senha);
 
@@ -286,7 +291,7 @@ namespace EmissorMDFe
 
             var mdfeRecepcaoEvento = new RecepcaoEvento.MDFeRecepcaoEvento();
 
-            mdfeRecepcaoEvento.Url = "https://mdfe-homologacao.svrs.rs.gov.br/ws/MDFeRecepcaoEvento/MDFeRecepcaoEvento.asmx";
+            mdfeRecepcaoEvento.Url = gerais.webservice.Trim() + "MDFeRecepcaoEvento/MDFeRecepcaoEvento.asmx";
 
 
             mdfeRecepcaoEvento.ClientCertificates.Add(certificado);

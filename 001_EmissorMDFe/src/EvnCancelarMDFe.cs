@@ -81,8 +81,13 @@ namespace EmissorMDFe
 
             //envia o xml do mdfe que foi gerado para ser assinado
             AssinaXML.AssinadorXml assinador = new AssinaXML.AssinadorXml();
-            string caminhoCert = "certificado_rs.pfx"; //certificados aqui apenas para testes
-            string senha = "SENHA_CERTIFICADO";
+            // The issuer's certificate file and its encrypted password come from its general
+            // parameters, as do the web service address below.
+            TmdfeParam.ParamGerais gerais = TmdfeParam.selecionaParamGerais(dadosEvento.MdfCNPJEmissor);
+            if (gerais == null)
+                return false;
+            string caminhoCert = Genericos.PASTA_CER + gerais.seriecertificado.Trim();
+            string senha = new Criptografia().Desencripta(gerais.senhacert.Trim());
             string mensagemRetorno = "";
 
             //assina o XML do evento
@@ -128,11 +133,11 @@ namespace EmissorMDFe
                     }
                     else
                     {
-                        // Realiza o serviço de cancelamento, na homologacao
+                        // Realiza o serviço de cancelamento
                         RecepcaoEvento.MDFeRecepcaoEvento ws = new RecepcaoEvento.MDFeRecepcaoEvento();
-                        // Points to the homologation environment, so tpAmb in the event has to
-                        // agree with it.
-                        ws.Url = "https://mdfe-homologacao.svrs.rs.gov.br/ws/MDFeRecepcaoEvento/MDFeRecepcaoEvento.asmx";
+                        // The issuer's web service base address, which ends with a slash, so the
+                        // environment of tpAmb is the one configured for it.
+                        ws.Url = gerais.webservice.Trim() + "MDFeRecepcaoEvento/MDFeRecepcaoEvento.asmx";
                         // The same certificate that signed the event is used for the TLS client
                         // authentication the server requires.
                         ws.ClientCertificates.Add(certificado); // -- servidor exige certificado digital , servidor faz validação com base  no certificado
