@@ -82,7 +82,7 @@ namespace EmissorMDFe
             //envia o xml do mdfe que foi gerado para ser assinado
             AssinaXML.AssinadorXml assinador = new AssinaXML.AssinadorXml();
             // The issuer's certificate file and its encrypted password come from its general
-            // parameters, as do the web service address below.
+            // parameters, as does the web service address below.
             TmdfeParam.ParamGerais gerais = TmdfeParam.selecionaParamGerais(dadosEvento.MdfCNPJEmissor);
             if (gerais == null)
                 return false;
@@ -135,8 +135,8 @@ namespace EmissorMDFe
                     {
                         // Realiza o serviço de cancelamento
                         RecepcaoEvento.MDFeRecepcaoEvento ws = new RecepcaoEvento.MDFeRecepcaoEvento();
-                        // The issuer's web service base address, which ends with a slash, so the
-                        // environment of tpAmb is the one configured for it.
+                        // The issuer's web service base address (it ends with a slash), the one
+                        // configured for its environment.
                         ws.Url = gerais.webservice.Trim() + "MDFeRecepcaoEvento/MDFeRecepcaoEvento.asmx";
                         // The same certificate that signed the event is used for the TLS client
                         // authentication the server requires.
