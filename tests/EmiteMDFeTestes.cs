@@ -377,6 +377,28 @@ namespace Tests
         }
 
         /// <summary>
+        /// A contract value that is no number is cleared when the field is left, and is then asked
+        /// for; a payment with neither bank nor institution CNPJ (its mask left empty) is refused.
+        /// </summary>
+        [Fact]
+        public void PagamentoSemValorLegivelOuSemBancoNemInstituicaoRecusado()
+        {
+            frmEmiteMDFe f = Abre("");
+            Clica(f, "BtIncluirInfPagClick");
+            FrmPagamentosFrete pag = Campo<FrmPagamentosFrete>(f, "frm_FrmPagamentosFrete");
+            Campo<RadioButton>(pag, "rbCNPJ").Checked = true;
+            Campo<MaskedTextBox>(pag, "mktCNPJPagamentosFrete").Text = "11222333000181";
+            Campo<TextBox>(pag, "txtValorContrato").Text = "1,,2";
+            Clica(pag, "txtValorContratoValidated");
+            Assert.StartsWith("Obrigatório o preenchimento do Campo Valor Contrato", Clica(pag, "BtConfirmaClick").Single());
+            Campo<TextBox>(pag, "txtValorContrato").Text = "100,00";
+            Campo<ComboBox>(pag, "cbFormaPagamento").SelectedValue = 0;
+            Assert.StartsWith("Obrigatório o preenchimento do Número e Agência do Banco", Clica(pag, "BtConfirmaClick").Single());
+            pag.Dispose();
+            f.Close();
+        }
+
+        /// <summary>
         /// Components saved again with one whose description is longer than the column: nothing
         /// is written and the stored components stay.
         /// </summary>

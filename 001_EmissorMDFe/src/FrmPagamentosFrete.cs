@@ -96,13 +96,15 @@ namespace EmissorMDFe {
         /// <summary>
         /// Reformats the value with two decimals using the current culture. For example, under a
         /// culture with a comma decimal separator, "1234,5" becomes "1.234,50". Text that does not
-        /// parse throws.
+        /// parse is cleared.
         /// </summary>
         void txtValorContratoValidated(object sender, EventArgs e) {
             if (!txtValorContrato.Text.Trim().Equals("")) {
                 decimal x;
-                x = Convert.ToDecimal(txtValorContrato.Text.Trim());
-                txtValorContrato.Text = x.ToString("N2");
+                if (decimal.TryParse(txtValorContrato.Text.Trim(), out x))
+                    txtValorContrato.Text = x.ToString("N2");
+                else
+                    txtValorContrato.Text = "";
             }
         }
 
@@ -499,7 +501,7 @@ namespace EmissorMDFe {
                 MessageBox.Show("Obrigatório o preenchimento do Campo Inf. Forma Pagamento'" + cbFormaPagamento.Text + "'!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 cbFormaPagamento.Focus();
                 return;
-            } else if (txtNumeroBanco.Text.Trim().Equals("") && txtNumeroAgencia.Text.Trim().Equals("") && mktCNPJInstPagamentosFrete.Text.Trim().Equals("")) {
+            } else if (txtNumeroBanco.Text.Trim().Equals("") && txtNumeroAgencia.Text.Trim().Equals("") && Genericos.RetiraMascaraCPF_CNPJ_IE(mktCNPJInstPagamentosFrete.Text).Trim().Equals("")) {
                 MessageBox.Show("Obrigatório o preenchimento do Número e Agência do Banco ou do CNPJ da Instituição de Pagamento Eletrônico do Frete'" + txtNumeroBanco.Text + "'!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 txtNumeroBanco.Focus();
                 return;
