@@ -151,10 +151,10 @@ namespace Tests
         private static void IncluiPagamento(FrmEventoPag pag, int id)
         {
             FrmEventoPag.listaPagamentosFrete.Add(new TmdfePagamentosFrete.PagamentosFrete {
-                idMDFe = id, seq_pagamentos = 1, cpf_cnpj = "45612378000184", nome_resp = "TRANSPORTADORA SERRANA LTDA", id_estran = "",
+                idMDFe = id, seq_pagamentos = 1, cpf_cnpj = "45612378000184", nome_resp = "TRANSPORTADORA SERRANA & CIA", id_estran = "",
                 valor_contrato = "3999,99", ind_forma_pag = 0, ind_forma_pag_desc = "Pagamento à vista", numero_banco = "001", ag_banco = "1234", cnpj_inst = "" });
             DataGridView grade = EmiteMDFeTestes.Campo<DataGridView>(pag, "dgvEvenPagamentosFrete");
-            grade.Rows.Add("45612378000184", "TRANSPORTADORA SERRANA LTDA", "", "3999,99", "Pagamento à vista", "001", "1234", "", 1);
+            grade.Rows.Add("45612378000184", "TRANSPORTADORA SERRANA & CIA", "", "3999,99", "Pagamento à vista", "001", "1234", "", 1);
             grade.CurrentCell = grade.Rows[0].Cells["CPF_CNPJ_Resp"];
         }
 
@@ -209,6 +209,9 @@ namespace Tests
             {
                 IncluiPagamento(pag, id);
                 EmiteMDFeTestes.Campo<Button>(pag, "btConfirma").PerformClick();
+                // A refused payment leaves its window open for another try.
+                if (pag.Visible)
+                    pag.Close();
             });
             Assert.Equal(new[] { "Pagamento incluído com Sucesso!" }, msgs);
             Assert.True(tela.Enabled);

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using EmissorMDFe;
 using EmissorMDFe.Entidades;
 using Xunit;
@@ -68,6 +70,38 @@ namespace Tests
             Assert.Equal(4, ManifestoTeste.Status(id, out chave));
             Assert.Matches("^[0-9]{15}$", TmdfeHistRetorno.UltParam(id, "nProt"));
             Assert.Equal(chave, TmdfeHistRetorno.UltParam(id, "chMDFe"));
+        }
+
+        /// <summary>
+        /// The manifest as stored for its last send.
+        /// </summary>
+        private static XmlDocument XmlEnviado(int id)
+        {
+            string xml = "", prot = "";
+            Assert.True(TmdfeXml.RetornaXmlMdfeProc(id, ref xml, ref prot));
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            return doc;
+        }
+
+        [Fact]
+        public void NomesComEComercialEMenorQueVaoEscapadosEOManifestoEAutorizado()
+        {
+            int id = ManifestoTeste.Insere(Cnpj, "RS");
+            Ttabela.Executa("update mdfeprop set xnome = ? where idmdfe = ?", "TRANSPORTES <TESTE> & CIA", id);
+            string razaoSocial = Genericos.dadosEmitente.RazaoSocial;
+            Genericos.dadosEmitente.RazaoSocial = "TRANSPORTES GAUCHOS & FILHOS";
+            try
+            {
+                Assert.Equal(4, Autoriza(id));
+            }
+            finally
+            {
+                Genericos.dadosEmitente.RazaoSocial = razaoSocial;
+            }
+            XmlNodeList nomes = XmlEnviado(id).GetElementsByTagName("xNome");
+            Assert.Contains("TRANSPORTES GAUCHOS & FILHOS", nomes.Cast<XmlNode>().Select(n => n.InnerText));
+            Assert.Contains("TRANSPORTES <TESTE> & CIA", nomes.Cast<XmlNode>().Select(n => n.InnerText));
         }
 
         [Fact]

@@ -62,9 +62,9 @@ namespace EmissorMDFe
                 // tpEvento 110112 with sequence 1 gives "ID110112" + chMDFe + "01". The signature
                 // points at this attribute, so it must match what is written below.
                 string id = "ID" + dadosEvento.tpEvento + dadosEvento.chMDFe + dadosEvento.EvenSeq.ToString().PadLeft(2, '0');
-                // The XML is built by concatenating strings; only the driver name and the
-                // justification are escaped. Another value containing '<' or '&' gives a
-                // document that LoadXml rejects.
+                // The XML is built by concatenating strings; only the driver and payer names, the
+                // component descriptions and the justification are escaped. Another value
+                // containing '<' or '&' gives a document that LoadXml rejects.
                 this.xmlWriter.WriteLine("<eventoMDFe xmlns=\"http://www.portalfiscal.inf.br/mdfe\" versao=\"" + dadosEvento.Versao + "\">");
                 this.xmlWriter.WriteLine("<infEvento Id=\"" + id + "\">");
                 this.xmlWriter.WriteLine("<cOrgao>" + dadosEvento.cOrgao + "</cOrgao>");
@@ -137,7 +137,7 @@ namespace EmissorMDFe
                             this.xmlWriter.WriteLine("<infPag>");                            
                             if (listaPagamentosFrete[i].nome_resp.ToString().Trim() != "")
                             {
-                                this.xmlWriter.WriteLine("<xNome>" + listaPagamentosFrete[i].nome_resp.ToString().Trim() + "</xNome>");
+                                this.xmlWriter.WriteLine("<xNome>" + SecurityElement.Escape(listaPagamentosFrete[i].nome_resp.ToString().Trim()) + "</xNome>");
                             }                                
                             // CNPJ is tried before CPF. If neither validates and id_estran is
                             // blank, the infPag has no identifier element.
@@ -175,7 +175,7 @@ namespace EmissorMDFe
                                         {
                                             if (!listaCompPag[c].desc_outros.Equals(""))
                                             {
-                                                this.xmlWriter.WriteLine("<xComp>" + listaCompPag[c].desc_outros + "</xComp>");
+                                                this.xmlWriter.WriteLine("<xComp>" + SecurityElement.Escape(listaCompPag[c].desc_outros) + "</xComp>");
                                             }
                                         }                                        
                                         this.xmlWriter.WriteLine("</Comp>");

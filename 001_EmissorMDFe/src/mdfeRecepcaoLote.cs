@@ -392,7 +392,7 @@ namespace EmissorMDFe
                            {
                                sw.WriteLine("<infContratante>");
                                if (dadosMDFe.reContratante["xNome"].ToString().Trim() != "")
-                                   sw.WriteLine("<xNome>" + dadosMDFe.reContratante["xNome"].ToString().Trim() + "</xNome>");
+                                   sw.WriteLine("<xNome>" + System.Security.SecurityElement.Escape(dadosMDFe.reContratante["xNome"].ToString().Trim()) + "</xNome>");
 
                                // After CNPJ and CPF, a foreign id is the third choice. Only one of
                                // the three is written.
@@ -420,7 +420,7 @@ namespace EmissorMDFe
                        {
                            sw.WriteLine("<infContratante>");
                            if (dadosMDFe.reContratante["xNome"].ToString().Trim() != "")
-                               sw.WriteLine("<xNome>" + dadosMDFe.reContratante["xNome"].ToString().Trim() + "</xNome>");
+                               sw.WriteLine("<xNome>" + System.Security.SecurityElement.Escape(dadosMDFe.reContratante["xNome"].ToString().Trim()) + "</xNome>");
 
                            if (Genericos.ValidaCNPJ(dadosMDFe.reContratante["cpf_cnpj"].ToString().Trim()))
                            {
@@ -461,7 +461,7 @@ namespace EmissorMDFe
 
                                 if (dadosMDFe.reinfPagamento["xNome"].ToString().Trim() != "")
                                 {
-                                    sw.WriteLine("<xNome>" + dadosMDFe.reinfPagamento["xNome"].ToString().Trim() + "</xNome>");
+                                    sw.WriteLine("<xNome>" + System.Security.SecurityElement.Escape(dadosMDFe.reinfPagamento["xNome"].ToString().Trim()) + "</xNome>");
                                 }
 
                                 if (Genericos.ValidaCNPJ(dadosMDFe.reinfPagamento["cpf_cnpj"].ToString().Trim()))
@@ -540,7 +540,7 @@ namespace EmissorMDFe
                                             // xComp is written only when a description was read,
                                             // because desc_outros stays null otherwise.
                                             if (listacomppag[i].desc_outros != null)
-                                                sw.WriteLine("<xComp>" + listacomppag[i].desc_outros + "</xComp>");
+                                                sw.WriteLine("<xComp>" + System.Security.SecurityElement.Escape(listacomppag[i].desc_outros) + "</xComp>");
 
                                             sw.WriteLine("</Comp>");
                                         }
@@ -667,7 +667,7 @@ namespace EmissorMDFe
 
                              if (dadosMDFe.reinfPagamento["xNome"].ToString().Trim() != "")
                              {
-                                 sw.WriteLine("<xNome>" + dadosMDFe.reinfPagamento["xNome"].ToString().Trim() + "</xNome>");
+                                 sw.WriteLine("<xNome>" + System.Security.SecurityElement.Escape(dadosMDFe.reinfPagamento["xNome"].ToString().Trim()) + "</xNome>");
                              }
 
                              if (Genericos.ValidaCNPJ(dadosMDFe.reinfPagamento["cpf_cnpj"].ToString().Trim()))
@@ -733,7 +733,7 @@ namespace EmissorMDFe
                                          sw.WriteLine("<vComp>" + listacomppag[i].valor_comp + "</vComp>");
 
                                          if (listacomppag[i].desc_outros != null)
-                                             sw.WriteLine("<xComp>" + listacomppag[i].desc_outros + "</xComp>");
+                                             sw.WriteLine("<xComp>" + System.Security.SecurityElement.Escape(listacomppag[i].desc_outros) + "</xComp>");
 
                                          sw.WriteLine("</Comp>");
                                      }
@@ -883,7 +883,7 @@ namespace EmissorMDFe
                               // fourteen digits, and IE is sent empty.
                               sw.WriteLine("<CNPJ>" + dadosMDFe.reProp["cnpj_cpf"].ToString().Trim().PadLeft(14, '0') + "</CNPJ>");
                               sw.WriteLine("<RNTRC>" + dadosMDFe.reProp["RNTRC"].ToString().Trim() + "</RNTRC>");
-                              sw.WriteLine("<xNome>" + dadosMDFe.reProp["xNome"].ToString().Trim() + "</xNome>");
+                              sw.WriteLine("<xNome>" + System.Security.SecurityElement.Escape(dadosMDFe.reProp["xNome"].ToString().Trim()) + "</xNome>");
                               sw.WriteLine("<IE/>");
                               sw.WriteLine("<UF>" + dadosMDFe.reProp["UF"].ToString().Trim() + "</UF>");
                               sw.WriteLine("<tpProp>" + dadosMDFe.reProp["tpProp"].ToString().Trim() + "</tpProp>");
@@ -897,7 +897,7 @@ namespace EmissorMDFe
 
                           sw.WriteLine("<CNPJ>" + dadosMDFe.reProp["cnpj_cpf"].ToString().Trim().PadLeft(14, '0') + "</CNPJ>");
                           sw.WriteLine("<RNTRC>" + dadosMDFe.reProp["RNTRC"].ToString().Trim() + "</RNTRC>");
-                          sw.WriteLine("<xNome>" + dadosMDFe.reProp["xNome"].ToString().Trim() + "</xNome>");
+                          sw.WriteLine("<xNome>" + System.Security.SecurityElement.Escape(dadosMDFe.reProp["xNome"].ToString().Trim()) + "</xNome>");
                           sw.WriteLine("<IE/>");
                           sw.WriteLine("<UF>" + dadosMDFe.reProp["UF"].ToString().Trim() + "</UF>");
                           sw.WriteLine("<tpProp>" + dadosMDFe.reProp["tpProp"].ToString().Trim() + "</tpProp>");
@@ -977,7 +977,7 @@ namespace EmissorMDFe
                                   }
 
                                   sw.WriteLine("<RNTRC>" + dadosMDFe.reVeicReboque["RNTRC"].ToString().Trim() + "</RNTRC>");
-                                  sw.WriteLine("<xNome>" + dadosMDFe.reVeicReboque["xNome"].ToString().Trim() + "</xNome>");
+                                  sw.WriteLine("<xNome>" + System.Security.SecurityElement.Escape(dadosMDFe.reVeicReboque["xNome"].ToString().Trim()) + "</xNome>");
                                   sw.WriteLine("<IE>" + dadosMDFe.reVeicReboque["ie"].ToString().Trim() + "</IE>");
                                   sw.WriteLine("<UF>" + dadosMDFe.reVeicReboque["UF"].ToString().Trim() + "</UF>");
                                   sw.WriteLine("<tpProp>" + dadosMDFe.reVeicReboque["tpProp"].ToString().Trim() + "</tpProp>");
@@ -1034,7 +1034,7 @@ namespace EmissorMDFe
                               }
 
                               sw.WriteLine("<RNTRC>" + dadosMDFe.reVeicReboque["RNTRC"].ToString().Trim() + "</RNTRC>");
-                              sw.WriteLine("<xNome>" + dadosMDFe.reVeicReboque["xNome"].ToString().Trim() + "</xNome>");
+                              sw.WriteLine("<xNome>" + System.Security.SecurityElement.Escape(dadosMDFe.reVeicReboque["xNome"].ToString().Trim()) + "</xNome>");
                               sw.WriteLine("<IE>" + dadosMDFe.reVeicReboque["ie"].ToString().Trim() + "</IE>");
                               sw.WriteLine("<UF>" + dadosMDFe.reVeicReboque["UF"].ToString().Trim() + "</UF>");
                               sw.WriteLine("<tpProp>" + dadosMDFe.reVeicReboque["tpProp"].ToString().Trim() + "</tpProp>");
@@ -1323,26 +1323,26 @@ namespace EmissorMDFe
                 // readers.
                 sw.WriteLine("<CNPJ>" + Genericos.dadosEmitente.Cnpj.Trim().PadLeft(14, '0') + "</CNPJ>");
                 sw.WriteLine("<IE>" + Genericos.dadosEmitente.InscricaoEstadual.Trim() + "</IE>");
-                sw.WriteLine("<xNome>" + Genericos.dadosEmitente.RazaoSocial.Trim() + "</xNome>");
+                sw.WriteLine("<xNome>" + System.Security.SecurityElement.Escape(Genericos.dadosEmitente.RazaoSocial.Trim()) + "</xNome>");
 
                 // The trade name is optional and written only when it is not blank. The same
                 // applies to email below.
                 if (Genericos.dadosEmitente.Fantasia.Trim() != "")
-                    sw.WriteLine("<xFant>" + Genericos.dadosEmitente.Fantasia.Trim() + "</xFant>");
+                    sw.WriteLine("<xFant>" + System.Security.SecurityElement.Escape(Genericos.dadosEmitente.Fantasia.Trim()) + "</xFant>");
 
                 //Endereco Emitente - transportadora
 
                 sw.WriteLine("<enderEmit>");
 
-                sw.WriteLine("<xLgr>" + Genericos.dadosEmitente.Endereco.Trim() + "</xLgr>");
-                sw.WriteLine("<nro>" + Genericos.dadosEmitente.Numero.Trim() + "</nro>");
-                sw.WriteLine("<xBairro>" + Genericos.dadosEmitente.Bairro.Trim() + "</xBairro>");
+                sw.WriteLine("<xLgr>" + System.Security.SecurityElement.Escape(Genericos.dadosEmitente.Endereco.Trim()) + "</xLgr>");
+                sw.WriteLine("<nro>" + System.Security.SecurityElement.Escape(Genericos.dadosEmitente.Numero.Trim()) + "</nro>");
+                sw.WriteLine("<xBairro>" + System.Security.SecurityElement.Escape(Genericos.dadosEmitente.Bairro.Trim()) + "</xBairro>");
                 sw.WriteLine("<cMun>" + Genericos.dadosEmitente.MunicipioCod + "</cMun>");
-                sw.WriteLine("<xMun>" + Genericos.dadosEmitente.MunicipioDes.Trim() + "</xMun>");
+                sw.WriteLine("<xMun>" + System.Security.SecurityElement.Escape(Genericos.dadosEmitente.MunicipioDes.Trim()) + "</xMun>");
                 sw.WriteLine("<UF>" + Genericos.dadosEmitente.Uf + "</UF>");
 
                 if (Genericos.dadosEmitente.Email.Trim() != "")
-                    sw.WriteLine("<email>" + Genericos.dadosEmitente.Email.Trim() + "</email>");
+                    sw.WriteLine("<email>" + System.Security.SecurityElement.Escape(Genericos.dadosEmitente.Email.Trim()) + "</email>");
 
                 //----------------------------------------
 
@@ -1723,7 +1723,7 @@ namespace EmissorMDFe
                             sw.WriteLine("</infResp>");
                             sw.WriteLine("<infSeg>");
 
-                            sw.WriteLine("<xSeg>" + dadosMDFe.reSeguroCarga["xseg"].ToString().Trim() + "</xSeg>");
+                            sw.WriteLine("<xSeg>" + System.Security.SecurityElement.Escape(dadosMDFe.reSeguroCarga["xseg"].ToString().Trim()) + "</xSeg>");
                             // The insurer's CNPJ is written as stored, without padding.
                             sw.WriteLine("<CNPJ>" + dadosMDFe.reSeguroCarga["cnpj_seg"].ToString().Trim() + "</CNPJ>");
 
@@ -1763,7 +1763,7 @@ namespace EmissorMDFe
 
                             //Tipo de Carga
                             sw.WriteLine("<tpCarga>" + dadosMDFe.reProdPre["tpcarga"].ToString().Trim() + "</tpCarga>");
-                            sw.WriteLine("<xProd>" + dadosMDFe.reProdPre["xProd"].ToString().Trim() + "</xProd>");
+                            sw.WriteLine("<xProd>" + System.Security.SecurityElement.Escape(dadosMDFe.reProdPre["xProd"].ToString().Trim()) + "</xProd>");
 
                             if (!dadosMDFe.reProdPre["gtin"].ToString().Trim().Equals(""))
                                 sw.WriteLine("<cEAN>" + dadosMDFe.reProdPre["gtin"].ToString().Trim() + "</cEAN>");
@@ -1955,10 +1955,10 @@ namespace EmissorMDFe
                   // infAdFisco is written whenever a row exists, even if empty. infCpl is left out
                   // when blank.
                   if (bTem)
-                     sw.WriteLine("<infAdFisco>" + infAdFisco.Trim() + "</infAdFisco>");
+                     sw.WriteLine("<infAdFisco>" + System.Security.SecurityElement.Escape(infAdFisco.Trim()) + "</infAdFisco>");
 
                   if (bTem1 && infCpl.Trim() != "")
-                     sw.WriteLine("<infCpl>" + infCpl.Trim() + "</infCpl>");
+                     sw.WriteLine("<infCpl>" + System.Security.SecurityElement.Escape(infCpl.Trim()) + "</infCpl>");
 
                   sw.WriteLine("</infAdic>");
                }
