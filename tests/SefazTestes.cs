@@ -104,6 +104,28 @@ namespace Tests
             Assert.Contains("TRANSPORTES <TESTE> & CIA", nomes.Cast<XmlNode>().Select(n => n.InnerText));
         }
 
+        /// <summary>
+        /// A batch built twice by one sender, for a manifest whose payment has one component and
+        /// one instalment: the second message holds each of them once.
+        /// </summary>
+        [Fact]
+        public void LoteMontadoDuasVezesTrazComponenteEParcelaUmaVez()
+        {
+            int id = ManifestoTeste.Insere(Cnpj, "RS");
+            Ttabela.Executa("insert into mdfepagfrete (idmdfe, seq_pagfrete, cpf_cnpj, xnome, vcontrato, tpforpag, num_banco, ag_banco) values (?, 1, '98765432000198', 'FRETES SUL', 3000, 1, '001', '1234')", id);
+            Ttabela.Executa("insert into mdfecomppag (idmdfe, seq_comppag, seq_pagfrete, tpcomp, vcomp, desc_outros) values (?, 1, 1, '01', 3000, 'PEDAGIO')", id);
+            Ttabela.Executa("insert into mdfeparcpag (idmdfe, seq_parcpag, seq_pagfrete, num_parc, dt_vencimento, vparcpag) values (?, 1, 1, '1', 20240410, 3000)", id);
+            mdfeRecepcaoLote lote = new mdfeRecepcaoLote(id);
+            for (int i = 0; i < 2; i++)
+            {
+                string nRec = "", erro = "";
+                Assert.True(lote.envia(ref nRec, ref erro), erro);
+            }
+            XmlDocument doc = XmlEnviado(id);
+            Assert.Equal(1, doc.GetElementsByTagName("Comp").Count);
+            Assert.Equal(1, doc.GetElementsByTagName("infPrazo").Count);
+        }
+
         [Fact]
         public void ManifestoSemMunicipioDeCarregamentoRecusadoPeloSchema()
         {

@@ -1170,8 +1170,10 @@ namespace EmissorMDFe
             try
             {
                 // A fresh DadosMDFe is created on every call, so each send reads the database
-                // again.
+                // again, and the components and instalments are cached anew.
                 dadosMDFe = new DadosMDFe(idMDFe);
+                listacomppag.Clear();
+                listaparcelas.Clear();
 
                 // Must run before any XML is written, because it positions the readers used below.
                 if (!ValidaDadosEnvio(ref psErro))
